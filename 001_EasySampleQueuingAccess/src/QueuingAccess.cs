@@ -205,7 +205,7 @@ namespace EasySample_QueuingAccess
 			// ResultData_EditのTextプロパティにsRDataの文字列を連結して格納し、
 			// TextBoxに表示
 			sRData[0] = String.Format("PC1.LS100   = {0} {1}", data16[0], sEditCRLF);
-			sRData[1] = String.Format("PC2.LS200   = {0} {1}", data32[0], sEditCRLF);
+			sRData[1] = String.Format("PC1.LS200   = {0} {1}", data32[0], sEditCRLF);
 			sRData[2] = String.Format("AGP1.USR300 = {0} {1}", usrData32[0], sEditCRLF);
 
 			ResultData_Edit.Text = sRData[0] + sRData[1] + sRData[2]; 
