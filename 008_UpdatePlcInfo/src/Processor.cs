@@ -235,8 +235,9 @@ namespace UpdatePlcInfo
             {
                 return ProcessStatusCode.XML_ERROR;
             }
-            // Deletion of information
-            pi.RemoveEntry(lang, prop);
+            // Deletion of information, by DLL name: prop holds the maker name of the startup
+            // culture, which the catalog of another language does not use.
+            pi.RemoveEntry(lang, prop.DllName);
             pi.Write();
 
             return ProcessStatusCode.NORMAL_END;

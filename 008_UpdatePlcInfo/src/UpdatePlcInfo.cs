@@ -128,8 +128,7 @@ namespace UpdatePlcInfo
             // output, and the exit code is OPTION_ERROR.
             if (!wp.IsValid)
             {
-                string usageMessage = string.Format(wp.ErrorArg,
-                    new object[] { });
+                string usageMessage = wp.ErrorArg;
                 Console.WriteLine(usageMessage);
                 // ShowConsoleOut closes both writers and removes the capture file, so it has to
                 // run before every return from Main.
