@@ -616,6 +616,8 @@ namespace DeviceCacheSample
 
 			// read devices
 			ExecuteReadDevice(out wBuff);
+			if (wBuff == null)
+				return;
 
 			// show
 			txtConstantCycleValue1.Text = wBuff[0].ToString();
@@ -650,6 +652,8 @@ namespace DeviceCacheSample
 
 				// read devices
 				ExecuteReadDevice(out wBuff);
+				if (wBuff == null)
+					return;
 
 				// show
 				txtCounterUpdateValue1.Text = wBuff[0].ToString();
@@ -674,6 +678,8 @@ namespace DeviceCacheSample
 
 			// read devices
 			ExecuteReadDevice(out wBuff);
+			if (wBuff == null)
+				return;
 
 			// show
 			txtReceiveNotifyValue1.Text = wBuff[0].ToString();
