@@ -11,7 +11,7 @@ namespace APSTLw
 	/// <summary>
 	/// Each instance keeps its own class name and its own entry-time stack.
 	/// </summary>
-	public class TraceLogger
+	public class Lw
 	{
 		//......................................................
 		private string		m_class_name = "";
@@ -21,7 +21,7 @@ namespace APSTLw
         /// </summary>
         private System.Collections.Stack method_in_time_stack = new System.Collections.Stack(20);
 
-		public TraceLogger( string  class_name)
+		public Lw( string  class_name)
 		{
 			m_class_name = class_name;
 		}

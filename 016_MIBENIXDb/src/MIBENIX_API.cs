@@ -246,7 +246,7 @@ namespace MIBENIXDb
 				{
 					debug_temp = MIBENIX_Tables.table_names[ii];
 
-					FieldInfo fi = this.GetType().GetField("m_" + debug_temp, BindingFlags.NonPublic | BindingFlags.Instance);
+					FieldInfo fi = typeof(MIBENIX_API).GetField("m_" + debug_temp, BindingFlags.NonPublic | BindingFlags.Instance);
 					MIBENIX_DataTable data_table = null;
 
 					if (fi != null)
@@ -399,8 +399,11 @@ namespace MIBENIXDb
 			int InsertPos			= e.InsertPos;
 
 			/// row.Add()のイベント防止
-			if (not_event_chain == true)
+			// Outside recording (during playback or between SelfOpStart and SelfOpEnd) the row is
+			// inserted as is.
+			if (not_event_chain == true || pack_flag == false)
 			{
+				((MIBENIX_DataTable)this[table_name]).Rows.InsertAt(InsertData, InsertPos);
 				return;
 			}
 
@@ -528,7 +531,6 @@ namespace MIBENIXDb
 
 			bool bStart = false;
 
-			// Row_Added does not set the dirty flag or raise the revision.
 			if (pack_flag == true)
 			{
 				if (event_start_flag == false)
@@ -539,6 +541,19 @@ namespace MIBENIXDb
 					m_undostack.Push(new ActionInfo(true));
 
 					m_redostack.Clear();
+				}
+
+				if (bSaveDirtyFlag == false)
+				{
+					bSaveDirtyFlag = true;
+
+					// ビルド番号を更新する
+					BuildNumberUp();
+
+					if (BuildNumberChanged != null)
+					{
+						BuildNumberChanged(this, new System.EventArgs());
+					}
 				}
 				
 				MIBENIX_DataTable data_table = (MIBENIX_DataTable)sender;
@@ -835,10 +850,15 @@ namespace MIBENIXDb
 					// the edit that first raised it has been undone, so the project counts as
 					// unedited again. Assumes ProjectCommon has at least one row.
 					int oldMibenixRevisionNumber	= (int)m_ProjectCommon.Rows[0]["MibenixRevisionNumber"];
-                    MIBENIXDb.RedoUndo.UndoPlayer.PlayUntilMark(m_DataSet, m_undostack, m_redostack, mark_name);
-					m_DataSet.AcceptChanges();
-
-					not_event_chain = false;
+					try
+					{
+						MIBENIXDb.RedoUndo.UndoPlayer.PlayUntilMark(m_DataSet, m_undostack, m_redostack, mark_name);
+						m_DataSet.AcceptChanges();
+					}
+					finally
+					{
+						not_event_chain = false;
+					}
 
 					// A lower revision means the pack holding the first edit's BuildNumberUp was
 					// rolled back, so the dirty flag is cleared and listeners are told.
@@ -887,18 +907,23 @@ namespace MIBENIXDb
 
 					int oldMibenixRevisionNumber	= (int)m_ProjectCommon.Rows[0]["MibenixRevisionNumber"];
 
-					if (bRedoStack == true)
+					try
 					{
-                        MIBENIXDb.RedoUndo.UndoPlayer.PlayOnePack(m_DataSet, m_undostack, m_redostack);
+						if (bRedoStack == true)
+						{
+							MIBENIXDb.RedoUndo.UndoPlayer.PlayOnePack(m_DataSet, m_undostack, m_redostack);
+						}
+						else
+						{
+							MIBENIXDb.RedoUndo.UndoPlayer.PlayOnePack(m_DataSet, m_undostack);
+						}
+
+						m_DataSet.AcceptChanges();
 					}
-					else
+					finally
 					{
-                        MIBENIXDb.RedoUndo.UndoPlayer.PlayOnePack(m_DataSet, m_undostack);
+						not_event_chain = false;
 					}
-
-					m_DataSet.AcceptChanges();
-
-					not_event_chain = false;
 
 					if(oldMibenixRevisionNumber > (int)m_ProjectCommon.Rows[0]["MibenixRevisionNumber"])
 					{
@@ -933,10 +958,15 @@ namespace MIBENIXDb
 
 					int oldMibenixRevisionNumber	= (int)m_ProjectCommon.Rows[0]["MibenixRevisionNumber"];
 
-                    MIBENIXDb.RedoUndo.RedoPlayer.PlayOnePack(m_DataSet, m_undostack, m_redostack);
-					m_DataSet.AcceptChanges();
-
-					not_event_chain = false;
+					try
+					{
+						MIBENIXDb.RedoUndo.RedoPlayer.PlayOnePack(m_DataSet, m_undostack, m_redostack);
+						m_DataSet.AcceptChanges();
+					}
+					finally
+					{
+						not_event_chain = false;
+					}
 
 					// Redo is the mirror case: a higher revision means the first edit was
 					// replayed, so the project is dirty again.

@@ -80,8 +80,7 @@ namespace MIBENIXDb.Exceptions
             //
             // IOExceptionのHRESULTを取り出す
             //
-            System.Reflection.PropertyInfo p = typeof(Exception).GetProperty("HResult", BindingFlags.NonPublic | BindingFlags.Instance);
-            int value = (int)p.GetValue(e, null);
+            int value = e.HResult;
             // Cast to uint so the 0x8007xxxx constants compare as written; a code not listed
             // becomes a plain NPJDBException.
             switch ((uint)value)

@@ -111,7 +111,7 @@ public class SoftPLCCache {
 		btExtFileImage=new byte[dwMemSize];
 
 		// イメージデータ部のみを転送します
-		Marshal.Copy(new IntPtr(pobjExtFileImage.ToInt32()+
+		Marshal.Copy(new IntPtr(pobjExtFileImage.ToInt64()+
 			(Int32)32),
 			btExtFileImage,
 			0,
