@@ -81,11 +81,11 @@ namespace DalmeVik.Config.Items
 
             // Writing to XML uses the TagConfig enum mapping, while GetSerializationData uses the
             // DefaultValue mapping, because the two schemas have their own enums.
-            eSignalCondition condition = TagConfigEnumRelation.ToSchmaSignalCondition(SignalCondition);
+            Schemas.TagConfig.eSignalCondition condition = TagConfigEnumRelation.ToSchmaSignalCondition(SignalCondition);
             element.SetAttribute("SignalCondition", TagConfigEnumInfo.ToString(condition));
             element.SetAttribute("LowInstrumentRange", Convert.ToString(LowInstrumentRange));
             element.SetAttribute("HighInstrumentRange", Convert.ToString(HighInstrumentRange));
-            eAnalogSimulation simulation = TagConfigEnumRelation.ToSchmaAnalogSimulation(Simulation);
+            Schemas.TagConfig.eAnalogSimulation simulation = TagConfigEnumRelation.ToSchmaAnalogSimulation(Simulation);
             element.SetAttribute("Simulation", TagConfigEnumInfo.ToString(simulation));
             element.SetAttribute("ScanCycle", ScanCycle.ToString());
         }

@@ -3,8 +3,6 @@ using System.Configuration;
 using System.Collections.Generic;
 
 using ToolSchema = DalmeVik.Config.Schemas.DefaultValue;
-using ConfigurationException = DalmeVik.Config.Status.ConfigurationException;
-using DefaultValueEnumInfo = DalmeVik.Config.Schemas.DefaultValue.DefaultValueEnumInfo;
 using DalmeVik.Config.Xml;
 
 namespace DalmeVik.Config.Items {

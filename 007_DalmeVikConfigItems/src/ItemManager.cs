@@ -512,12 +512,12 @@ namespace DalmeVik.Config.Items {
                     }
                     else
                         Add(item);
+                    local = item;
                 }
 
                 ItemManager[] items = item.GetNPXItems(false);
                 foreach (ItemManager childItem in items) {
-                    // Uses the local item, which must be non-null here; any exception becomes an
-                    // error entry for the imported item.
+                    // Any exception becomes an error entry for the imported item.
                     ImportErrorInfo[] errArr = local.Import(childItem);
                     errList.AddRange(errArr);
                 }

@@ -45,7 +45,7 @@ namespace DalmeVik.Config.Items
 
         internal override void SetXmlAttribute(System.Xml.XmlElement element)
         {
-            eStringSimulation simulation = TagConfigEnumRelation.ToSchmaStringSimulation(Simulation);
+            Schemas.TagConfig.eStringSimulation simulation = TagConfigEnumRelation.ToSchmaStringSimulation(Simulation);
             element.SetAttribute("Simulation", TagConfigEnumInfo.ToString(simulation));
             element.SetAttribute("NullTermination", System.Xml.XmlConvert.ToString(NullTermination));
             element.SetAttribute("ScanCycle", ScanCycle.ToString());

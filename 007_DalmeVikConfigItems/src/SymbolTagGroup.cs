@@ -47,6 +47,7 @@ namespace DalmeVik.Config.Items
             : base(parentItem, tTagGroup.Name, DataType.Group)
         {
             SymbolName = tTagGroup.SymbolName;
+            Description = tTagGroup.Description;
             Enable = tTagGroup.Enable;
 
             Initialize(
@@ -60,6 +61,7 @@ namespace DalmeVik.Config.Items
             : base(parentItem, tTagGroup.Name, DataType.Group)
         {
             SymbolName = tTagGroup.SymbolName;
+            Description = tTagGroup.Description;
             Enable = tTagGroup.Enable;
 
             Initialize(

@@ -2,14 +2,12 @@ using System;
 using System.IO; // File, StreamWriter
 using System.Text; // Encoding
 using System.Collections;
-using ConfigurationException = DalmeVik.Config.Status.ConfigurationException;
 
 using System.Data;
 using System.Xml;
 using System.Xml.Schema;
 using DalmeVik.Config.Schemas.TagConfig;
 using DalmeVik.Config.IO;
-using DalmeVik.Config.Status;
 using DalmeVik.Config.Xml;
 
 namespace DalmeVik.Config.Items {
