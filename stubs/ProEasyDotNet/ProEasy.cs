@@ -62,9 +62,10 @@ namespace ProEasyDotNet
 		static readonly object sync = new object();
 		static Project project = LoadDefault();
 
+		// Default.npx beside this assembly where it was built to (CodeBase: a host may run a shadow copy of it).
 		static Project LoadDefault()
 		{
-			string path = Path.Combine(Path.GetDirectoryName(typeof(ProEasy).Assembly.Location), "Default.npx");
+			string path = Path.Combine(Path.GetDirectoryName(new Uri(typeof(ProEasy).Assembly.CodeBase).LocalPath), "Default.npx");
 			return File.Exists(path) ? Project.Load(path) : new Project();
 		}
 
