@@ -11,10 +11,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading;
 using StandIn.NetworkProject;
 
 namespace ProEasyDotNet
