@@ -21,5 +21,30 @@ namespace APSTEnv
 		public static readonly KeyStringWithArg NPJV4ConvertErrorException = new KeyStringWithArg("NPJV4ConvertErrorException");
 		public static readonly KeyStringWithArg MIBENIXRedoException = new KeyStringWithArg("MIBENIXRedoException");
 		public static readonly KeyStringWithArg MIBENIXUndoException = new KeyStringWithArg("MIBENIXUndoException");
+			public static readonly KeyStringWithArg APPLICATION_CANNOT_EXECUTE = new KeyStringWithArg("APPLICATION.CANNOT.EXECUTE");
+		public static readonly KeyStringWithArg BAK_FILE_CAN_NOT_SAVING = new KeyStringWithArg("BAK.FILE.CAN.NOT.SAVING");
+		public static readonly KeyStringWithArg CALLEVO_TRNSFERMAIN_CONNECTION_ERROR_INTERUPTED_CONTIUE_QUESTION = new KeyStringWithArg("CALLEVO.TRNSFERMAIN.CONNECTION.ERROR.INTERUPTED.CONTIUE.QUESTION");
+		public static readonly KeyStringWithArg CALLEVO_TRNSFERMAIN_CONNECTION_ERROR_INTERUPTED_CONTIUE_QUESTION_LAST = new KeyStringWithArg("CALLEVO.TRNSFERMAIN.CONNECTION.ERROR.INTERUPTED.CONTIUE.QUESTION.LAST");
+		public static readonly KeyStringWithArg COM_FILE_PATH_CHECK = new KeyStringWithArg("COM.FILE.PATH.CHECK");
+		public static readonly KeyStringWithArg COM_SAVE_AS_CAPTION = new KeyStringWithArg("COM.SAVE.AS.CAPTION");
+		public static readonly KeyStringWithArg CONFIRM_NODE_STATE_NOT_SELECTED_NODE = new KeyStringWithArg("CONFIRM.NODE.STATE.NOT.SELECTED.NODE");
+		public static readonly KeyStringWithArg DEL_NETWORKPROJECT_NOT_SELECTED_NODE = new KeyStringWithArg("DEL.NETWORKPROJECT.NOT.SELECTED.NODE");
+		public static readonly KeyStringWithArg FILE_BACKUP_ERROR = new KeyStringWithArg("FILE.BACKUP.ERROR");
+		public static readonly KeyStringWithArg FILE_NOT_EXIST = new KeyStringWithArg("FILE.NOT.EXIST");
+		public static readonly KeyStringWithArg FILE_OPEN_ERROR = new KeyStringWithArg("FILE.OPEN.ERROR");
+		public static readonly KeyStringWithArg LOADING_BEFORE_IT_EXECUTES = new KeyStringWithArg("LOADING.BEFORE.IT.EXECUTES");
+		public static readonly KeyStringWithArg MIBENIX_SAVE_ERROR = new KeyStringWithArg("MIBENIX.SAVE.ERROR");
+		public static readonly KeyStringWithArg NODE_TYPE_ERROR_GP2000 = new KeyStringWithArg("NODE.TYPE.ERROR.GP2000");
+		public static readonly KeyStringWithArg NODE_TYPE_ERROR_GP3000 = new KeyStringWithArg("NODE.TYPE.ERROR.GP3000");
+		public static readonly KeyStringWithArg NOW_PASSWORD_ERROR = new KeyStringWithArg("NOW.PASSWORD.ERROR");
+		public static readonly KeyStringWithArg PASSWORD_CHANGE = new KeyStringWithArg("PASSWORD.CHANGE");
+		public static readonly KeyStringWithArg PASSWORD_SURE = new KeyStringWithArg("PASSWORD.SURE");
+		public static readonly KeyStringWithArg PASSWORD_SURE_ERROR = new KeyStringWithArg("PASSWORD.SURE.ERROR");
+		public static readonly KeyStringWithArg PROSREVER_NOT_RUNNING_MESSAGE = new KeyStringWithArg("PROSREVER.NOT.RUNNING.MESSAGE");
+		public static readonly KeyStringWithArg PROSTUDIO = new KeyStringWithArg("PROSTUDIO");
+		public static readonly KeyStringWithArg SAVING_BOFORE_IT_EXECUTES = new KeyStringWithArg("SAVING.BOFORE.IT.EXECUTES");
+		public static readonly KeyStringWithArg SHOW_MIBENIX_FILE_NOT_SAVING_BECAUSEOF_RELOADING_TO_PROSERVER = new KeyStringWithArg("SHOW.MIBENIX.FILE.NOT.SAVING.BECAUSEOF.RELOADING.TO.PROSERVER");
+		public static readonly KeyStringWithArg STARTING_BEFORE_IT_EXECUTES = new KeyStringWithArg("STARTING.BEFORE.IT.EXECUTES");
+		public static readonly KeyStringWithArg TRANSFER_MIBENIX_NOT_SELECTED_NODE = new KeyStringWithArg("TRANSFER.MIBENIX.NOT.SELECTED.NODE");
 	}
 }

@@ -1,24 +1,18 @@
 using System;
 
-using CALLEVOCommon;
-using CALLEVOCommon.Controls;
+using APSTCommon;
+using APSTCommon.Controls;
 
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Runtime;
-using CALLEVOCommon.Class;
-using CALLEVOEnv;
+using APSTCommon.Class;
+using APSTEnv;
 using MIBENIXDb;
 
 
-using CALLEVOEnv.LWPro;
-using CALLEVOLw.Types.General;
-using CALLEVOLw.Types.LearnWork;
-using CALLEVOLw.Interface.LearnWork;
-using CALLEVOCommon.Utility;
-using CALLEVOLw.VersionCheck;
 
 namespace CALLEVO.AdvanceMenu
 {
@@ -29,18 +23,18 @@ namespace CALLEVO.AdvanceMenu
     public class AdvanceMenuControl : System.Windows.Forms.UserControl
     {
         private int iButtonWidth;
-        private CALLEVOCommon.Controls.RadioButtonExt rbeStart;
+        private APSTCommon.Controls.RadioButtonExt rbeStart;
         private System.Windows.Forms.Label lblNext1;
-        private CALLEVOCommon.Controls.RadioButtonExt rbeStation;
+        private APSTCommon.Controls.RadioButtonExt rbeStation;
         private System.Windows.Forms.Label lblNext2;
-        private CALLEVOCommon.Controls.RadioButtonExt rbeSymbol;
+        private APSTCommon.Controls.RadioButtonExt rbeSymbol;
         private System.Windows.Forms.Label lblNext3;
-        private CALLEVOCommon.Controls.RadioButtonExt rbeAction;
+        private APSTCommon.Controls.RadioButtonExt rbeAction;
         private System.Windows.Forms.Label lblNext4;
-        private CALLEVOCommon.Controls.RadioButtonExt rbeSave;
+        private APSTCommon.Controls.RadioButtonExt rbeSave;
         private System.Windows.Forms.Label lblNext5;
-        private CALLEVOCommon.Controls.RadioButtonExt rbeForword;
-        private CALLEVOCommon.Controls.RadioButtonExt rbeStatus;
+        private APSTCommon.Controls.RadioButtonExt rbeForword;
+        private APSTCommon.Controls.RadioButtonExt rbeStatus;
 
         public AdvanceMenuControl()
         {
@@ -72,18 +66,18 @@ namespace CALLEVO.AdvanceMenu
         private void InitializeComponent()
         {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(AdvanceMenuControl));
-            this.rbeStart = new CALLEVOCommon.Controls.RadioButtonExt();
+            this.rbeStart = new APSTCommon.Controls.RadioButtonExt();
             this.lblNext1 = new System.Windows.Forms.Label();
-            this.rbeStation = new CALLEVOCommon.Controls.RadioButtonExt();
+            this.rbeStation = new APSTCommon.Controls.RadioButtonExt();
             this.lblNext2 = new System.Windows.Forms.Label();
-            this.rbeSymbol = new CALLEVOCommon.Controls.RadioButtonExt();
+            this.rbeSymbol = new APSTCommon.Controls.RadioButtonExt();
             this.lblNext3 = new System.Windows.Forms.Label();
-            this.rbeAction = new CALLEVOCommon.Controls.RadioButtonExt();
+            this.rbeAction = new APSTCommon.Controls.RadioButtonExt();
             this.lblNext4 = new System.Windows.Forms.Label();
-            this.rbeSave = new CALLEVOCommon.Controls.RadioButtonExt();
+            this.rbeSave = new APSTCommon.Controls.RadioButtonExt();
             this.lblNext5 = new System.Windows.Forms.Label();
-            this.rbeForword = new CALLEVOCommon.Controls.RadioButtonExt();
-            this.rbeStatus = new CALLEVOCommon.Controls.RadioButtonExt();
+            this.rbeForword = new APSTCommon.Controls.RadioButtonExt();
+            this.rbeStatus = new APSTCommon.Controls.RadioButtonExt();
             this.SuspendLayout();
             // 
             // rbeStart
@@ -579,13 +573,13 @@ namespace CALLEVO.AdvanceMenu
         // 文字列の初期化
         private void InitializeString()
         {
-            rbeStart.Text = CALLEVOCommon.Class.StringManager.GetString(CALLEVOEnv.SMK.AdvanceMenu_START);
-            rbeStation.Text = CALLEVOCommon.Class.StringManager.GetString(CALLEVOEnv.SMK.AdvanceMenu_NODE);
-            rbeSymbol.Text = CALLEVOCommon.Class.StringManager.GetString(CALLEVOEnv.SMK.AdvanceMenu_SYMBOL);
-            rbeAction.Text = CALLEVOCommon.Class.StringManager.GetString(CALLEVOEnv.SMK.AdvanceMenu_ACTION);
-            rbeSave.Text = CALLEVOCommon.Class.StringManager.GetString(CALLEVOEnv.SMK.AdvanceMenu_SAVE);
-            rbeForword.Text = CALLEVOCommon.Class.StringManager.GetString(CALLEVOEnv.SMK.AdvanceMenu_FORWARD);
-            rbeStatus.Text = CALLEVOCommon.Class.StringManager.GetString(CALLEVOEnv.SMK.AdvanceMenu_STATUS);
+            rbeStart.Text = APSTCommon.Class.StringManager.GetString(APSTEnv.SMK.AdvanceMenu_START);
+            rbeStation.Text = APSTCommon.Class.StringManager.GetString(APSTEnv.SMK.AdvanceMenu_NODE);
+            rbeSymbol.Text = APSTCommon.Class.StringManager.GetString(APSTEnv.SMK.AdvanceMenu_SYMBOL);
+            rbeAction.Text = APSTCommon.Class.StringManager.GetString(APSTEnv.SMK.AdvanceMenu_ACTION);
+            rbeSave.Text = APSTCommon.Class.StringManager.GetString(APSTEnv.SMK.AdvanceMenu_SAVE);
+            rbeForword.Text = APSTCommon.Class.StringManager.GetString(APSTEnv.SMK.AdvanceMenu_FORWARD);
+            rbeStatus.Text = APSTCommon.Class.StringManager.GetString(APSTEnv.SMK.AdvanceMenu_STATUS);
         }
 
         // コンポーネントの初期化

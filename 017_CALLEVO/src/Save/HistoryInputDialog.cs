@@ -10,10 +10,8 @@ namespace CALLEVO.Save
 
     #region Project's Classes
 
-    using CALLEVOCommon.Class;
-    using CALLEVOEnv;
-    using CALLEVOLw.Class;
-    using CALLEVOPrint;
+    using APSTCommon.Class;
+    using APSTEnv;
 
     #endregion 
 	

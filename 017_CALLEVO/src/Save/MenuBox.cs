@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CALLEVOCommon.Class;
-using CALLEVOCommon.Interface;
-using CALLEVOEnv;
+using APSTCommon.Class;
+using APSTCommon.Interface;
+using APSTEnv;
 
 namespace CALLEVO.Save
 {

@@ -8,20 +8,19 @@ namespace CALLEVO.Save
 	using System.Collections;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using CALLEVOCommon;
-	using CALLEVOCommon.Class;
-	using CALLEVOCommon.Exceptions;
-	using CALLEVOCommon.Interface;
-	using CALLEVOCommon.Services;
-	using CALLEVOCommon.Class.Consistency;
-	using CALLEVOTools.Symbol;
+	using APSTCommon;
+	using APSTCommon.Class;
+	using APSTCommon.Interface;
+	using APSTCommon.Services;
+	using APSTCommon.Class.Consistency;
+	using APSTTools.Symbol;
 	using CALLEVO.Utility;
 	using CALLEVO.Save.IO;
 	using MIBENIXDb;
 	using MIBENIXDb.Exceptions;
 
-  using CALLEVOLw;
-  using CALLEVOEnv;
+  using APSTLw;
+  using APSTEnv;
 	
 	public class SaveMain : System.Windows.Forms.UserControl, OpenServiceItemInterface, SaveServiceItemInterface 
 	{
@@ -1135,7 +1134,7 @@ namespace CALLEVO.Save
 					row[(int)RelationDocumentColumn.DocFolder] = Path.GetDirectoryName(szPath);
 
 				  // Adding a document marks the project as modified, so the new link is saved.
-				  CALLEVOManager.IsChanged = true;
+				  APSTManager.IsChanged = true;
 				}
 			}
 		}
@@ -1505,7 +1504,7 @@ namespace CALLEVO.Save
 		{
 			// A trial copy that has timed out cannot save at all, and the method returns false
 			// before any dialog is shown.
-			if (!CALLEVOManager.IsExperience && CALLEVOManager.IsTimeup)
+			if (!APSTManager.IsExperience && APSTManager.IsTimeup)
 			{
 				MessageManager.WarningMessage(SMK.SAVE, SMK.SaveMain_Trial_ErrorMessage);
 				return false;
@@ -1594,7 +1593,7 @@ namespace CALLEVO.Save
 
 			// A backup is taken only when overwriting the file that is currently open. A failed
 			// backup aborts the save.
-			if (ucMenuBox.IsBackUp && CALLEVOManager.MibenixFile == Path.Combine(szCurrentFolder, szCurrentFile))
+			if (ucMenuBox.IsBackUp && APSTManager.MibenixFile == Path.Combine(szCurrentFolder, szCurrentFile))
 			{
 				if (!MIBENIXFileUtilModules.OperationBackUp())
 				{
@@ -1625,7 +1624,7 @@ namespace CALLEVO.Save
 			NPJDBException e = null;
 
 			TableManager.MIBENIXTables.SelfOpStart();
-			if (CALLEVOManager.IsExperience)
+			if (APSTManager.IsExperience)
 			{ //NPJの状態フラグビット7をクリアする(体験版以外)
 				// Bit 7 of the one-byte state flag follows the edition: the mask 0xff7f clears it
 				// in the IsExperience case, and 0x0080 sets it otherwise. The byte cast keeps only
@@ -1644,7 +1643,7 @@ namespace CALLEVO.Save
 			{
 				//保存処理の実行
 
-				if (CALLEVOManager.MibenixFile != FullFilePath)
+				if (APSTManager.MibenixFile != FullFilePath)
 				{
 					// A different target path goes through SaveAs; the same path is saved in
 					// place.
@@ -1661,14 +1660,18 @@ namespace CALLEVO.Save
 						break;
 
 					// A file named like a backup only produces a warning code and counts as
-					// success. Any other code is turned into an exception object without a
-					// message.
+					// success. Any other code is a failed save, reported as one.
 					case (int)MIBENIXFactory.SAVE_RTN.WARNING_FILE_IS_NAMED_AS_BACKUP:
 						break;
 
 					default:
 						e = new NPJDBException("");
 						break;
+				}
+				if (e != null)
+				{
+					MessageManager.ErrorMessageNPJDB(MMK.PROSTUDIO, MMK.MIBENIX_SAVE_ERROR, e, FullFilePath);
+					return false;
 				}
 			}
 			catch (NPJDBException ex)
@@ -1694,8 +1697,8 @@ namespace CALLEVO.Save
 
 			// Only after a successful write is the modified flag cleared and the recent-file list
 			// updated.
-			CALLEVOManager.IsChanged = false;
-			SaveRegistory(CALLEVOManager.MibenixFile);
+			APSTManager.IsChanged = false;
+			SaveRegistory(APSTManager.MibenixFile);
 			return true;
 
 		}
@@ -1706,7 +1709,7 @@ namespace CALLEVO.Save
 		public void Reset()
 		{
 			ucMenuBox.Reset();
-          	if (CALLEVOManager.MibenixFile == "") 
+          	if (APSTManager.MibenixFile == "") 
 			{
 				txtFolder.Text   = "";
 				txtFile.Text     = "";
@@ -1721,9 +1724,9 @@ namespace CALLEVO.Save
 			} 
 			else 
 			{
-				this.txtFolder.Text = Path.GetDirectoryName(CALLEVOManager.MibenixFile);
-				this.txtFile.Text = Path.GetFileName(CALLEVOManager.MibenixFile);
-				txtFullPath.Text = CALLEVOManager.MibenixFile;
+				this.txtFolder.Text = Path.GetDirectoryName(APSTManager.MibenixFile);
+				this.txtFile.Text = Path.GetFileName(APSTManager.MibenixFile);
+				txtFullPath.Text = APSTManager.MibenixFile;
 				this.txtManageNumber.Text = T_MibenixLog.GetLastVerMIBENIX();
 				
 				if (TableManager.MIBENIXTables.MibenixLog.Rows.Count > 0)
@@ -1925,7 +1928,7 @@ namespace CALLEVO.Save
 		{
 			// Flag is cleared first. Only the FileOk handler sets it, so closing or cancelling the
 			// dialog returns false and leaves the ref arguments unchanged.
-			CALLEVOManager.Flag = false;
+			APSTManager.Flag = false;
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
 	       
 			saveFileDialog.Filter = StringManager.GetString(SMK.MIBENIX_SAVE_FILE_FILTER);
@@ -1947,12 +1950,12 @@ namespace CALLEVO.Save
 
 			saveFileDialog.FileName = Path.Combine(szFolder, szFile);
 			saveFileDialog.OverwritePrompt = true;
-			saveFileDialog.FileOk +=  new System.ComponentModel.CancelEventHandler(CALLEVOManager.SaveFileDialogOK_Click); 
+			saveFileDialog.FileOk +=  new System.ComponentModel.CancelEventHandler(APSTManager.SaveFileDialogOK_Click); 
 
 			try
 			{
 				saveFileDialog.ShowDialog(this);
-				if (CALLEVOManager.Flag)
+				if (APSTManager.Flag)
 				{
 					szFolder = Path.GetDirectoryName(saveFileDialog.FileName);
 					szFile   = Path.GetFileName(saveFileDialog.FileName);
@@ -1960,7 +1963,7 @@ namespace CALLEVO.Save
 			}
 			catch (Exception ex)
 			{
-				CALLEVOManager.Flag = false;
+				APSTManager.Flag = false;
 				MessageManager.ErrorMessage(
 					MMK.COM_SAVE_AS_CAPTION,
 					MMK.COM_FILE_PATH_CHECK, ex.Message);
@@ -1970,7 +1973,7 @@ namespace CALLEVO.Save
 				saveFileDialog.Dispose();
 			}
 
-			return CALLEVOManager.Flag;
+			return APSTManager.Flag;
 		}
 
     /// <summary>

@@ -340,7 +340,7 @@ using System.Windows.Forms;
             //比較原來密碼
             if ( m_szPassWord != txtNowPassWord.Text )
             {
-                CALLEVOCommon.Class.MessageManager.InformationMessage( CALLEVOEnv.MMK.PASSWORD_CHANGE , CALLEVOEnv.MMK.NOW_PASSWORD_ERROR );
+                APSTCommon.Class.MessageManager.InformationMessage( APSTEnv.MMK.PASSWORD_CHANGE , APSTEnv.MMK.NOW_PASSWORD_ERROR );
                 // The current-password box is disabled when IsNew is true, so this check then
                 // passes only if PassWord equals what that box holds.
                 return;
@@ -349,7 +349,7 @@ using System.Windows.Forms;
             //比較確認密碼
             if ( txtNewPassWord.Text != txtSurePassWord.Text )
             {
-                CALLEVOCommon.Class.MessageManager.InformationMessage( CALLEVOEnv.MMK.PASSWORD_SURE , CALLEVOEnv.MMK.PASSWORD_SURE_ERROR );
+                APSTCommon.Class.MessageManager.InformationMessage( APSTEnv.MMK.PASSWORD_SURE , APSTEnv.MMK.PASSWORD_SURE_ERROR );
                 return;
             }
 
@@ -383,7 +383,7 @@ using System.Windows.Forms;
 				{
 					this.lblNowPassWord.Enabled = false;
 					this.txtNowPassWord.Enabled = false;
-					this.btnChange.Text = CALLEVOCommon.Class.StringManager.GetString( CALLEVOEnv.SMK.btnOK_Text );
+					this.btnChange.Text = APSTCommon.Class.StringManager.GetString( APSTEnv.SMK.btnOK_Text );
 				}
 			}
 		}
@@ -395,14 +395,14 @@ using System.Windows.Forms;
             this.lblNowPassWord.Text = GetLocalString("lblNowPassWord.Text");
             this.lblNewPassWord.Text = GetLocalString("lblNewPassWord.Text");
             this.lblSurePassWord.Text = GetLocalString("lblSurePassWord.Text");
-            this.btnChange.Text = CALLEVOCommon.Class.StringManager.GetString( CALLEVOEnv.SMK.btnOK_Text );
-            this.btnCancel.Text = CALLEVOCommon.Class.StringManager.GetString( CALLEVOEnv.SMK.btnCancel_Text); 
+            this.btnChange.Text = APSTCommon.Class.StringManager.GetString( APSTEnv.SMK.btnOK_Text );
+            this.btnCancel.Text = APSTCommon.Class.StringManager.GetString( APSTEnv.SMK.btnCancel_Text); 
         }
 
         private string GetLocalString(string keyword)
         {
             // For example, "Text" becomes the key "CALLEVO.Save.SavePassWordEditDialog.Text".
-            string  szMsg = CALLEVOCommon.Class.StringManager.GetString( "CALLEVO.Save.SavePassWordEditDialog." + keyword ) ;
+            string  szMsg = APSTCommon.Class.StringManager.GetString( "CALLEVO.Save.SavePassWordEditDialog." + keyword ) ;
             return szMsg;
         }
 

@@ -5,19 +5,16 @@ using System.Windows.Forms;
 using System.Resources;
 using System.IO;
 
-using CALLEVOTools.Thema;
+using APSTTools.Thema;
 
-using CALLEVOEnv;
+using APSTEnv;
 
-using CALLEVOPrint;
 
-using CALLEVOLw;
+using APSTLw;
 
-using CALLEVOCommon.Class;
-using CALLEVOCommon.Class.UIComboItem;
+using APSTCommon.Class;
 
-using MIBENIXDb.Class;
-using CALLEVOCommon.Controls;
+using APSTCommon.Controls;
 
 namespace CALLEVO.Start
 {
@@ -49,11 +46,11 @@ namespace CALLEVO.Start
 		private System.Windows.Forms.Label lblApplication;
 		private System.Windows.Forms.Label lblDebug;
 		private System.Windows.Forms.Button btnGuid;
-		private CALLEVOCommon.Controls.DsplayHtml dsplayHtml1;
+		private APSTCommon.Controls.DsplayHtml dsplayHtml1;
 
 		private string proserver_msg = null;
 
-		private static CALLEVOLw.Lw lw = new CALLEVOLw.Lw( "StartMenu" );
+		private static APSTLw.Lw lw = new APSTLw.Lw( "StartMenu" );
 
 		private System.ComponentModel.Container components = null;
 
@@ -109,7 +106,7 @@ namespace CALLEVO.Start
 			this.btnReport = new System.Windows.Forms.Button();
 			this.splitter1 = new System.Windows.Forms.Splitter();
 			this.pnlMessage = new System.Windows.Forms.Panel();
-			this.dsplayHtml1 = new CALLEVOCommon.Controls.DsplayHtml();
+			this.dsplayHtml1 = new APSTCommon.Controls.DsplayHtml();
 			this.pnlMain.SuspendLayout();
 			this.gbProgram.SuspendLayout();
 			this.gbEasy.SuspendLayout();
@@ -634,7 +631,7 @@ namespace CALLEVO.Start
 
 		private void btnGuid_Click(object sender, System.EventArgs e)
 		{
-			string reference = Path.Combine(CALLEVOApplicationInfo.GetStartUpPath(),StringManager.GetString(SMK.REFERENCEFILENAME));
+			string reference = Path.Combine(APSTApplicationInfo.GetStartUpPath(),StringManager.GetString(SMK.REFERENCEFILENAME));
 			try {
 				// The shell opens the reference file with its associated program; any failure,
 				// including a missing file, ends in an error message naming the path.
@@ -691,7 +688,7 @@ namespace CALLEVO.Start
 		/// </summary>
 		private string LoadRTFStr(string filepath)
 		{
-			string path = Path.Combine(CALLEVOApplicationInfo.GetStartUpPath(),filepath);
+			string path = Path.Combine(APSTApplicationInfo.GetStartUpPath(),filepath);
 			try
 			{
 				StreamReader sr = new StreamReader(path);
@@ -712,7 +709,7 @@ namespace CALLEVO.Start
 		/// </summary>
 		private string GetHtmlFileName( string rtf_file_path ){
 			string tp = "";
-			tp = Path.Combine( CALLEVOApplicationInfo.GetStartUpPath(), rtf_file_path );
+			tp = Path.Combine( APSTApplicationInfo.GetStartUpPath(), rtf_file_path );
 			return tp;
 		}
 	}

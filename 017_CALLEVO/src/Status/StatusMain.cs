@@ -108,7 +108,7 @@ namespace CALLEVO.Status
 		/// </summary>
 		private void InitializeComponent()
 		{
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(StatusMain));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(StatusMain));
             this.ucMenuBox = new MenuBox();
             this.splitter1 = new System.Windows.Forms.Splitter();
             this.pnlMain = new System.Windows.Forms.Panel();

@@ -2,9 +2,9 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CALLEVOEnv;
-using CALLEVOCommon;
-using CALLEVOCommon.Class;
+using APSTEnv;
+using APSTCommon;
+using APSTCommon.Class;
 
 /*-------------------------------------------------------------*/
 

@@ -6,12 +6,12 @@ using System.Data;
 using System.IO;
 using System.Text;
 using MIBENIXDb;
-using CALLEVOCommon.Class;
-using CALLEVOCommon.Interface;
-using CALLEVOCommon.Services;
-using CALLEVOEnv;
+using APSTCommon.Class;
+using APSTCommon.Interface;
+using APSTCommon.Services;
+using APSTEnv;
 using CALLEVO.Transfer.Data;
-using CALLEVOCommon.Data;
+using APSTCommon.Data;
 
 namespace CALLEVO.Transfer
 {
@@ -20,7 +20,7 @@ namespace CALLEVO.Transfer
 	/// </summary>
 	public class TransferMain : System.Windows.Forms.UserControl ,SaveServiceItemInterface,OpenServiceItemInterface
 	{
-		private static CALLEVOLw.Lw lw = new CALLEVOLw.Lw("TransferMain");
+		private static APSTLw.Lw lw = new APSTLw.Lw("TransferMain");
 
         /// <summary>
         /// ノードの状態を保有するハッシュテーブルです。
@@ -662,18 +662,18 @@ namespace CALLEVO.Transfer
 							// code that is not listed here, or a status other than END or ABORT
 							// with a zero result, falls through to the final else and is shown as
 							// interrupted.
-							if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == CALLEVOCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_END
+							if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == APSTCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_END
 								&& UnManageDLLCaller.m_saTransfer[i].m_dwResult == 0)
 							{
 								// 転送成功。
 								ns_info.SetTransferSuccess((EPLCCheckResult)UnManageDLLCaller.m_saTransfer[i].m_eoPLCCheckResult);
 							}
-							else if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == CALLEVOCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_END
+							else if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == APSTCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_END
 								&& UnManageDLLCaller.m_saTransfer[i].m_dwResult == 0xC0B002A1u)
 							{
 								ns_info.SetNodeTypeInvalid();
 							}
-							else if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == CALLEVOCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_END
+							else if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == APSTCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_END
 								&& UnManageDLLCaller.m_saTransfer[i].m_dwResult == 0xC0B0029Cu)
 							{
 								ns_info.SetAborted();
@@ -689,25 +689,25 @@ namespace CALLEVO.Transfer
 										ns_info.ConnectionState = EPLCCheckResult.DISCONNECT;
 								}
 							}
-							else if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == CALLEVOCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_END
+							else if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == APSTCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_END
 								&& UnManageDLLCaller.m_saTransfer[i].m_dwResult == 0xC0B0028Eu)
 							{
 								ns_info.SetAborted();
 								ns_info.ConnectionState = EPLCCheckResult.DISCONNECT;
 							}
-							else if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == CALLEVOCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_END
+							else if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == APSTCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_END
 								&& UnManageDLLCaller.m_saTransfer[i].m_dwResult == 0xC0B0029Eu)
 							{
 								ns_info.SetAborted();
 								ns_info.ConnectionState = EPLCCheckResult.UNKNOWN;
 							}
-							else if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == CALLEVOCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_END
+							else if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == APSTCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_END
 								&& UnManageDLLCaller.m_saTransfer[i].m_dwResult == 0xC0B0029Bu)
 							{
 								ns_info.SetInterrupted();
 								ns_info.ConnectionState = EPLCCheckResult.DISCONNECT;
 							}
-							else if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == CALLEVOCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_ABORT
+							else if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == APSTCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_ABORT
 								&& UnManageDLLCaller.m_saTransfer[i].m_dwResult == 0)
 							{
 								ns_info.SetInterrupted();
@@ -754,7 +754,7 @@ namespace CALLEVO.Transfer
 							// was called.
 							if(((int)UnManageDLLCaller.m_alNodeIDList[i]).Equals(lvNode.Items[j].Tag))
 							{
-								if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == CALLEVOCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_END 
+								if(UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == APSTCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_END 
 									&& UnManageDLLCaller.m_saTransfer[i].m_dwResult == 0)
 								{
 									T_NodeProperty np = new T_NodeProperty();
@@ -763,7 +763,7 @@ namespace CALLEVO.Transfer
 									ns_info.SetEraseSuccess();
 									UpdateListItem(lvNode.Items[j],ns_info);
 								}
-                                else if (UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == CALLEVOCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_ABORT && UnManageDLLCaller.m_saTransfer[i].m_dwResult == 0)
+                                else if (UnManageDLLCaller.m_saTransfer[i].m_eTransferStatus == APSTCommon.Class.PROTRANSFERENDTYPE.PRO_TRANSFERTYPE_ABORT && UnManageDLLCaller.m_saTransfer[i].m_dwResult == 0)
                                 {
                                     // 状態は変更しない
                                 }
@@ -817,7 +817,7 @@ namespace CALLEVO.Transfer
                 // (ignoring case), the revision equals the last build number in the log, and the
                 // name is not empty. Otherwise the user is asked to reload. Answering No goes on
                 // with the loaded project, and Cancel stops.
-                if (string.Compare(MibenixFileName, CALLEVOManager.MibenixFile, true) == 0 && RevisionNumber == T_MibenixLog.GetLastMibenixBuildNumber() && MibenixFileName != "")
+                if (string.Compare(MibenixFileName, APSTManager.MibenixFile, true) == 0 && RevisionNumber == T_MibenixLog.GetLastMibenixBuildNumber() && MibenixFileName != "")
                 {
                     if (!MessageManager.YesNoMessage(dialog_title, SMK.CALLEVO_Transfer_NpxTransferMessage))
                         return false;
@@ -922,16 +922,16 @@ namespace CALLEVO.Transfer
 				switch(NodeTypeExUtl.RegularNodeTypeNumberEx((NodeTypeNumberEx)(int)np.NodeTypeEx))
 				{
 					case NodeTypeNumberEx.FP_HMI3:
-						ret = CALLEVOCommon.Class.UnManageWrapper.NodeInfoFunctions.GetNodeInfo(IntPtr.Zero, sIPAddr, (ushort)pc.ProNetPort_PC_HMI_MAIN, ref NodeInfo);
+						ret = APSTCommon.Class.UnManageWrapper.NodeInfoFunctions.GetNodeInfo(IntPtr.Zero, sIPAddr, (ushort)pc.ProNetPort_PC_HMI_MAIN, ref NodeInfo);
 						break;
 					case NodeTypeNumberEx.FP7CPU:
 					case NodeTypeNumberEx.FP0R:
 					case NodeTypeNumberEx.FP7CPUEXHS:
-						ret = CALLEVOCommon.Class.UnManageWrapper.NodeInfoFunctions.GetNodeInfo(IntPtr.Zero, sIPAddr, 2, ref NodeInfo);
+						ret = APSTCommon.Class.UnManageWrapper.NodeInfoFunctions.GetNodeInfo(IntPtr.Zero, sIPAddr, 2, ref NodeInfo);
 						// These node types are queried on port 2 first. Only on this one result
 						// code is the query retried on the project's PC/HMI port.
 						if(ret == 0xC0B00280u)
-						   ret = CALLEVOCommon.Class.UnManageWrapper.NodeInfoFunctions.GetNodeInfo(IntPtr.Zero, sIPAddr, (ushort)pc.ProNetPort_PC_HMI_MAIN, ref NodeInfo);
+						   ret = APSTCommon.Class.UnManageWrapper.NodeInfoFunctions.GetNodeInfo(IntPtr.Zero, sIPAddr, (ushort)pc.ProNetPort_PC_HMI_MAIN, ref NodeInfo);
 						break;
 					default:
                         // 対象外のノードは確認しない
@@ -1241,7 +1241,7 @@ namespace CALLEVO.Transfer
         private void SetProjetctInfo()
         {
             // プロジェクトが存在しない場合
-            if (CALLEVOManager.MibenixFile == "" )
+            if (APSTManager.MibenixFile == "" )
             {
                 lblFile.Text = "";
                 lblBuild.Text = "1";
@@ -1249,7 +1249,7 @@ namespace CALLEVO.Transfer
                 return;
             }
 			
-			lblFile.Text = Path.GetFileName(CALLEVOManager.MibenixFile);
+			lblFile.Text = Path.GetFileName(APSTManager.MibenixFile);
 
             // リビジョンを取得する
             T_ProjectCommon pc = new T_ProjectCommon();

@@ -1,3 +1,4 @@
+using System;
 using Microsoft.Win32;
 using APSTLw;
 
@@ -120,9 +121,8 @@ namespace CALLEVO.Utility
 		{
 			RegistryKey curMachine;
 			curMachine = Registry.LocalMachine.OpenSubKey("software\\Microsoft\\Windows NT\\CurrentVersion", false);
-			// Throws if the key cannot be opened or the value is absent, since neither result is
-			// checked for null.
-			return curMachine.GetValue("RegisteredOrganization").ToString();
+			// A key or value that is absent (as on a system that keeps no registration) gives "".
+			return Convert.ToString(curMachine?.GetValue("RegisteredOrganization"));
 		}
 
 		//============================================================
@@ -132,8 +132,8 @@ namespace CALLEVO.Utility
 		{
 			RegistryKey curMachine;
 			curMachine = Registry.LocalMachine.OpenSubKey("software\\Microsoft\\Windows NT\\CurrentVersion", false);
-			// Same as GetCompanyName: no null checks, so a missing key or value throws.
-			return curMachine.GetValue("RegisteredOwner").ToString();
+			// Same as GetCompanyName: a missing key or value gives "".
+			return Convert.ToString(curMachine?.GetValue("RegisteredOwner"));
 		}
 
 		#endregion

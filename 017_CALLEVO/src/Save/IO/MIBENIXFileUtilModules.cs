@@ -1,6 +1,6 @@
-using CALLEVOEnv;
+using APSTEnv;
 
-using CALLEVOCommon.Class;
+using APSTCommon.Class;
 
 using MIBENIXDb.Util;
 using MIBENIXDb.Exceptions;
@@ -9,14 +9,14 @@ namespace CALLEVO.Save.IO
 {
     public class MIBENIXFileUtilModules
     {
-        private static CALLEVOLw.Lw lw = new CALLEVOLw.Lw("MIBENIXFileUtilModules");
+        private static APSTLw.Lw lw = new APSTLw.Lw("MIBENIXFileUtilModules");
 
         #region 作業前のバックアップ
 
         //作業前バックアップ処理
         public static bool OperationBackUp()
         {
-            string sOrgFile = CALLEVOManager.MibenixFile;
+            string sOrgFile = APSTManager.MibenixFile;
             if (!System.IO.File.Exists(sOrgFile))
                 return true;    //元のファイルがないなら、完了したことにする
             string sDstFile = sOrgFile + ".bak";

@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
-using CALLEVOEnv;
-using CALLEVOLw;
-using CALLEVOCommon;
-using CALLEVOCommon.Class;
+using APSTEnv;
+using APSTLw;
+using APSTCommon;
+using APSTCommon.Class;
 
 namespace CALLEVO.Transfer.Data
 {
@@ -13,7 +13,7 @@ namespace CALLEVO.Transfer.Data
 	/// </summary>
 	internal class NodeStateInfo
 	{
-		private CALLEVOLw.Lw lw = new Lw("NodeStateInfo");	//デバック用
+		private APSTLw.Lw lw = new Lw("NodeStateInfo");	//デバック用
 
 		//状態 or ファイル名
 		internal Node_StateOrFileName StateOrFile;

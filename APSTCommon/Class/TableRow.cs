@@ -1,0 +1,55 @@
+using System;
+using System.Data;
+
+namespace APSTCommon.Class
+{
+	/// <summary>
+	/// One row of a project table, read and written through the typed properties of the T_ classes.
+	/// A missing value reads as 0, "" or false.
+	/// </summary>
+	public abstract class TableRow
+	{
+		private DataRow m_Row = null;
+
+		public DataRow Row
+		{
+			get { return m_Row; }
+			set { m_Row = value; }
+		}
+
+		/// <summary>
+		/// The table of the open project that the rows come from.
+		/// </summary>
+		protected abstract DataTable Table { get; }
+
+		/// <summary>
+		/// Takes the first row of the table (the tables that hold one row).
+		/// </summary>
+		public void SetRow()
+		{
+			m_Row = (Table.Rows.Count > 0) ? Table.Rows[0] : null;
+		}
+
+		protected string GetString(string column)
+		{
+			return Convert.ToString(m_Row[column]);
+		}
+
+		protected int GetInt(string column)
+		{
+			object value = m_Row[column];
+			return (value == DBNull.Value) ? 0 : Convert.ToInt32(value);
+		}
+
+		protected bool GetBool(string column)
+		{
+			object value = m_Row[column];
+			return (value == DBNull.Value) ? false : Convert.ToBoolean(value);
+		}
+
+		protected void Set(string column, object value)
+		{
+			m_Row[column] = value;
+		}
+	}
+}

@@ -1,0 +1,43 @@
+using System.Drawing;
+using System.Windows.Forms;
+using APSTEnv;
+
+namespace APSTCommon.Controls
+{
+	/// <summary>
+	/// A step button of the step bar: its Tag is its step, and it shows whether it is the active
+	/// step by its colour.
+	/// </summary>
+	public class RadioButtonExt : RadioButton
+	{
+		private Color m_ActiveColor = SystemColors.ControlLightLight;
+		private Color m_DeAvtiveBackColor = SystemColors.Control;
+
+		/// <summary>
+		/// The back colour while the step is active.
+		/// </summary>
+		public Color ActiveColor
+		{
+			get { return m_ActiveColor; }
+			set { m_ActiveColor = value; }
+		}
+
+		/// <summary>
+		/// The back colour while another step is active.
+		/// </summary>
+		public Color DeAvtiveBackColor
+		{
+			get { return m_DeAvtiveBackColor; }
+			set { m_DeAvtiveBackColor = value; }
+		}
+
+		/// <summary>
+		/// Checks the button when it is the current step and clears it otherwise.
+		/// </summary>
+		public void Refresh(ADVANCENUMBER current)
+		{
+			Checked = (Tag is ADVANCENUMBER) && (ADVANCENUMBER)Tag == current;
+			BackColor = Checked ? m_ActiveColor : m_DeAvtiveBackColor;
+		}
+	}
+}
