@@ -32,7 +32,7 @@ namespace DalmeVik.Config.ProEasy
             { 3003, "{0}'{1}' is not one of the allowed values." },
             { 3004, "{0}'{1}' is not a number." },
             { 3005, "{0}{1} does not fit the parameter's number type." },
-            { 3006, "{0}At most {1} decimal places are allowed." },
+            { 3006, "{0}The number of decimal places must not exceed {1}." },
             { 3007, "{0}The value must be from {1} to {2}." },
             { 3008, "{0}The value must be at least {1} and less than {2}." },
             { 3009, "{0}The value must be more than {1} and at most {2}." },
