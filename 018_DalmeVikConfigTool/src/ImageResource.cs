@@ -102,7 +102,7 @@ namespace DalmeVik.Config.Tool
 						{
 								imageIndex = (int)ImageIndex.Peltetro;
 						}
-						else if (type == ItemType.Empty)
+						else if (type == ItemType.NodeCategory)
 						{
 								imageIndex = (int)ImageIndex.TreeClose;
 						}
@@ -112,13 +112,13 @@ namespace DalmeVik.Config.Tool
 								if (node != null)
 								{
 										// Node types other than these four leave the index at -1.
-										if (node.NodeType == NodeType.EX)
+										if (node.NodeType == NodeType.ProServerEX)
 												imageIndex = (int)ImageIndex.ProServerEX;
-										if (node.NodeType == NodeType.AGPEX)
+										if (node.NodeType == NodeType.AGP)
 												imageIndex = (int)ImageIndex.AGP;
-										if (node.NodeType == NodeType.GPEX)
-												imageIndex = (int)ImageIndex.GP;
 										if (node.NodeType == NodeType.GP)
+												imageIndex = (int)ImageIndex.GP;
+										if (node.NodeType == NodeType.WinGP)
 												imageIndex = (int)ImageIndex.WinGP;
 								}
 						}
@@ -126,37 +126,37 @@ namespace DalmeVik.Config.Tool
 						{
 								imageIndex = (int)ImageIndex.Machine;
 						}
-						else if (type == ItemType.Symbol)
+						else if (type == ItemType.SymbolSheet)
 						{
 								imageIndex = (int)ImageIndex.SymbolSheet;
 						}
-						else if (type == ItemType.GroupMark)
+						else if (type == ItemType.TagGroup)
 						{
 								imageIndex = (int)ImageIndex.TagGroup;
 						}
-						else if (type == ItemType.SymbolGroupMark)
+						else if (type == ItemType.TagGroupWithSymbol)
 						{
 								imageIndex = (int)ImageIndex.SymbolGroup;
 						}
-						else if (type == ItemType.Tag || type == ItemType.VirtualTag)
+						else if (type == ItemType.TagWithDevice || type == ItemType.TagWithSymbol)
 						{
 								Tag tag = item as Tag;
 								if (tag != null)
 								{
-										if (tag.TagType == TagType.Analog)
+										if (tag.TagType == TagType.AnalogTag)
 												imageIndex = (int)ImageIndex.AnalogTag;
-										else if (tag.TagType == TagType.Digital)
+										else if (tag.TagType == TagType.DigitalTag)
 												imageIndex = (int)ImageIndex.DigitalTag;
-										else if (tag.TagType == TagType.Others)
+										else if (tag.TagType == TagType.StringTag)
 												imageIndex = (int)ImageIndex.StringTag;
 								}
 						}
 
-						// Any verification result other than NoAssociation picks the NG image
+						// Any verification result other than Normal picks the NG image
 						// (+1). Otherwise a disabled item picks the Disable image (+2). For
 						// example, a disabled analog tag goes from AnalogTag to AnalogTagDisable.
 						// NG takes precedence over Disable.
-						if (item.VerificationResult != ItemVerificationResult.NoAssociation)
+						if (item.VerificationResult != ItemVerificationResult.Normal)
 						{
 								imageIndex += (int)1;
 						}
@@ -169,7 +169,7 @@ namespace DalmeVik.Config.Tool
 				}
 
 				/// <summary>
-				/// Only Root and items with NoAssociation get an image here. Every other
+				/// Only Root and items with Normal get an image here. Every other
 				/// verification result yields -1.
 				/// </summary>
 				public static int GetItemIDViewImageIndex(ItemManager item)
@@ -183,9 +183,9 @@ namespace DalmeVik.Config.Tool
 						{
 								imageIndex = (int)ImageIndex.OPC;
 						}
-						else if (item.VerificationResult == ItemVerificationResult.NoAssociation)
+						else if (item.VerificationResult == ItemVerificationResult.Normal)
 						{
-								if (type == ItemType.Tag || type == ItemType.VirtualTag)
+								if (type == ItemType.TagWithDevice || type == ItemType.TagWithSymbol)
 										imageIndex = (int)ImageIndex.Tag;
 								else
 										imageIndex = (int)ImageIndex.Branch;

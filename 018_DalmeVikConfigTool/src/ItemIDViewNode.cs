@@ -90,9 +90,9 @@ namespace DalmeVik.Config.Tool
 
             ItemManager item = treenode.Tag;
             // Find matches by key only. This also requires a case-sensitive name match and
-            // NoAssociation, and returns at most the first node that qualifies.
+            // Normal, and returns at most the first node that qualifies.
             if (String.Compare(name, item.Name, false) == 0
-                && item.VerificationResult == ItemVerificationResult.NoAssociation)
+                && item.VerificationResult == ItemVerificationResult.Normal)
             {
                 return new ItemNode[] { treenode };
             }

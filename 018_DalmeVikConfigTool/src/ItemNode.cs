@@ -386,7 +386,7 @@ namespace DalmeVik.Config.Tool {
 			get {
 				ItemManager node = Tag;
 				if(node == null) return false;
-				return node.TagLevel == TagLevel.Top;
+				return node.TagLevel == TagLevel.Level1;
 			}
 		}
 		public bool IsTagGroupWithSymbol {
@@ -535,7 +535,7 @@ namespace DalmeVik.Config.Tool {
 			ItemManager item = Tag;
 			if(item == null) return;
 			Color newColor;
-			if(item.VerificationResult == ItemVerificationResult.NeedItemVerification) {
+			if(item.VerificationResult == ItemVerificationResult.Error) {
 				newColor = ERROR_COLOR;
 			}
 			else if(item.VerificationResult == ItemVerificationResult.Normal) {

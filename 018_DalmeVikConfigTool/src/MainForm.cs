@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DalmeVik.Config.IO;
 using DalmeVik.Config.Items;
-using DalmeVik.Config.ConfigError;
 using DalmeVik.Config.NetApi;
 using DalmeVik.Config.OpcConfiguration;
 
@@ -86,6 +85,7 @@ namespace DalmeVik.Config.Tool
 			// activation.
 			if (_FirstTime)
 			{
+				base.OnActivated(e);
 				return;
 			}
 			_FirstTime = true;
@@ -526,7 +526,7 @@ namespace DalmeVik.Config.Tool
 			NPXVerificationResult result = npxTagConfig.CompareTo(currentNPXInfo);
 			// A different base file name always blocks the load. A different build number only
 			// warns and lets the user choose. Any other result continues.
-			if (NPXVerificationResult.NamesAreNotEqual == result)
+			if (NPXVerificationResult.FileNotEqual == result)
 			{
 				// ベースファイル名が等しくない 
 				string currentNPXName = (currentNPXInfo.IsEmpty) ?
@@ -542,7 +542,7 @@ namespace DalmeVik.Config.Tool
 					MessageBoxIcon.Exclamation);
 				return false;
 			}
-			else if (NPXVerificationResult.BuildNumberAreNotEqual == result)
+			else if (NPXVerificationResult.BuildNumberNotEqual == result)
 			{
 				// ベースファイル名は等しいが、ビルド番号が等しくない 
 				// ワーニングメッセージを表示する。 
@@ -747,7 +747,7 @@ namespace DalmeVik.Config.Tool
 			{
 				ItemManager item = stationExplorer.Tag;
 				// ItemID の存在が確認されているアイテムかを確認する 
-				while (ItemVerificationResult.Ok != item.VerificationResult || !item.Enable)
+				while (ItemVerificationResult.Normal != item.VerificationResult || !item.Enable)
 				{
 					if (item.ParentItem == null)
 					{
@@ -868,7 +868,7 @@ namespace DalmeVik.Config.Tool
 			set
 			{
 				if (value < splitterH.MinSize ||
-						(value + splitterH.Height + splitterH.MinExtra) > this.ClientSize.Width)
+						(value + splitterH.Height + splitterH.MinExtra) > this.pnlSplitter.ClientSize.Height)
 				{
 					return;
 				}

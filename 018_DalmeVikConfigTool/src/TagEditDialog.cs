@@ -603,8 +603,8 @@ namespace DalmeVik.Config.Tool {
         /// <summary>
         /// Works out which parts the user may change. New items in Symbol mode never get the Tag
         /// part, because the name is filled from the selected symbol. An edited item marked
-        /// Security_Invalid gets None, which also disables Add/OK. A symbol member gets the Symbol
-        /// part only at Level_1, and never the Tag part. Any other item type being edited falls
+        /// SucceededError gets None, which also disables Add/OK. A symbol member gets the Symbol
+        /// part only at Level1, and never the Tag part. Any other item type being edited falls
         /// through with None.
         /// </summary>
         private TagSettingParts GetAvailableParts() {
@@ -619,19 +619,19 @@ namespace DalmeVik.Config.Tool {
                 }
             }
             else {
-                if (itemManager.VerificationResult == ItemVerificationResult.Security_Invalid) {
+                if (itemManager.VerificationResult == ItemVerificationResult.SucceededError) {
                     availableParts = TagSettingParts.None;
                 }
                 else {
-                    if (itemManager.ItemType == ItemType.SymbolMember) {
-                        if (itemManager.TagLevel == TagLevel.Level_1) {
+                    if (itemManager.ItemType == ItemType.TagWithSymbol) {
+                        if (itemManager.TagLevel == TagLevel.Level1) {
                             availableParts = availableParts |
                                 TagSettingParts.Symbol;
                         }
                         availableParts = availableParts |
                             TagSettingParts.Description | TagSettingParts.Params;
                     }
-                    else if (itemManager.ItemType == ItemType.Tag) {
+                    else if (itemManager.ItemType == ItemType.TagWithDevice) {
                         availableParts = TagSettingParts.ALL;
                     }
                 }
@@ -837,7 +837,7 @@ namespace DalmeVik.Config.Tool {
                             // Device-mode additions start with a name proposed by the target node.
                             // Symbol-mode additions start empty and take the name from the chosen
                             // symbol.
-                            this.txtTag.Text = targetNode.GetNewName(ItemType.Tag);
+                            this.txtTag.Text = targetNode.GetNewName(ItemType.TagWithDevice);
                         }
                         this.txtVariableName.SymbolText = string.Empty;
                     }
@@ -859,7 +859,7 @@ namespace DalmeVik.Config.Tool {
                     else {
                         this.txtVariableName.SymbolText = tag.DeviceAddress;
                     }
-                    this.txtVariableName.DataType = tag.DataType;
+                    this.txtVariableName.DataType = (easyAppKind)tag.DataType;
                     this.txtVariableName.DataCount = tag.DataCount;
                     this.grdDetailParam.ShowDetailsParameter(tag.TagParameter);
                 }
@@ -907,7 +907,7 @@ namespace DalmeVik.Config.Tool {
         #endregion
         #region[GetSelectedDataType]
         private DalmeVik.Config.Items.DataType GetSelectedDataType() {
-            return this.txtDataType.DataType;
+            return (DalmeVik.Config.Items.DataType)this.txtDataType.DataType;
         }
         #endregion
 
@@ -997,7 +997,7 @@ namespace DalmeVik.Config.Tool {
 
             // Symbol items get their children from ReadNpxSymbols attached before returning, so
             // Verify and the owner see the complete item.
-            if (itemManager.ItemType == ItemType.Symbol) {//npx.xml
+            if (itemManager.ItemType == ItemType.TagGroupWithSymbol) {//npx.xml
                 DalmeVik.Config.Items.ItemManager[] children = DalmeVik.Config.Items.TagUtility.ReadNpxSymbols(itemManager, true);
                 itemManager.AddRange(children);
             }

@@ -597,17 +597,17 @@ namespace DalmeVik.Config.Tool
 		/// <param name="tag">tag.</param>
 		private void ShowTagParam(Row row, DalmeVik.Config.Items.Tag tag)
 		{
-			row[(int)TagParamCol.Item] = tag.GetItemID();
+			row[(int)TagParamCol.ItemID] = tag.GetItemID();
 			row[(int)TagParamCol.Name] = tag.Name;
 			// Symbol tags show their symbol name in the Address column; device tags show their
 			// device address.
 			if (tag is ISymbol)
 			{
-				row[(int)TagParamCol.Address] = ((ISymbol)tag).SymbolName;
+				row[(int)TagParamCol.DeviceAddress] = ((ISymbol)tag).SymbolName;
 			}
 			else
 			{
-				row[(int)TagParamCol.Address] = tag.DeviceAddress;
+				row[(int)TagParamCol.DeviceAddress] = tag.DeviceAddress;
 			}
 			DataTypeInfo dataType = ProServerDataType.GetDataType(tag.DataType);
 			if (dataType == null)
@@ -615,7 +615,7 @@ namespace DalmeVik.Config.Tool
 				// An unknown data type is shown as String.
 				dataType = ProServerDataType.GetDataType(DataType.String);
 			}
-			row[(int)TagParamCol.Type] = dataType.ToString();
+			row[(int)TagParamCol.DataType] = dataType.ToString();
 			row[(int)TagParamCol.Description] = tag.Description;
 		}
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using DalmeVik.Config.Browsing;
 using DalmeVik.Config.Items;
 using DalmeVik.Config.IO;
 using DalmeVik.Config.Xml;
