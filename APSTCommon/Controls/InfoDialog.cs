@@ -15,6 +15,7 @@ namespace APSTCommon.Controls
 		public InfoDialog()
 		{
 			rtbInfo = new RichTextBox();
+			rtbInfo.Name = "rtbInfo";
 			rtbInfo.ReadOnly = true;
 			rtbInfo.Dock = DockStyle.Fill;
 			btnOK = new Button();

@@ -32,6 +32,19 @@ namespace APSTCommon.Controls
 		}
 
 		/// <summary>
+		/// A click with AutoCheck off leaves Checked to the step bar. Mono's RadioButton turns Checked
+		/// over on such a click (the .NET one does not), so there it is turned over once before.
+		/// </summary>
+		protected override void OnClick(System.EventArgs e)
+		{
+			if (!AutoCheck && System.Type.GetType("Mono.Runtime") != null)
+			{
+				Checked = !Checked;
+			}
+			base.OnClick(e);
+		}
+
+		/// <summary>
 		/// Checks the button when it is the current step and clears it otherwise.
 		/// </summary>
 		public void Refresh(ADVANCENUMBER current)
