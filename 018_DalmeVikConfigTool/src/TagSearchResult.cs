@@ -264,8 +264,8 @@ namespace DalmeVik.Config.Tool
                 return;
             }
 
-            // The row is rewritten only when the icon changes. Otherwise it keeps showing oldItem,
-            // and its UserData still holds oldItem.
+            // The row is rewritten only when the icon changes; it leads to the new item in any case.
+            row.UserData = newItem;
             if (ImageResource.GetStationExplorerImageIndex(oldItem) != ImageResource.GetStationExplorerImageIndex(newItem))
             {
                 this.ShowItem(row, newItem);

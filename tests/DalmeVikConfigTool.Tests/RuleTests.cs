@@ -128,6 +128,27 @@ namespace DalmeVikConfigTool.Tests
         }
 
         [Fact]
+        public void SearchResultRowLeadsToTheTagAlsoAfterTheTagIsModified()
+        {
+            AddTag(AGP1, DataType.SignedWord, "Pressure", "LS100");
+            TagSearchResult result = Get<TagSearchResult>(Form, "tagSearchResult");
+            result.ShowItemList("P*", Node(AGP1).FindTag("P*"));
+            Select(Under(AGP1, "Pressure"));
+            Answer<TagEditDialog>(dialog =>
+            {
+                Get<TextBox>(dialog, "txtDescription").Text = "Inlet";
+                Get<Button>(dialog, "btnAddOK").PerformClick();
+            });
+            Click("miModify");
+            Select(AGP1);
+
+            Get<FlexGridEX>(result, "grdList").Row = 1;
+            Call(result, "OnDoubleClick", EventArgs.Empty);
+
+            Assert.Equal("Inlet", Explorer.SelectedNode.Tag.Description);
+        }
+
+        [Fact]
         public void DetailedParameterOutOfItsRuleIsRefusedWithItsMessage()
         {
             string message = null;
