@@ -77,10 +77,21 @@ namespace CALLEVO.Tests
 				acted = top;
 				FieldInfo text = top.GetType().GetField("msgbox_text", Members);
 				seen.Add(text == null ? top.Text : (string)text.GetValue(top));
-				if (next < answers.Length)
-					answers[next++](top);
-				else
-					top.Close();
+				Action<Form> answer = (next < answers.Length) ? answers[next++] : (form => form.Close());
+				// Answered from the form's own loop, not inside this tick: a box the answer opens needs the
+				// timer to tick again.
+				top.BeginInvoke((Action)(() =>
+				{
+					try
+					{
+						answer(top);
+					}
+					catch (Exception ex)
+					{
+						seen.Add(ex.Message);
+						top.Close();
+					}
+				}));
 			};
 			timer.Start();
 			try
