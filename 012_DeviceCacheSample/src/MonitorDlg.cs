@@ -616,8 +616,6 @@ namespace DeviceCacheSample
 
 			// read devices
 			ExecuteReadDevice(out wBuff);
-			if (wBuff == null)
-				return;
 
 			// show
 			txtConstantCycleValue1.Text = wBuff[0].ToString();
@@ -652,8 +650,6 @@ namespace DeviceCacheSample
 
 				// read devices
 				ExecuteReadDevice(out wBuff);
-				if (wBuff == null)
-					return;
 
 				// show
 				txtCounterUpdateValue1.Text = wBuff[0].ToString();
@@ -678,8 +674,6 @@ namespace DeviceCacheSample
 
 			// read devices
 			ExecuteReadDevice(out wBuff);
-			if (wBuff == null)
-				return;
 
 			// show
 			txtReceiveNotifyValue1.Text = wBuff[0].ToString();
