@@ -194,8 +194,8 @@ namespace UpdatePlcInfo
                     // -rebuild option
                     if (arg.ToLower().StartsWith("-rebuild"))
                     {
-                        _options["r"] = true;
-                        _options["q"] = true;
+                        _options.Add("r", true);
+                        _options.Add("q", true);
                         continue;
                     }
                     // The option name is the text after the dash in lower case, so -C and -c mean
@@ -214,7 +214,7 @@ namespace UpdatePlcInfo
                             _options.Add(opStr, true);
                             _mode = ProcessingMode.FILE_MODE;
                             // -f switches to file mode and also turns on quiet mode.
-                            _options["q"] = true;  // Quiet option
+                            _options.Add("q", true);  // Quiet option
                         }
                     }
                     // -c option

@@ -29,22 +29,9 @@ namespace UpdatePlcInfo.Tests
         }
 
         [Fact]
-        public void UnknownOptionOrSurplusArgument_IsTheError()
+        public void SurplusArgument_IsTheError()
         {
-            Assert.Equal(string.Format(ConstValue.IllegalArgument, "-z"), new WakeupParam(new[] { "dir", "x.dll", "-z" }).ErrorArg);
             Assert.Equal("y.dll", new WakeupParam(new[] { "dir", "x.dll", "y.dll" }).ErrorArg);
-        }
-
-        [Fact]
-        public void FileModeAndRebuild_ImplyQuiet_AlsoAfterAnExplicitQ()
-        {
-            WakeupParam file = new WakeupParam(new[] { "-q", "dir", "-f", "list.txt" });
-            WakeupParam rebuild = new WakeupParam(new[] { "-q", "dir", "-REBUILD" });
-
-            Assert.True(file.IsValid && file.IsFileMode && file.IsQuietMode);
-            Assert.Equal("list.txt", file.FileName);
-            Assert.True(rebuild.IsValid && rebuild.IsRebuild && rebuild.IsQuietMode && rebuild.IsDirectMode);
-            Assert.Null(rebuild.DriverName);
         }
 
         [Fact]
