@@ -4,13 +4,12 @@
 // widths dragged at the header edges, scroll bars, and the events the configuration tool handles.
 //
 // ColumnInfo (the designer's text of the columns) is read as "count,fixed,_,_,_,defaultWidth,Columns:"
-// followed by entries "index{Key:Value;…}" parted by tabs; keys read: Width, Visible, Caption, DataType,
-// AllowEditing, TextAlign (LeftCenter, CenterCenter, RightCenter …). StyleInfo: see CellStyles.cs.
+// followed by entries "index{Key:Value;…}" parted by tabs; keys read: Width, TextAlign (LeftCenter,
+// CenterCenter, RightCenter …). StyleInfo: see CellStyles.cs.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid.Util.BaseControls;
 
@@ -111,7 +110,7 @@ namespace C1.Win.C1FlexGrid
 		public bool ShowSort { get; set; }
 		public bool AutoResize { get; set; }
 
-		/// <summary>Whether data cells can be edited (columns can refuse it on their own).</summary>
+		/// <summary>Whether data cells can be edited.</summary>
 		public bool AllowEditing { get; set; }
 
 		public FocusRectEnum FocusRect { get; set; }
@@ -228,21 +227,13 @@ namespace C1.Win.C1FlexGrid
 			}
 			set
 			{
-				CellAt(row, col, true).Value = row < _rows.FixedCount ? value : _cols[col].Coerce(value);
+				CellAt(row, col, true).Value = value;
 				Invalidate();
 			}
 		}
 
 		public string ColumnInfo
 		{
-			get
-			{
-				StringBuilder text = new StringBuilder();
-				text.AppendFormat("{0},{1},0,0,0,{2},Columns:", _cols.Count, _cols.Fixed, _cols.DefaultSize);
-				for (int c = 0; c < _cols.Count; c++)
-					text.Append(c).Append("{Width:").Append(_cols[c].Width).Append(";}\t");
-				return text.ToString();
-			}
 			set
 			{
 				if (string.IsNullOrEmpty(value))
@@ -269,10 +260,6 @@ namespace C1.Win.C1FlexGrid
 						switch (pair.Key)
 						{
 							case "Width": col.Width = int.Parse(pair.Value); break;
-							case "Visible": col.Visible = bool.Parse(pair.Value); break;
-							case "Caption": col.Caption = pair.Value; break;
-							case "DataType": col.DataType = Type.GetType(pair.Value, true); break;
-							case "AllowEditing": col.AllowEditing = bool.Parse(pair.Value); break;
 							case "TextAlign":
 								col.Align = pair.Value.StartsWith("Center") ? TextFormatFlags.HorizontalCenter
 									: pair.Value.StartsWith("Right") ? TextFormatFlags.Right : TextFormatFlags.Left;
@@ -285,7 +272,6 @@ namespace C1.Win.C1FlexGrid
 
 		public string StyleInfo
 		{
-			get { return _styles.Info; }
 			set { _styles.Info = value; }
 		}
 
@@ -465,21 +451,13 @@ namespace C1.Win.C1FlexGrid
 		{
 			Rectangle area = DataArea;
 			List<Span> spans = new List<Span>();
-			int last = -1;
-			for (int c = 0; c < _cols.Count; c++)
-			{
-				if (_cols[c].Visible)
-					last = c;
-			}
 			int x = area.Left;
 			for (int c = 0; c < _cols.Count; c++)
 			{
 				if (c == _cols.FixedCount && _hShown)
 					x -= _hScroll.Value;
-				if (!_cols[c].Visible)
-					continue;
 				int width = _cols[c].Width;
-				if (c == last && _extendLastCol && x + width < area.Right)
+				if (c == _cols.Count - 1 && _extendLastCol && x + width < area.Right)
 					width = area.Right - x;
 				spans.Add(new Span(c, x, width));
 				x += width;
@@ -537,8 +515,6 @@ namespace C1.Win.C1FlexGrid
 			int fixedW = 0, bodyW = 0;
 			for (int c = 0; c < _cols.Count; c++)
 			{
-				if (!_cols[c].Visible)
-					continue;
 				if (c < _cols.FixedCount)
 					fixedW += _cols[c].Width;
 				else
@@ -991,7 +967,7 @@ namespace C1.Win.C1FlexGrid
 		private bool CanEdit(int row, int col)
 		{
 			return AllowEditing && Enabled && row >= _rows.FixedCount && row < _rows.Count &&
-				col >= _cols.FixedCount && col < _cols.Count && _cols[col].AllowEditing;
+				col >= _cols.FixedCount && col < _cols.Count;
 		}
 
 		/// <summary>BeforeEdit, then a check box cell flips at once (ValidateEdit, AfterEdit); other cells get

@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Text;
 
 namespace C1.Win.C1FlexGrid
 {
@@ -47,13 +46,6 @@ namespace C1.Win.C1FlexGrid
 
 		internal string Info
 		{
-			get
-			{
-				StringBuilder text = new StringBuilder();
-				foreach (CellStyle style in _styles)
-					text.Append(style.Describe()).Append('\t');
-				return text.ToString();
-			}
 			set
 			{
 				if (value == null)
@@ -160,20 +152,6 @@ namespace C1.Win.C1FlexGrid
 					_wordWrap = bool.Parse(value);
 					break;
 			}
-		}
-
-		internal string Describe()
-		{
-			StringBuilder text = new StringBuilder(Name).Append('{');
-			if (!_fore.IsEmpty)
-				text.Append("ForeColor:").Append(ColorText.ConvertToInvariantString(_fore)).Append(';');
-			if (!_back.IsEmpty)
-				text.Append("BackColor:").Append(ColorText.ConvertToInvariantString(_back)).Append(';');
-			if (_font != null)
-				text.Append("Font:").Append(FontText.ConvertToInvariantString(_font)).Append(';');
-			if (_wordWrap != null)
-				text.Append("WordWrap:").Append(_wordWrap.Value).Append(';');
-			return text.Append('}').ToString();
 		}
 	}
 }

@@ -4,7 +4,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Windows.Forms;
 
 namespace C1.Win.C1FlexGrid
@@ -165,7 +164,7 @@ namespace C1.Win.C1FlexGrid
 				if (value < 0)
 					throw new ArgumentOutOfRangeException("value");
 				while (_cols.Count < value)
-					_cols.Add(new Column(_grid, _cols.Count));
+					_cols.Add(new Column(_grid));
 				if (_cols.Count > value)
 				{
 					_cols.RemoveRange(value, _cols.Count - value);
@@ -204,16 +203,11 @@ namespace C1.Win.C1FlexGrid
 	{
 		private readonly C1FlexGrid _grid;
 		private int _width = -1;
-		private bool _visible = true;
 
-		internal Column(C1FlexGrid grid, int index)
+		internal Column(C1FlexGrid grid)
 		{
 			_grid = grid;
-			Index = index;
-			AllowEditing = true;
 		}
-
-		public int Index { get; private set; }
 
 		public int Width
 		{
@@ -225,40 +219,7 @@ namespace C1.Win.C1FlexGrid
 			}
 		}
 
-		public bool Visible
-		{
-			get { return _visible; }
-			set
-			{
-				_visible = value;
-				_grid.LayoutChanged();
-			}
-		}
-
-		/// <summary>The text of the column's cell in the first (header) row.</summary>
-		public string Caption
-		{
-			get { return _grid.Rows.Count > 0 ? Convert.ToString(_grid[0, Index]) : null; }
-			set
-			{
-				if (_grid.Rows.Count > 0)
-					_grid[0, Index] = value;
-			}
-		}
-
-		/// <summary>When set, values put into the column's data cells are converted to this type.</summary>
-		public Type DataType { get; set; }
-
-		public bool AllowEditing { get; set; }
-
 		/// <summary>Horizontal placement of the column's text, from a TextAlign of ColumnInfo (LeftCenter …).</summary>
 		internal TextFormatFlags Align { get; set; }
-
-		internal object Coerce(object value)
-		{
-			if (DataType == null || value == null || DataType.IsInstanceOfType(value))
-				return value;
-			return Convert.ChangeType(value, DataType, CultureInfo.InvariantCulture);
-		}
 	}
 }

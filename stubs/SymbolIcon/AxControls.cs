@@ -1,12 +1,12 @@
 // Stand-in for the device server maker's ActiveX symbol controls (AxSymbolIconLib, the AxHost wrappers of
 // SymbolIconLib). ActiveX can't be hosted here, so each is a plain Windows Forms control: the common part (the
 // designer's Begin/EndInit and OcxState, ControlObject), a text with a "..." button that opens a pick window, the
-// data type box, the numeric up-down and the node and machine list boxes. The symbol box is in AxSymbolTreeBox.cs.
+// data type box, the numeric up-down and the node and machine list boxes (empty: no form of the tool shows them).
+// The symbol box is in AxSymbolTreeBox.cs.
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DalmeVik.Config.ProEasy;
 using SymbolIconLib;
 
 namespace AxSymbolIconLib
@@ -202,49 +202,13 @@ namespace AxSymbolIconLib
 		}
 	}
 
-	/// <summary>Lists the nodes of the network project.</summary>
+	/// <summary>The node list box: no form of the tool shows one, so it lists nothing.</summary>
 	public class AxNodeListBox : AxControl
 	{
-		protected readonly ListBox List = new ListBox();
-
-		public AxNodeListBox()
-		{
-			List.Dock = DockStyle.Fill;
-			Controls.Add(List);
-		}
-
-		protected NPX_NodeInformation[] GetNodes()
-		{
-			return ProEasyAPI.GetNodeInfosFromIndex(0, ProEasyAPI.GetNPXInfo().NodeCount);
-		}
-
-		protected override void OnLoad(EventArgs e)
-		{
-			base.OnLoad(e);
-			Fill();
-		}
-
-		protected virtual void Fill()
-		{
-			foreach (NPX_NodeInformation node in GetNodes())
-			{
-				List.Items.Add(node.NodeName);
-			}
-		}
 	}
 
-	/// <summary>Lists the machines of the network project as "Node.Machine".</summary>
-	public class AxMachineListBox : AxNodeListBox
+	/// <summary>The machine list box: no form of the tool shows one, so it lists nothing.</summary>
+	public class AxMachineListBox : AxControl
 	{
-		protected override void Fill()
-		{
-			foreach (NPX_NodeInformation node in GetNodes())
-			{
-				foreach (NPX_MachineInformation machine in ProEasyAPI.GetMachineInfosFromIndex(node.NodeName, 0, node.MachineCount))
-				{
-					List.Items.Add(node.NodeName + "." + machine.MachineName);
-				}
-			}
-		}
 	}
 }
