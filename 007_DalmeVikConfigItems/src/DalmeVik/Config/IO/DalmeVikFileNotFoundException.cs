@@ -13,11 +13,6 @@ namespace DalmeVik.Config.IO
             _FileName = fileName;
         }
 
-        public string FileName
-        {
-            get { return _FileName; }
-        }
-
         public override string Message
         {
             get { return string.Format(base.Message, _FileName); }
