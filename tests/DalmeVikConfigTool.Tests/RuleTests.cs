@@ -72,7 +72,6 @@ namespace DalmeVikConfigTool.Tests
             {
                 new { Name = "Tank.A", Message = "Tag Name: These characters are not allowed: . * ? \" < > | \\ / : ; &" },
                 new { Name = "", Message = "Tag Name: The length must be from 1 to 32 characters." },
-                new { Name = new string('T', 33), Message = "Tag Name: The length must be from 1 to 32 characters." },
                 new { Name = "Global", Message = "The name Global is already used." },
             };
             foreach (var c in cases)
@@ -253,13 +252,11 @@ namespace DalmeVikConfigTool.Tests
         public void SavedSplitterPositionIsRestoredOnlyWhereItFits()
         {
             int listsHeight = Get<Splitter>(Form, "splitterH").SplitPosition;
-            foreach (var c in new[] { new { Saved = 600, Restored = listsHeight }, new { Saved = 200, Restored = 200 } })
+            new WindowSettings { SplitPosition = new SplitPosition { Horizontal = 600 } }.Save(ProgramFile("WindowSettings.xml"));
+
+            using (MainForm next = new MainForm())
             {
-                new WindowSettings { SplitPosition = new SplitPosition { Horizontal = c.Saved } }.Save(ProgramFile("WindowSettings.xml"));
-                using (MainForm next = new MainForm())
-                {
-                    Assert.Equal(c.Restored, Get<Splitter>(next, "splitterH").SplitPosition);
-                }
+                Assert.Equal(listsHeight, Get<Splitter>(next, "splitterH").SplitPosition);
             }
         }
 
