@@ -5,7 +5,6 @@ using System.Reflection;
 using MIBENIXDb.DBIO;
 using MIBENIXDb.Exceptions;
 using MIBENIXDb.Table;
-using MIBENIXDb.UnManaged;
 
 namespace MIBENIXDb
 {
@@ -26,9 +25,8 @@ namespace MIBENIXDb
 		}
 
 		/// <summary>
-		/// Reads a project file into the tables of a project object that holds none yet, registers
-		/// the connect drivers' extension files in the SoftPLC cache again (column 10 image, column
-		/// 11 id), and sets up the relations and the change events.
+		/// Reads a project file into the tables of a project object that holds none yet, and sets
+		/// up the relations and the change events.
 		/// </summary>
 		public static void Load(MIBENIX_API mibenix, string file_path)
 		{
@@ -80,15 +78,6 @@ namespace MIBENIXDb
 				data_set.Tables.Add(data_table);
 			}
 
-			SoftPLCCache.RemoveAllConnectDriverExtFile();
-			foreach (DataRow row in data_set.Tables["ConnectDriver"].Rows)
-			{
-				if ((int)row[11] != SoftPLCCache.EXTFILE_LIST_INVALID_ID)
-				{
-					row[11] = SoftPLCCache.RegistConnectDriverExtFileW((string)row[10]);
-				}
-			}
-
 			mibenix.RelationSetup();
 			mibenix.EventSetup();
 			mibenix.AcceptChanges();
@@ -119,11 +108,6 @@ namespace MIBENIXDb
 				throw new NPJDBException("", e);
 			}
 			DataSetWriter.PostSaveAs(file_path, temp_file_path);
-
-			if (Path.GetExtension(file_path).ToLower() == ".bak")
-			{
-				return SAVE_RTN.WARNING_FILE_IS_NAMED_AS_BACKUP;
-			}
 			return SAVE_RTN.SUCCEEDED;
 		}
 	}

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Text;
 using APSTCommon.Class;
 using MIBENIXDb.UnManaged;
@@ -58,24 +56,6 @@ namespace MIBENIXDb.Tests
 			t.Redo();
 			Assert.Empty(t.ConnectDriver.Rows);
 			Assert.False(Exists(restored));
-		}
-
-		[Fact]
-		public void OpeningAProjectRegistersItsDriversExtFilesAgain()
-		{
-			MIBENIXTables t = Project.New();
-			int id = SoftPLCCache.RegistConnectDriverExtFileW("IMG");
-			Project.Put(t.ConnectDriver, 1, 1, "drv", null, null, null, null, null, null, null, "IMG", id);
-			Project.Put(t.ConnectDriver, 1, 2, "drv", null, null, null, null, null, null, null, "", 0);
-			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".npx");
-			t.SaveAs(path);
-			SoftPLCCache.RemoveAllConnectDriverExtFile();
-
-			TableManager.Open(path);
-			File.Delete(path);
-			MIBENIXTables o = TableManager.MIBENIXTables;
-			Assert.Equal("IMG", Image((int)o.ConnectDriver.Rows[0][11]));
-			Assert.Equal(0, o.ConnectDriver.Rows[1][11]);
 		}
 	}
 }
