@@ -1660,18 +1660,14 @@ namespace CALLEVO.Save
 						break;
 
 					// A file named like a backup only produces a warning code and counts as
-					// success. Any other code is a failed save, reported as one.
+					// success. Any other code is turned into an exception object without a
+					// message.
 					case (int)MIBENIXFactory.SAVE_RTN.WARNING_FILE_IS_NAMED_AS_BACKUP:
 						break;
 
 					default:
 						e = new NPJDBException("");
 						break;
-				}
-				if (e != null)
-				{
-					MessageManager.ErrorMessageNPJDB(MMK.PROSTUDIO, MMK.MIBENIX_SAVE_ERROR, e, FullFilePath);
-					return false;
 				}
 			}
 			catch (NPJDBException ex)
