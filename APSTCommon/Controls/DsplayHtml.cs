@@ -25,14 +25,6 @@ namespace APSTCommon.Controls
 		}
 
 		/// <summary>
-		/// The text of the page shown.
-		/// </summary>
-		public string PageText
-		{
-			get { return txtPage.Text; }
-		}
-
-		/// <summary>
 		/// Shows the page's text: its headings and paragraphs, one to a line. A file that cannot be
 		/// read shows nothing.
 		/// </summary>

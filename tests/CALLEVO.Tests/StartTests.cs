@@ -97,14 +97,14 @@ namespace CALLEVO.Tests
 			using (var studio = new Studio())
 			{
 				var start = studio.Panel<StartMenu>("ucStartMenu");
-				var page = Ui.Get<DsplayHtml>(start, "dsplayHtml1");
-				Assert.StartsWith("The device server", page.PageText);
+				var page = Ui.Get<DsplayHtml>(start, "dsplayHtml1").Controls[0];
+				Assert.StartsWith("The device server", page.Text);
 				Ui.Raise(Ui.Get<Button>(start, "btnRecipe"), "OnMouseEnter", EventArgs.Empty);
-				Assert.StartsWith("Recipe\r\nAdds recipe handling", page.PageText);
+				Assert.StartsWith("Recipe\r\nAdds recipe handling", page.Text);
 				Ui.Raise(Ui.Get<Label>(start, "lblWatch"), "OnMouseEnter", EventArgs.Empty);
-				Assert.StartsWith("Watch programming", page.PageText);
+				Assert.StartsWith("Watch programming", page.Text);
 				Ui.Raise(Ui.Get<Panel>(start, "pnlMain"), "OnMouseHover", EventArgs.Empty);
-				Assert.StartsWith("The device server", page.PageText);
+				Assert.StartsWith("The device server", page.Text);
 			}
 		}
 
