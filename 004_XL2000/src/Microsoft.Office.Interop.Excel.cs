@@ -7,7 +7,6 @@ namespace XL2000
     /// Numeric values are passed unchanged to the spreadsheet program over COM, so each member must
     /// keep its exact number; renumbering or reordering would select a different option.
     /// </summary>
-    [global::System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public enum xLSubtototalLocationType {
         
         xlAtTop = 1,
@@ -15,7 +14,6 @@ namespace XL2000
         xlAtBottom = 2,
     }
     
-    [global::System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public enum xlColumnDataType {
         
         xlGeneralFormat = 1,
@@ -42,7 +40,6 @@ namespace XL2000
         xlEMDFormat = 10,
     }
     
-    [global::System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public enum xlDisplayDrawingObjects {
         
         /// <summary>
@@ -56,7 +53,6 @@ namespace XL2000
         xlPlaceholders = 2,
     }
     
-    [global::System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public enum xlQueryType {
         
         xlODBCQuery = 1,
@@ -75,7 +71,6 @@ namespace XL2000
         xlADORecordset = 7,
     }
     
-    [global::System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public enum xlWebFormatting {
         
         xlWebFormattingAll = 1,
@@ -85,7 +80,6 @@ namespace XL2000
         xlWebFormattingNone = 3,
     }
     
-    [global::System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public enum xlWebSelectionType {
         
         xlEntirePage = 1,
