@@ -44,7 +44,7 @@ namespace XL2000
 		}
 	}
 
-	public class Workbooks
+	public partial class Workbooks
 	{
 		internal readonly Application Application;
 		internal readonly ArrayList List = new ArrayList();
@@ -73,7 +73,7 @@ namespace XL2000
 	/// <summary>
 	/// A workbook, held as an NPOI workbook (HSSF for .xls, XSSF for .xlsx).
 	/// </summary>
-	public class Workbook
+	public partial class Workbook
 	{
 		internal readonly IWorkbook Book;
 		internal readonly Hashtable Formats = new Hashtable();
@@ -82,6 +82,7 @@ namespace XL2000
 		internal Workbook(Workbooks workbooks, IWorkbook book)
 		{
 			Book = book;
+			Owner = workbooks;
 			workbooks.List.Add(this);
 			Name = "Book" + workbooks.List.Count;
 			m_Sheets = new Sheets(this);

@@ -12,7 +12,7 @@ namespace XL2000
 	/// <summary>
 	/// A block of cells of a sheet (rows and columns counted from 0 here).
 	/// </summary>
-	public class Range
+	public partial class Range
 	{
 		private readonly _Worksheet m_Sheet;
 		private readonly int m_Row, m_Column, m_LastRow, m_LastColumn;

@@ -18,7 +18,7 @@ namespace VeldaLor.Dialog
 	/// <summary>
 	/// Summary description for PDeviceMonitor.
 	/// </summary>
-	public class PDeviceMonitor : VeldaLor.Interface.RBasicForm, VeldaLor.Interface.IVeldaLorDialogInit
+	public class PDeviceMonitor : VeldaLor.RBasicForm, VeldaLor.Interface.IVeldaLorDialogInit
 	{
 		private System.Windows.Forms.TabControl tabControl1;
 		private System.Windows.Forms.TabPage FuncSetup;

@@ -34,6 +34,7 @@ namespace VeldaLor.Dialog
 		private VeldaLor.Dialog.Controls.TriggerSetupCtrl triggerSetupCtrlNode;
 		private VeldaLor.Dialog.Controls.TriggerSetupCtrl triggerSetupCtrlArrow;
 		private tagSPFuncKindEnum spFuncKind;
+		private System.Windows.Forms.ImageList imgLst = new System.Windows.Forms.ImageList();
 
 		#region 初期化処理
 		public PSPFunc()

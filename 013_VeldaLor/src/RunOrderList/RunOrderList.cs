@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Collections;
 
-using AE61000.CommonDll;
-using AE63000.CommonDll;
 using VeldaLor.Interface;
 
 namespace VeldaLor.RunOrderList

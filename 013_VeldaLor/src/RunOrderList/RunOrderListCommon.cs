@@ -1,4 +1,3 @@
-using AE61000.CommonDll;
 
 namespace VeldaLor.RunOrderList
 {

@@ -146,7 +146,7 @@ namespace VeldaLor.Dialog.Controls
 
         }
 	}
-    public class AddNodePanel : CALLEVOCommon.Controls.OutRangeClickPanel, VeldaLor.Interface.IVeldaLorDialogInit
+    public class AddNodePanel : APSTCommon.Controls.OutRangeClickPanel, VeldaLor.Interface.IVeldaLorDialogInit
     {
         private System.Windows.Forms.Label FindNodelabel;
         private System.Windows.Forms.Label AddNodelabel;
@@ -370,7 +370,7 @@ namespace VeldaLor.Dialog.Controls
         }
         private void Nodelabel_MouseDown(object sender, MouseEventArgs e)
         {
-            CALLEVOFunctionsCaller callevoFunctionsCaller = new CALLEVOFunctionsCaller(this);
+            APSTFunctionsCaller callevoFunctionsCaller = new APSTFunctionsCaller(this);
             if (sender.Equals(this.AddNodelabel))
             {
                 SetFormStateWhileShowNodeDialog();

@@ -60,10 +60,10 @@ namespace VeldaLor.Dialog.Controls
 		private readonly	string	SheetNameRegEx	= @"^[^\:\\\/\[\*]*?!";
 
 		// セル範囲表記(開始)
-		private readonly	string	StartCellRegEx	= @"^([A-Za-z]+[1-9][0-9]{0,})?\:";
+		private readonly	string	StartCellRegEx	= @"^(\$?[A-Za-z]+\$?[1-9][0-9]{0,})?\:";
 
 		// セル範囲表記(終端)
-		private readonly	string	EndCellRegEx	=@"^[A-Za-z]+[1-9][0-9]{0,}";
+		private readonly	string	EndCellRegEx	=@"^\$?[A-Za-z]+\$?[1-9][0-9]{0,}";
 		public event SendStringEventHandler OnChangeCellRange;
 		private string A1RefMethodRegEx
 		{

@@ -141,11 +141,11 @@ namespace VeldaLor.Dialog.Controls
 
 		private void DataTypeSelecterShowbtn_Click(object sender, System.EventArgs e)
 		{
-			CALLEVOTools.Symbol.Controls.DataTypeSelector dateTypeSelect = new CALLEVOTools.Symbol.Controls.DataTypeSelector();
+			APSTTools.Symbol.Controls.DataTypeSelector dateTypeSelect = new APSTTools.Symbol.Controls.DataTypeSelector();
 			dateTypeSelect.CanNullSet = false;
 
 			//名前あて
-			dateTypeSelect.SetText(CALLEVOTools.Symbol.SymbolManager.GetDataTypeNameList());
+			dateTypeSelect.SetText(APSTTools.Symbol.SymbolManager.GetDataTypeNameList());
 
 			//位置決定
 			dateTypeSelect.Location =  this.PointToScreen(new Point(this.Right, this.Top));
@@ -194,7 +194,7 @@ namespace VeldaLor.Dialog.Controls
 
 		private void DataTypetextBox_TextChanged(object sender, System.EventArgs e)
 		{
-			string[] dataTypeNames = CALLEVOTools.Symbol.SymbolManager.GetDataTypeNameList();
+			string[] dataTypeNames = APSTTools.Symbol.SymbolManager.GetDataTypeNameList();
 			// Index 0 of the name list is never matched, so only positions 1 and up raise
 			// DataTypeTextEdited; every matching position fires, so duplicate names fire more than
 			// once.
@@ -253,14 +253,14 @@ namespace VeldaLor.Dialog.Controls
 		{
 			set
 			{
-				string[] strDTypeName = CALLEVOTools.Symbol.SymbolManager.GetDataTypeNameList();
+				string[] strDTypeName = APSTTools.Symbol.SymbolManager.GetDataTypeNameList();
 				// The value is used directly as a list index, so a value past the list's upper
 				// bound throws IndexOutOfRangeException.
 				DataTypetextBox.Text = strDTypeName[(int)value];
 			}
 			get
 			{
-				string[] dataTypeNames = CALLEVOTools.Symbol.SymbolManager.GetDataTypeNameList();
+				string[] dataTypeNames = APSTTools.Symbol.SymbolManager.GetDataTypeNameList();
 				for(int i = 1;i <= dataTypeNames.GetUpperBound(0); i++ )
 				{
 					if(DataTypetextBox.Text == dataTypeNames[i])

@@ -1219,6 +1219,16 @@ namespace VeldaLor.Dialog.Controls
 			set {NodeNameAddchkBox.Visible = value;}
 		}
 
+		/// <summary>
+		/// デバイスアドレス追加チェックボックスの表示（IsShowAddNodeNameChkBox と同じ扱い）
+		/// </summary>
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public bool ShowAddDeviceAddressChkBox
+		{
+			get {return SymbolNameAddchkBox.Visible;}
+			set {SymbolNameAddchkBox.Visible = value;}
+		}
+
 		public VeldaLor.OCXDefine.tagFunctionKindEnum FuncKind
 		{
 			set {this.m_FuncKind = value;}

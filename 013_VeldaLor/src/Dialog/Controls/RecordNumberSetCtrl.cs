@@ -12,7 +12,6 @@ using VeldaLor.OCXDefine;
 using APSTTools.Symbol.Controls;
 using VeldaLor.Util;
 
-using APSTCommon.Util;
 using APSTCommon.Controls;
 using APSTCommon.Data;
 using APSTCommon.Class;

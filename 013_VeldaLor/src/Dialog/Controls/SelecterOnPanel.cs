@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Text;
 using VeldaLor.Util;
-using CALLEVOCommon.Controls;
+using APSTCommon.Controls;
 
 namespace VeldaLor.Dialog.Controls
 {

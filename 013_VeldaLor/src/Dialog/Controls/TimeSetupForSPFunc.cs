@@ -12,9 +12,9 @@ namespace VeldaLor.Dialog.Controls
 		private System.Windows.Forms.Label SPFuncNodeExplanationlbl;
 		private AddNodeBtnCtrl GPTimeGettingNodeBtn;
 		private System.Windows.Forms.Label NodeTitleLbl;
-		private VeldaLor.Dialog.ComboBoxExForForm cbNode;   
-		private VeldaLor.Dialog.CellRangeSelectCtrl cellrangeselectctrl;
-		private VeldaLor.Dialog.dummyDataTableManager dummyNodeProperty;
+		private VeldaLor.Dialog.Controls.ComboBoxExForForm cbNode;   
+		private VeldaLor.Dialog.Controls.CellRangeSelectCtrl cellrangeselectctrl;
+		private VeldaLor.Dialog.Controls.dummyDataTableManager dummyNodeProperty;
 
 		public VeldaLor.Interface.ICellRangeSelectCtrl CellRangeSelectCtrl
 		{
@@ -116,12 +116,12 @@ namespace VeldaLor.Dialog.Controls
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(VeldaLor.Dialog.Controls.TimeSetupForSPFunc));
 			this.GPLocateAvailableBtn = new System.Windows.Forms.RadioButton();
 			this.PCLocateAvailableBtn = new System.Windows.Forms.RadioButton();
-			this.cellrangeselectctrl = new VeldaLor.Dialog.CellRangeSelectCtrl();
+			this.cellrangeselectctrl = new VeldaLor.Dialog.Controls.CellRangeSelectCtrl();
 			this.SPFuncTimeExplanationlbl = new System.Windows.Forms.Label();
 			this.SPFuncNodeExplanationlbl = new System.Windows.Forms.Label();
 			this.NodeTitleLbl = new System.Windows.Forms.Label();
 			this.GPTimeGettingNodeBtn = new AddNodeBtnCtrl();
-			this.cbNode = new VeldaLor.Dialog.ComboBoxExForForm();
+			this.cbNode = new VeldaLor.Dialog.Controls.ComboBoxExForForm();
 			this.SuspendLayout();
 			// 
 			// GPLocateAvailableBtn

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using VeldaLor.Interface;
 using VeldaLor.UtilStr;
 using VeldaLor.Util;
-using VeldaLor.Define;
 using VeldaLor.OCXDefine;
 
 namespace VeldaLor.Dialog.Controls

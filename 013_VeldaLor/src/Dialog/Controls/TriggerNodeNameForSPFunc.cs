@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 
-using APSTLw.Win32;
 
 namespace VeldaLor.Dialog.Controls
 {

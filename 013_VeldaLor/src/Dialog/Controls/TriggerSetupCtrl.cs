@@ -309,7 +309,7 @@ namespace VeldaLor.Dialog.Controls
             this.triggerSetupGridCtrlSecondly.Size = ((System.Drawing.Size)(resources.GetObject("triggerSetupGridCtrlSecondly.Size")));
             this.triggerSetupGridCtrlSecondly.TabIndex = ((int)(resources.GetObject("triggerSetupGridCtrlSecondly.TabIndex")));
             this.triggerSetupGridCtrlSecondly.Visible = ((bool)(resources.GetObject("triggerSetupGridCtrlSecondly.Visible")));
-            this.triggerSetupGridCtrlSecondly.TriggerEdit += new VeldaLor.TriggerEditEventHandler(this.TriggerEditEventHandler);
+            this.triggerSetupGridCtrlSecondly.TriggerEdit += new VeldaLor.Dialog.Controls.TriggerEditEventHandler(this.TriggerEditEventHandler);
             // 
             // grPrimaryFunction
             // 
@@ -353,7 +353,7 @@ namespace VeldaLor.Dialog.Controls
             this.triggerSetupGridCtrlPrimary.Size = ((System.Drawing.Size)(resources.GetObject("triggerSetupGridCtrlPrimary.Size")));
             this.triggerSetupGridCtrlPrimary.TabIndex = ((int)(resources.GetObject("triggerSetupGridCtrlPrimary.TabIndex")));
             this.triggerSetupGridCtrlPrimary.Visible = ((bool)(resources.GetObject("triggerSetupGridCtrlPrimary.Visible")));
-            this.triggerSetupGridCtrlPrimary.TriggerEdit += new VeldaLor.TriggerEditEventHandler(this.TriggerEditEventHandler);
+            this.triggerSetupGridCtrlPrimary.TriggerEdit += new VeldaLor.Dialog.Controls.TriggerEditEventHandler(this.TriggerEditEventHandler);
             // 
             // lbl_RunOrderListExplanation
             // 

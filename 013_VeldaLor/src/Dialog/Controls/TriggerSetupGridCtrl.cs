@@ -8,7 +8,6 @@ namespace VeldaLor.Dialog.Controls
 	using System.Windows.Forms;
 	using System.ComponentModel;
 	using System.Data;
-	using VeldaLor.UtilTool;
 	using VeldaLor.UtilStr;
 	using VeldaLor.RunOrderList;
 	using VeldaLor.RunOrderList.Dialog.Controls;

@@ -5,13 +5,10 @@ using System.ComponentModel;
 using System.Resources;
 
 using VeldaLor;
-using VeldaLor.Language;
 
-using Common;
 using VeldaLor.Util;
 using VeldaLor.UtilStr;
 using VeldaLor.Interface;
-using VeldaLor.Environment;
 
 namespace VeldaLor.RunOrderList.Dialog
 {
