@@ -32,6 +32,11 @@ namespace VeldaLor
 		RTN_INIT			    ,
 		RTN_RECIPE_NUMBERING    ,
 		RTN_ADD_TRIGGERBTN		,
+		/// <summary>
+		/// A dialog shown modeless (013 TriggerSetupCtrl sets the run-order list directly then).
+		/// The stub shows every dialog modal, so no response carries it.
+		/// </summary>
+		Modaless,
 	}
 
 	public enum eDEVICETYPE {

@@ -109,7 +109,7 @@ namespace VeldaLor {
 		void button_OK_Click(object sender, System.EventArgs e)
 		{
 			ReturnParameterSetUp();
-			SetDialogRetrun((int)DIALOG_RTN.VELDALOR_DIALOG_OK);
+			SetDialogRetrun((int)DIALOG_RTN.RTN_OK);
 
 			try
 			{
@@ -124,7 +124,7 @@ namespace VeldaLor {
 				// button_OK has DialogResult.OK, so without this reset the modal form would close
 				// despite the error.
 				this.DialogResult = DialogResult.None;
-				SetDialogRetrun((int)DIALOG_RTN.VELDALOR_DIALOG_NG);
+				SetDialogRetrun((int)DIALOG_RTN.RTN_ERROR);
 				return;
 			}
 			OnOK();
@@ -136,7 +136,7 @@ namespace VeldaLor {
 			// The response becomes a clone of the request. The return code must be set after this
 			// assignment, or it would land in the discarded table.
 			response_table = (ParameterTable)paramter_table.Clone();
-			SetDialogRetrun((int)DIALOG_RTN.VELDALOR_DIALOG_CANCEL);
+			SetDialogRetrun((int)DIALOG_RTN.RTN_CANCEL);
 			OnCancel();
 			this.Close();
 		}
@@ -149,7 +149,7 @@ namespace VeldaLor {
 			{
 				ReturnParameterSetUp();
 				response_table = (ParameterTable)paramter_table.Clone();
-				SetDialogRetrun((int)DIALOG_RTN.VELDALOR_DIALOG_CANCEL);
+				SetDialogRetrun((int)DIALOG_RTN.RTN_CANCEL);
 				OnCancel();
 			}
 		}
@@ -188,7 +188,7 @@ namespace VeldaLor {
 		{
 			ReturnParameterSetUp();
 
-			SetDialogRetrun((int)DIALOG_RTN.VELDALOR_DIALOG_NEW);
+			SetDialogRetrun((int)DIALOG_RTN.RTN_ADD_TRIGGERBTN);
 
 			response_table.AddParameter(ICBProxyStub.DialogCurrentPage, ActivePageName);
 
@@ -254,7 +254,7 @@ namespace VeldaLor {
 		public void CloseDialogForCellSelect(string CellRange, ICellRangeSelectCtrl iCellRangeSelectCtrl)
 		{
 			ReturnParameterSetUp();
-			SetDialogRetrun((int)DIALOG_RTN.VELDALOR_DIALOG_CELLSELECT);
+			SetDialogRetrun((int)DIALOG_RTN.RTN_RANGE);
 
 			response_table.AddParameter(ICBProxyStub.DialogCurrentPage, ActivePageName);
 

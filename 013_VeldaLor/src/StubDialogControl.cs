@@ -87,13 +87,13 @@ namespace VeldaLor
 					rd.ShowDialog();
 					switch(rd.GetDialogReturn())
 					{
-						case DIALOG_RTN.DIR_OK:
-						case DIALOG_RTN.DIR_CANCEL:
-						case DIALOG_RTN.DIR_CLOSE:
-						case DIALOG_RTN.DIR_EXCUTE:
-						case DIALOG_RTN.DIR_SAVE:
-						case DIALOG_RTN.DIR_ADD:
-						case DIALOG_RTN.DIR_EXCEL:
+						case DIALOG_RTN.RTN_OK:
+						case DIALOG_RTN.RTN_CANCEL:
+						case DIALOG_RTN.RTN_ERROR:
+						case DIALOG_RTN.RTN_RECIPE_NUMBERING:
+						case DIALOG_RTN.RTN_INIT:
+						case DIALOG_RTN.RTN_ADD_TRIGGERBTN:
+						case DIALOG_RTN.RTN_RANGE:
 							response_buffer = HSerializer.ToByteBuffer(rd.GetResponseParameter());
 							break;
 					}

@@ -36,7 +36,12 @@ namespace VeldaLor.OCXDefine
         DEVICETYPE_FLOAT = 10,
         DEVICETYPE_DOUBLE = 11,
         DEVICETYPE_STRING = 12,
-        Item_tagDeviceTypeEnum = 13
+        Item_tagDeviceTypeEnum = 13,
+        /// <summary>
+        /// A group symbol (013 PDeviceLogging keeps its device count); outside the range of the
+        /// device types above.
+        /// </summary>
+        DEVICETYPE_GROUP = 14
     }
 
     public enum tagPaveDirectionEnum 

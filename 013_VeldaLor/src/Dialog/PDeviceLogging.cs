@@ -301,7 +301,7 @@ namespace VeldaLor.Dialog
 			this.cellFullAction1.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("cellFullAction1.AutoScrollMinSize")));
 			this.cellFullAction1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("cellFullAction1.BackgroundImage")));
 			this.cellFullAction1.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("cellFullAction1.Dock")));
-			this.cellFullAction1.eFullCellAction = VeldaLor.OCXDefine.tagCellClsBehaviorEnum.NewCellAndDelOld;
+			this.cellFullAction1.eFullCellAction = VeldaLor.OCXDefine.tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_SCROLL;
 			this.cellFullAction1.Enabled = ((bool)(resources.GetObject("cellFullAction1.Enabled")));
 			this.cellFullAction1.Font = ((System.Drawing.Font)(resources.GetObject("cellFullAction1.Font")));
 			this.cellFullAction1.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("cellFullAction1.ImeMode")));
@@ -325,7 +325,7 @@ namespace VeldaLor.Dialog
 			this.deviceSetupCtrl1.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("deviceSetupCtrl1.AutoScrollMinSize")));
 			this.deviceSetupCtrl1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("deviceSetupCtrl1.BackgroundImage")));
 			this.deviceSetupCtrl1.DeviceNumberReadOnly = false;
-			this.deviceSetupCtrl1.DeviceType = VeldaLor.OCXDefine.tagDeviceTypeEnum.DEVICETYPE_NODEFINE;
+			this.deviceSetupCtrl1.DeviceType = VeldaLor.OCXDefine.tagDeviceTypeEnum.DEVICETYPE_16BIT_UNSIGNED;
 			this.deviceSetupCtrl1.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("deviceSetupCtrl1.Dock")));
 			this.deviceSetupCtrl1.Enabled = ((bool)(resources.GetObject("deviceSetupCtrl1.Enabled")));
 			this.deviceSetupCtrl1.Font = ((System.Drawing.Font)(resources.GetObject("deviceSetupCtrl1.Font")));
@@ -393,7 +393,7 @@ namespace VeldaLor.Dialog
 			this.timeStampSetupCtrl1.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("timeStampSetupCtrl1.RightToLeft")));
 			this.timeStampSetupCtrl1.Size = ((System.Drawing.Size)(resources.GetObject("timeStampSetupCtrl1.Size")));
 			this.timeStampSetupCtrl1.TabIndex = ((int)(resources.GetObject("timeStampSetupCtrl1.TabIndex")));
-			this.timeStampSetupCtrl1.TimeLocation = VeldaLor.OCXDefine.tagTimeLocationEnum.TIMELOCATION_NONE;
+			this.timeStampSetupCtrl1.TimeLocation = VeldaLor.OCXDefine.tagTimeLocationEnum.TIMELOCATION_DEVICE;
 			this.timeStampSetupCtrl1.Visible = ((bool)(resources.GetObject("timeStampSetupCtrl1.Visible")));
 			this.timeStampSetupCtrl1.OnChangeTimePosition += new System.EventHandler(this.timeStampSetupCtrl1_OnChangeTimePosition);
 			// 
@@ -981,7 +981,7 @@ namespace VeldaLor.Dialog
 			triggerSetupCtrl1.triggerSetupGridCtrlSecondly.ActionOperation = "ClearArea";
 			triggerSetupCtrl1.triggerSetupGridCtrlSecondly.ActionType = "LG";
 
-			deviceSetupCtrl1.FuncKind = tagFunctionKindEnum.FUNCTIONKIND_LOGGING;
+			deviceSetupCtrl1.FuncKind = tagFunctionKindEnum.FUNKTIONKIND_DEVICELOGGOMG;
 		}
 
 		/// <summary>

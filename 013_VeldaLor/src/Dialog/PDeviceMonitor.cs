@@ -336,7 +336,7 @@ namespace VeldaLor.Dialog
 			this.deviceSetupCtrl.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("deviceSetupCtrl.AutoScrollMinSize")));
 			this.deviceSetupCtrl.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("deviceSetupCtrl.BackgroundImage")));
 			this.deviceSetupCtrl.DeviceNumberReadOnly = false;
-			this.deviceSetupCtrl.DeviceType = VeldaLor.OCXDefine.tagDeviceTypeEnum.DEVICETYPE_X;
+			this.deviceSetupCtrl.DeviceType = VeldaLor.OCXDefine.tagDeviceTypeEnum.DEVICETYPE_BIT;
 			this.deviceSetupCtrl.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("deviceSetupCtrl.Dock")));
 			this.deviceSetupCtrl.Enabled = ((bool)(resources.GetObject("deviceSetupCtrl.Enabled")));
 			this.deviceSetupCtrl.Font = ((System.Drawing.Font)(resources.GetObject("deviceSetupCtrl.Font")));
@@ -397,7 +397,7 @@ namespace VeldaLor.Dialog
 			this.grLayoutForVertical1.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("grLayoutForVertical1.ImeMode")));
 			this.grLayoutForVertical1.Location = ((System.Drawing.Point)(resources.GetObject("grLayoutForVertical1.Location")));
 			this.grLayoutForVertical1.Name = "grLayoutForVertical1";
-			this.grLayoutForVertical1.Pattern = VeldaLor.OCXDefine.tagGroupSymbolLayoutEnum.GROUPSYM_LAYOUT_HORIZONTAL;
+			this.grLayoutForVertical1.Pattern = VeldaLor.OCXDefine.tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_INLINE;
 			this.grLayoutForVertical1.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("grLayoutForVertical1.RightToLeft")));
 			this.grLayoutForVertical1.Size = ((System.Drawing.Size)(resources.GetObject("grLayoutForVertical1.Size")));
 			this.grLayoutForVertical1.TabIndex = ((int)(resources.GetObject("grLayoutForVertical1.TabIndex")));
@@ -445,7 +445,7 @@ namespace VeldaLor.Dialog
 			this.grLayoutForHorizontal1.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("grLayoutForHorizontal1.ImeMode")));
 			this.grLayoutForHorizontal1.Location = ((System.Drawing.Point)(resources.GetObject("grLayoutForHorizontal1.Location")));
 			this.grLayoutForHorizontal1.Name = "grLayoutForHorizontal1";
-			this.grLayoutForHorizontal1.Pattern = VeldaLor.OCXDefine.tagGroupSymbolLayoutEnum.GROUPSYM_LAYOUT_HORIZONTAL;
+			this.grLayoutForHorizontal1.Pattern = VeldaLor.OCXDefine.tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_INLINE;
 			this.grLayoutForHorizontal1.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("grLayoutForHorizontal1.RightToLeft")));
 			this.grLayoutForHorizontal1.Size = ((System.Drawing.Size)(resources.GetObject("grLayoutForHorizontal1.Size")));
 			this.grLayoutForHorizontal1.TabIndex = ((int)(resources.GetObject("grLayoutForHorizontal1.TabIndex")));
@@ -1152,23 +1152,23 @@ namespace VeldaLor.Dialog
 
 					if( VerticalBtn.Checked == true )
 					{
-						rDirection = RangeChangeDirection.CHANGE_PARENT_HEIGHT;
+						rDirection = RangeChangeDirection.Vertical;
 
-						cellRangeSelectCtrl.ChangeRange( 1, rDirection, RangeBaseOption.BASE_OTHER );
+						cellRangeSelectCtrl.ChangeRange( 1, rDirection, RangeBaseOption.LeftBottom );
 
-						rDirection = RangeChangeDirection.CHANGE_PARENT_WIDTH;
+						rDirection = RangeChangeDirection.Horizontal;
 
-						cellRangeSelectCtrl.ChangeRange( -1, rDirection, RangeBaseOption.BASE_PARENT );
+						cellRangeSelectCtrl.ChangeRange( -1, rDirection, RangeBaseOption.LeftTop );
 					}
 					else
 					{
-						rDirection = RangeChangeDirection.CHANGE_PARENT_WIDTH;
+						rDirection = RangeChangeDirection.Horizontal;
 
-						cellRangeSelectCtrl.ChangeRange( 1, rDirection, RangeBaseOption.BASE_OTHER );
+						cellRangeSelectCtrl.ChangeRange( 1, rDirection, RangeBaseOption.LeftBottom );
 
-						rDirection = RangeChangeDirection.CHANGE_PARENT_HEIGHT;
+						rDirection = RangeChangeDirection.Vertical;
 
-						cellRangeSelectCtrl.ChangeRange( -1, rDirection, RangeBaseOption.BASE_PARENT );
+						cellRangeSelectCtrl.ChangeRange( -1, rDirection, RangeBaseOption.LeftTop );
 					}
 				}
 			}
@@ -1188,17 +1188,17 @@ namespace VeldaLor.Dialog
 
 			if( VerticalBtn.Checked == true )
 			{
-				rDirection = RangeChangeDirection.CHANGE_PARENT_HEIGHT;
+				rDirection = RangeChangeDirection.Vertical;
 			}
 			else if( HorizontalBtn.Checked == true )
 			{
-				rDirection = RangeChangeDirection.CHANGE_PARENT_WIDTH;
+				rDirection = RangeChangeDirection.Horizontal;
 			}
 			else
 			{
 				// Width is assigned before the throw so rDirection is definitely assigned for the
 				// compiler.
-				rDirection = RangeChangeDirection.CHANGE_PARENT_WIDTH;
+				rDirection = RangeChangeDirection.Horizontal;
 				VeldaLorErrMgr.ErrShowThrow( "VeldaLor.SelectedInvalidPatternBtn", VeldaLorErrMgr.VeldaLorNG );
 			}
 
@@ -1206,11 +1206,11 @@ namespace VeldaLor.Dialog
 			// options are the reverse of each other so the two steps undo one another.
 			if( cBox.Checked == true )
 			{
-				cellRangeSelectCtrl.ChangeRange( 1, rDirection, RangeBaseOption.BASE_PARENT );
+				cellRangeSelectCtrl.ChangeRange( 1, rDirection, RangeBaseOption.LeftTop );
 			}
 			else
 			{
-				cellRangeSelectCtrl.ChangeRange( -1, rDirection, RangeBaseOption.BASE_OTHER );
+				cellRangeSelectCtrl.ChangeRange( -1, rDirection, RangeBaseOption.LeftBottom );
 			}
 
 			SetSampleViewByThisSetup();
@@ -1488,7 +1488,7 @@ namespace VeldaLor.Dialog
 			deviceSetupCtrl.IsShowAddNodeNameChkBox = false;
 			// The node-name checkbox is hidden here; only the consecutive-address option is
 			// offered.
-			deviceSetupCtrl.FuncKind = tagFunctionKindEnum.MIDIFUNCTION_DIRECT;
+			deviceSetupCtrl.FuncKind = tagFunctionKindEnum.FUNKTIONKIND_DEVICEMONITOR;
 		}
 		/// <summary>
 		/// Property initialization setting method

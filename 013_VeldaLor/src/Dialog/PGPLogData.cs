@@ -150,11 +150,11 @@ namespace VeldaLor.Dialog
             tagGPLogDataTypeEnum selectedValue = (tagGPLogDataTypeEnum) this.GPLogDataTypecmbBox.SelectedValue;
             switch (selectedValue)
             {
-                case tagGPLogDataTypeEnum.GPLogDatatype_CsvData:
+                case tagGPLogDataTypeEnum.GPLOGDATATYPE_CSVDATA:
                     this.SetFileNumberIndicateWithoutCurrent();
                     break;
 
-                case tagGPLogDataTypeEnum.GPLogDatatype_Jpegdata:
+                case tagGPLogDataTypeEnum.GPLOGDATATYPE_JPEGDATA:
                     this.SetFileNumberIndicateJpegData();
                     break;
 
@@ -387,7 +387,7 @@ namespace VeldaLor.Dialog
             this.cbNode.Enter += new EventHandler(this.cbNode_Enter);
             this.alarmKindSelector1.AccessibleDescription = manager.GetString("alarmKindSelector1.AccessibleDescription");
             this.alarmKindSelector1.AccessibleName = manager.GetString("alarmKindSelector1.AccessibleName");
-            this.alarmKindSelector1.AlarmKind = tagAlarmTypeEnum.ALMT_SYSTEM;
+            this.alarmKindSelector1.AlarmKind = tagAlarmTypeEnum.ALARMTYPE_ACTIVE;
             this.alarmKindSelector1.Anchor = (AnchorStyles) manager.GetObject("alarmKindSelector1.Anchor");
             this.alarmKindSelector1.AutoScroll = (bool) manager.GetObject("alarmKindSelector1.AutoScroll");
             this.alarmKindSelector1.AutoScrollMargin = (Size) manager.GetObject("alarmKindSelector1.AutoScrollMargin");
@@ -433,7 +433,7 @@ namespace VeldaLor.Dialog
             this.cellFullAction1.AutoScrollMinSize = (Size) manager.GetObject("cellFullAction1.AutoScrollMinSize");
             this.cellFullAction1.BackgroundImage = (Image) manager.GetObject("cellFullAction1.BackgroundImage");
             this.cellFullAction1.Dock = (DockStyle) manager.GetObject("cellFullAction1.Dock");
-            this.cellFullAction1.eFullCellAction = tagCellClsBehaviorEnum.CELLCLSBH_OVER;
+            this.cellFullAction1.eFullCellAction = tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_CLSANDOVERWRITE;
             this.cellFullAction1.Enabled = (bool) manager.GetObject("cellFullAction1.Enabled");
             this.cellFullAction1.Font = (Font) manager.GetObject("cellFullAction1.Font");
             this.cellFullAction1.ImeMode = (ImeMode) manager.GetObject("cellFullAction1.ImeMode");
@@ -593,7 +593,7 @@ namespace VeldaLor.Dialog
             this.indicateFileNumCtrl.ImeMode = (ImeMode) manager.GetObject("indicateFileNumCtrl.ImeMode");
             this.indicateFileNumCtrl.Location = (Point) manager.GetObject("indicateFileNumCtrl.Location");
             this.indicateFileNumCtrl.Name = "indicateFileNumCtrl";
-            this.indicateFileNumCtrl.NumberAppoint = tagFileNumberAppointEnum.FILENUM_CURRENT;
+            this.indicateFileNumCtrl.NumberAppoint = tagFileNumberAppointEnum.FILENUMBERAPPOINT_SRAM;
             this.indicateFileNumCtrl.RightToLeft = (RightToLeft) manager.GetObject("indicateFileNumCtrl.RightToLeft");
             this.indicateFileNumCtrl.Size = (Size) manager.GetObject("indicateFileNumCtrl.Size");
             this.indicateFileNumCtrl.TabIndex = (int) manager.GetObject("indicateFileNumCtrl.TabIndex");
@@ -653,7 +653,7 @@ namespace VeldaLor.Dialog
             this.indicateSampleNumCtrl.ImeMode = (ImeMode) manager.GetObject("indicateSampleNumCtrl.ImeMode");
             this.indicateSampleNumCtrl.Location = (Point) manager.GetObject("indicateSampleNumCtrl.Location");
             this.indicateSampleNumCtrl.Name = "indicateSampleNumCtrl";
-            this.indicateSampleNumCtrl.NumberAppoint = tagFileNumberAppointEnum.FILENUM_CURRENT;
+            this.indicateSampleNumCtrl.NumberAppoint = tagFileNumberAppointEnum.FILENUMBERAPPOINT_SRAM;
             this.indicateSampleNumCtrl.RightToLeft = (RightToLeft) manager.GetObject("indicateSampleNumCtrl.RightToLeft");
             this.indicateSampleNumCtrl.Size = (Size) manager.GetObject("indicateSampleNumCtrl.Size");
             this.indicateSampleNumCtrl.TabIndex = (int) manager.GetObject("indicateSampleNumCtrl.TabIndex");
@@ -771,11 +771,11 @@ namespace VeldaLor.Dialog
             this.GPLogDataTypecmbBox.SelectedValue = (int) paramTbl.GPLogDataType;
             // The file-number choice list must match the data type before the saved choice is
             // applied below.
-            if (paramTbl.GPLogDataType == tagGPLogDataTypeEnum.GPLogDatatype_CsvData)
+            if (paramTbl.GPLogDataType == tagGPLogDataTypeEnum.GPLOGDATATYPE_CSVDATA)
             {
                 this.SetFileNumberIndicateWithoutCurrent();
             }
-            else if (paramTbl.GPLogDataType == tagGPLogDataTypeEnum.GPLogDatatype_Jpegdata)
+            else if (paramTbl.GPLogDataType == tagGPLogDataTypeEnum.GPLOGDATATYPE_JPEGDATA)
             {
                 this.SetFileNumberIndicateJpegData();
             }
@@ -956,28 +956,28 @@ namespace VeldaLor.Dialog
             {
                 switch (((tagGPLogDataTypeEnum) this.GPLogDataTypecmbBox.SelectedValue))
                 {
-                    case tagGPLogDataTypeEnum.GPLogDatatype_AlarmLog:
-                    case tagGPLogDataTypeEnum.GPLogDatatype_Trend:
-                    case tagGPLogDataTypeEnum.GPLogDatatype_AlarmActive:
-                    case tagGPLogDataTypeEnum.GPLogDatatype_AlarmHistory:
-                    case tagGPLogDataTypeEnum.GPLogDatatype_AlarmLog2:
-                    case tagGPLogDataTypeEnum.GPLogDatatype_Sampling2:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_LOGGING:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_TREND:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_ALARMACTIVE:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_ALARMHISTORY:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_ALARMLOG:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_COMPATIBLESAMLING:
                         flag4 = true;
                         this.cellFullAction1.SetBtnsEnableState(CellFullAction.BtnsEnableState.OverrideAndReturnSheetEnable);
                         break;
 
-                    case tagGPLogDataTypeEnum.GPLogDatatype_AlamtBlock4:
-                    case tagGPLogDataTypeEnum.GPLogDatatype_AlamtBlock5:
-                    case tagGPLogDataTypeEnum.GPLogDatatype_AlamtBlock6:
-                    case tagGPLogDataTypeEnum.GPLogDatatype_AlamtBlock7:
-                    case tagGPLogDataTypeEnum.GPLogDatatype_AlamtBlock8:
-                    case tagGPLogDataTypeEnum.GPLogDatatype_AlarmBlock1:
-                    case tagGPLogDataTypeEnum.GPLogDatatype_AlarmBlock2:
-                    case tagGPLogDataTypeEnum.GPLogDatatype_AlarmBlock3:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_ALARMBLOCK4:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_ALARMBLOCK5:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_ALARMBLOCK6:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_ALARMBLOCK7:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_ALARMBLOCK8:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_ALARMBLOCK1:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_ALARMBLOCK2:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_ALARMBLOCK3:
                         flag4 = true;
                         // The alarm kind selector needs both conditions: the file number comes
                         // from "current" and the node is AGP.
-                        if (((tagFileNumberAppointEnum) this.indicateFileNumCtrl.IndicateNumber) == tagFileNumberAppointEnum.FILENUM_CURRENT)
+                        if (((tagFileNumberAppointEnum) this.indicateFileNumCtrl.IndicateNumber) == tagFileNumberAppointEnum.FILENUMBERAPPOINT_SRAM)
                         {
                             if (this.NodeType == NodeTypeNumber.AGP)
                             {
@@ -987,13 +987,13 @@ namespace VeldaLor.Dialog
                         this.cellFullAction1.SetBtnsEnableState(CellFullAction.BtnsEnableState.OverrideAndReturnSheetEnable);
                         break;
 
-                    case tagGPLogDataTypeEnum.GPLogDatatype_CsvData:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_CSVDATA:
                         flag4 = true;
                         flag3 = false;
                         this.cellFullAction1.SetBtnsEnableState(CellFullAction.BtnsEnableState.OverrideAndReturnSheetEnable);
                         break;
 
-                    case tagGPLogDataTypeEnum.GPLogDatatype_Sampling:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_SAMPLING:
                         flag4 = true;
                         if (this.NodeType == NodeTypeNumber.AGP)
                         {
@@ -1002,7 +1002,7 @@ namespace VeldaLor.Dialog
                         this.cellFullAction1.SetBtnsEnableState(CellFullAction.BtnsEnableState.OverrideAndReturnSheetEnable);
                         break;
 
-                    case tagGPLogDataTypeEnum.GPLogDatatype_Jpegdata:
+                    case tagGPLogDataTypeEnum.GPLOGDATATYPE_JPEGDATA:
                         flag4 = true;
                         flag2 = true;
                         flag3 = false;
@@ -1095,11 +1095,11 @@ namespace VeldaLor.Dialog
             // the combo shows after the loop.
             switch (((tagGPLogDataTypeEnum) selectedValue))
             {
-                case tagGPLogDataTypeEnum.GPLogDatatype_CsvData:
+                case tagGPLogDataTypeEnum.GPLOGDATATYPE_CSVDATA:
                     this.SetFileNumberIndicateWithoutCurrent();
                     break;
 
-                case tagGPLogDataTypeEnum.GPLogDatatype_Jpegdata:
+                case tagGPLogDataTypeEnum.GPLOGDATATYPE_JPEGDATA:
                     this.SetFileNumberIndicateJpegData();
                     break;
 
@@ -1122,28 +1122,28 @@ namespace VeldaLor.Dialog
             paramTbl.FileNumberAppoint = this.indicateFileNumCtrl.NumberAppoint;
             // Only the fields belonging to the chosen source are written. Fields for the other
             // sources keep whatever the table already held.
-            if (this.indicateFileNumCtrl.NumberAppoint == tagFileNumberAppointEnum.FILENUM_INDIRECT_ADRS)
+            if (this.indicateFileNumCtrl.NumberAppoint == tagFileNumberAppointEnum.FILENUMBERAPPOINT_INDIRECTADDRESS)
             {
                 paramTbl.FileNumberNode = this.indicateFileNumCtrl.NodeName;
                 paramTbl.FileNumberIODevice = this.indicateFileNumCtrl.MachineName;
                 paramTbl.FileNumberDevice = this.indicateFileNumCtrl.DeviceName;
             }
-            else if (this.indicateFileNumCtrl.NumberAppoint == tagFileNumberAppointEnum.FILENUM_CONST)
+            else if (this.indicateFileNumCtrl.NumberAppoint == tagFileNumberAppointEnum.FILENUMBERAPPOINT_CONST)
             {
                 paramTbl.FileNumber = this.indicateFileNumCtrl.FileNumber;
             }
             paramTbl.SamplingNumberAppoint = this.indicateSampleNumCtrl.NumberAppoint;
             // The sampling number source is stored only for an AGP node with the Sampling type,
             // the same case in which SetStateByGPLogData shows its control.
-            if ((this.NodeType == NodeTypeNumber.AGP) && (((tagGPLogDataTypeEnum) this.GPLogDataTypecmbBox.SelectedValue) == tagGPLogDataTypeEnum.GPLogDatatype_Sampling))
+            if ((this.NodeType == NodeTypeNumber.AGP) && (((tagGPLogDataTypeEnum) this.GPLogDataTypecmbBox.SelectedValue) == tagGPLogDataTypeEnum.GPLOGDATATYPE_SAMPLING))
             {
-                if (this.indicateSampleNumCtrl.NumberAppoint == tagFileNumberAppointEnum.FILENUM_INDIRECT_ADRS)
+                if (this.indicateSampleNumCtrl.NumberAppoint == tagFileNumberAppointEnum.FILENUMBERAPPOINT_INDIRECTADDRESS)
                 {
                     paramTbl.SamplingNumberNode = this.indicateSampleNumCtrl.NodeName;
                     paramTbl.SamplingNumberIODevice = this.indicateSampleNumCtrl.MachineName;
                     paramTbl.SamplingNumberDevice = this.indicateSampleNumCtrl.DeviceName;
                 }
-                else if (this.indicateSampleNumCtrl.NumberAppoint == tagFileNumberAppointEnum.FILENUM_CONST)
+                else if (this.indicateSampleNumCtrl.NumberAppoint == tagFileNumberAppointEnum.FILENUMBERAPPOINT_CONST)
                 {
                     // The byte cast relies on the 1 to 64 range given to the sample control.
                     paramTbl.SamplingNumber = (byte) this.indicateSampleNumCtrl.FileNumber;

@@ -211,7 +211,7 @@ namespace VeldaLor.Dialog
             this.deviceSetupCtrl1.AutoScrollMinSize = ((Size) manager.GetObject("deviceSetupCtrl1.AutoScrollMinSize"));
             this.deviceSetupCtrl1.BackgroundImage = ((Image) manager.GetObject("deviceSetupCtrl1.BackgroundImage"));
             this.deviceSetupCtrl1.DeviceNumberReadOnly = false;
-            this.deviceSetupCtrl1.DeviceType = tagDeviceTypeEnum.tagDEVICETYPE_WORD;
+            this.deviceSetupCtrl1.DeviceType = tagDeviceTypeEnum.DEVICETYPE_16BIT_UNSIGNED;
             this.deviceSetupCtrl1.Dock = ((DockStyle) manager.GetObject("deviceSetupCtrl1.Dock"));
             this.deviceSetupCtrl1.Enabled = ((bool) manager.GetObject("deviceSetupCtrl1.Enabled"));
             this.deviceSetupCtrl1.Font = ((Font) manager.GetObject("deviceSetupCtrl1.Font"));
@@ -583,7 +583,7 @@ namespace VeldaLor.Dialog
             this.WriteRecNumSetCtrl.AutoScrollMinSize = ((Size) manager.GetObject("WriteRecNumSetCtrl.AutoScrollMinSize"));
             this.WriteRecNumSetCtrl.BackgroundImage = ((Image) manager.GetObject("WriteRecNumSetCtrl.BackgroundImage"));
             this.WriteRecNumSetCtrl.DataKey = null;
-            this.WriteRecNumSetCtrl.DeviceType = tagDeviceTypeEnum.tagDEVICETYPE_WORD;
+            this.WriteRecNumSetCtrl.DeviceType = tagDeviceTypeEnum.DEVICETYPE_16BIT_UNSIGNED;
             this.WriteRecNumSetCtrl.Dock = ((DockStyle) manager.GetObject("WriteRecNumSetCtrl.Dock"));
             this.WriteRecNumSetCtrl.Enabled = ((bool) manager.GetObject("WriteRecNumSetCtrl.Enabled"));
             this.WriteRecNumSetCtrl.Font = ((Font) manager.GetObject("WriteRecNumSetCtrl.Font"));
@@ -591,7 +591,7 @@ namespace VeldaLor.Dialog
             this.WriteRecNumSetCtrl.IsStaticTitleText = false;
             this.WriteRecNumSetCtrl.Location = ((Point) manager.GetObject("WriteRecNumSetCtrl.Location"));
             this.WriteRecNumSetCtrl.Name = "WriteRecNumSetCtrl";
-            this.WriteRecNumSetCtrl.RecIndication = tagRecordIndicationEnum.tagRECORDINDIVATION_USE;
+            this.WriteRecNumSetCtrl.RecIndication = tagRecordIndicationEnum.RECORDINDICATION_BYDEVICE;
             this.WriteRecNumSetCtrl.RightToLeft = ((RightToLeft) manager.GetObject("WriteRecNumSetCtrl.RightToLeft"));
             this.WriteRecNumSetCtrl.Size = ((Size) manager.GetObject("WriteRecNumSetCtrl.Size"));
             this.WriteRecNumSetCtrl.StringNumber = 1;
@@ -625,7 +625,7 @@ namespace VeldaLor.Dialog
             this.ReadRecNumSetCtrl.AutoScrollMinSize = ((Size) manager.GetObject("ReadRecNumSetCtrl.AutoScrollMinSize"));
             this.ReadRecNumSetCtrl.BackgroundImage = ((Image) manager.GetObject("ReadRecNumSetCtrl.BackgroundImage"));
             this.ReadRecNumSetCtrl.DataKey = null;
-            this.ReadRecNumSetCtrl.DeviceType = tagDeviceTypeEnum.tagDEVICETYPE_WORD;
+            this.ReadRecNumSetCtrl.DeviceType = tagDeviceTypeEnum.DEVICETYPE_16BIT_UNSIGNED;
             this.ReadRecNumSetCtrl.Dock = ((DockStyle) manager.GetObject("ReadRecNumSetCtrl.Dock"));
             this.ReadRecNumSetCtrl.Enabled = ((bool) manager.GetObject("ReadRecNumSetCtrl.Enabled"));
             this.ReadRecNumSetCtrl.Font = ((Font) manager.GetObject("ReadRecNumSetCtrl.Font"));
@@ -633,7 +633,7 @@ namespace VeldaLor.Dialog
             this.ReadRecNumSetCtrl.IsStaticTitleText = false;
             this.ReadRecNumSetCtrl.Location = ((Point) manager.GetObject("ReadRecNumSetCtrl.Location"));
             this.ReadRecNumSetCtrl.Name = "ReadRecNumSetCtrl";
-            this.ReadRecNumSetCtrl.RecIndication = tagRecordIndicationEnum.tagRECORDINDIVATION_USE;
+            this.ReadRecNumSetCtrl.RecIndication = tagRecordIndicationEnum.RECORDINDICATION_BYDEVICE;
             this.ReadRecNumSetCtrl.RightToLeft = ((RightToLeft) manager.GetObject("ReadRecNumSetCtrl.RightToLeft"));
             this.ReadRecNumSetCtrl.Size = ((Size) manager.GetObject("ReadRecNumSetCtrl.Size"));
             this.ReadRecNumSetCtrl.StringNumber = 1;
@@ -779,7 +779,7 @@ namespace VeldaLor.Dialog
             this.triggerSetupCtrl1.triggerSetupGridCtrlSecondly.ActionOperation = "ReadResult";
             this.triggerSetupCtrl1.triggerSetupGridCtrlSecondly.ActionType = "RP";
             this.deviceSetupCtrl1.IsShowAddNodeNameChkBox = false;
-            this.deviceSetupCtrl1.FuncKind = tagFunctionKindEnum.tagFUNCTIONKIND_PRE;
+            this.deviceSetupCtrl1.FuncKind = tagFunctionKindEnum.FUNKTIONKIND_RECIPE;
         }
 
         /// <summary>
@@ -918,7 +918,7 @@ namespace VeldaLor.Dialog
         private void RecalcDeviceNum()
         {
             // String device types keep their device count; the cell range does not change it.
-            if (tagDeviceTypeEnum.tagDEVICETYPE_STRING == deviceSetupCtrl1.DeviceType)
+            if (tagDeviceTypeEnum.DEVICETYPE_STRING == deviceSetupCtrl1.DeviceType)
             {
                 return;
             }
@@ -1047,10 +1047,10 @@ namespace VeldaLor.Dialog
             this.deviceSetupCtrl1.DeviceNumber = paramTbl.DeviceNumber;
 
             //レシピ配置方向：垂直
-            this.VerticalBtn.Checked = paramTbl.PaveDirection == tagPaveDirectionEnum.tagPAVEDIRECTION_VERTICAL ? true : false;
+            this.VerticalBtn.Checked = paramTbl.PaveDirection == tagPaveDirectionEnum.PAVEDIRECTION_VERTICAL ? true : false;
 
             //レシピ配置方向：水平
-            this.HorizontalBtn.Checked = paramTbl.PaveDirection == tagPaveDirectionEnum.tagPAVEDIRECTION_HORIZONTAL ? true : false;
+            this.HorizontalBtn.Checked = paramTbl.PaveDirection == tagPaveDirectionEnum.PAVEDIRECTION_HORIZONTAL ? true : false;
 
             //レイアウトの長さ
             this.RecordNumUpDown.Value = (decimal)paramTbl.PaveLength;
@@ -1072,7 +1072,7 @@ namespace VeldaLor.Dialog
             this.WriteRecNumSetCtrl.RecIndication = paramTbl.WriteRecIndication;
 
             //STRINGの場合はSTRING長を表示させる
-            if (paramTbl.WriteRecDataType == tagDeviceTypeEnum.tagDEVICETYPE_STRING)
+            if (paramTbl.WriteRecDataType == tagDeviceTypeEnum.DEVICETYPE_STRING)
             {
                 this.WriteRecNumSetCtrl.StringNumber = paramTbl.WriteRecStringNumber;
             }
@@ -1091,7 +1091,7 @@ namespace VeldaLor.Dialog
             this.ReadRecNumSetCtrl.RecIndication = paramTbl.ReadRecIndication;
 
             //STRINGの場合はSTRING長を表示させる
-            if (paramTbl.ReadRecDataType == tagDeviceTypeEnum.tagDEVICETYPE_STRING)
+            if (paramTbl.ReadRecDataType == tagDeviceTypeEnum.DEVICETYPE_STRING)
             {
                 this.ReadRecNumSetCtrl.StringNumber = paramTbl.ReadRecStringNumber;
             }
@@ -1133,11 +1133,11 @@ namespace VeldaLor.Dialog
             //レシピ配置方向
             if (VerticalBtn.Checked)
             {
-                paramTbl.PaveDirection = tagPaveDirectionEnum.tagPAVEDIRECTION_VERTICAL;
+                paramTbl.PaveDirection = tagPaveDirectionEnum.PAVEDIRECTION_VERTICAL;
             }
             else if (HorizontalBtn.Checked)
             {
-                paramTbl.PaveDirection = tagPaveDirectionEnum.tagPAVEDIRECTION_HORIZONTAL;
+                paramTbl.PaveDirection = tagPaveDirectionEnum.PAVEDIRECTION_HORIZONTAL;
             }
 
             //レイアウトの長さ
@@ -1151,7 +1151,7 @@ namespace VeldaLor.Dialog
             paramTbl.WriteRecIndication = WriteRecNumSetCtrl.RecIndication;
 
             //直接入力の場合は直接入力値を登録する
-            if (WriteRecNumSetCtrl.RecIndication == tagRecordIndicationEnum.tagRECORDINDIVATION_USE)
+            if (WriteRecNumSetCtrl.RecIndication == tagRecordIndicationEnum.RECORDINDICATION_BYDEVICE)
             {
                 //注目ノード名
                 paramTbl.WriteRecNode = WriteRecNumSetCtrl.NodeName;
@@ -1163,7 +1163,7 @@ namespace VeldaLor.Dialog
                 paramTbl.WriteRecDataType = WriteRecNumSetCtrl.DeviceType;
 
                 //STRINGの場合はSTRING長を登録する
-                if (WriteRecNumSetCtrl.DeviceType == tagDeviceTypeEnum.tagDEVICETYPE_STRING)
+                if (WriteRecNumSetCtrl.DeviceType == tagDeviceTypeEnum.DEVICETYPE_STRING)
                 {
                     // The string length is saved only for string data types, matching how
                     // LoadDataFromParameterTable reads it back.
@@ -1176,7 +1176,7 @@ namespace VeldaLor.Dialog
             paramTbl.ReadRecIndication = ReadRecNumSetCtrl.RecIndication;
 
             //直接入力の場合は直接入力値を登録する
-            if (ReadRecNumSetCtrl.RecIndication == tagRecordIndicationEnum.tagRECORDINDIVATION_USE)
+            if (ReadRecNumSetCtrl.RecIndication == tagRecordIndicationEnum.RECORDINDICATION_BYDEVICE)
             {
                 //注目ノード名
                 paramTbl.ReadRecNode = ReadRecNumSetCtrl.NodeName;
@@ -1188,15 +1188,15 @@ namespace VeldaLor.Dialog
                 paramTbl.ReadRecDataType = ReadRecNumSetCtrl.DeviceType;
 
                 //STRINGの場合はSTRING長を登録する
-                if (ReadRecNumSetCtrl.DeviceType == tagDeviceTypeEnum.tagDEVICETYPE_STRING)
+                if (ReadRecNumSetCtrl.DeviceType == tagDeviceTypeEnum.DEVICETYPE_STRING)
                 {
                     paramTbl.ReadRecStringNumber = ReadRecNumSetCtrl.StringNumber;
                 }
             }
 
             //対象デバイスはStatic/Write側とで同数
-            if (WriteRecNumSetCtrl.RecIndication == tagRecordIndicationEnum.tagRECORDINDIVATION_USE &&
-                ReadRecNumSetCtrl.RecIndication == tagRecordIndicationEnum.tagRECORDINDIVATION_USE)
+            if (WriteRecNumSetCtrl.RecIndication == tagRecordIndicationEnum.RECORDINDICATION_BYDEVICE &&
+                ReadRecNumSetCtrl.RecIndication == tagRecordIndicationEnum.RECORDINDICATION_BYDEVICE)
             {
                 // When both sides use a device, both device names are stored together as a pair.
                 // When only one side uses a device, just that side's name is set.
@@ -1205,11 +1205,11 @@ namespace VeldaLor.Dialog
                     ReadRecNumSetCtrl.DeviceName
                 };
             }
-            else if (WriteRecNumSetCtrl.RecIndication == tagRecordIndicationEnum.tagRECORDINDIVATION_USE)
+            else if (WriteRecNumSetCtrl.RecIndication == tagRecordIndicationEnum.RECORDINDICATION_BYDEVICE)
             {
                 paramTbl.WriteRecDevice = WriteRecNumSetCtrl.DeviceName;
             }
-            else if (ReadRecNumSetCtrl.RecIndication == tagRecordIndicationEnum.tagRECORDINDIVATION_USE)
+            else if (ReadRecNumSetCtrl.RecIndication == tagRecordIndicationEnum.RECORDINDICATION_BYDEVICE)
             {
                 paramTbl.ReadRecDevice = ReadRecNumSetCtrl.DeviceName;
             }

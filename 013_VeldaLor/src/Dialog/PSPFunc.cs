@@ -194,7 +194,7 @@ namespace VeldaLor.Dialog
 			this.timeSetupForSPFunc.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("timeSetupForSPFunc.RightToLeft")));
 			this.timeSetupForSPFunc.Size = ((System.Drawing.Size)(resources.GetObject("timeSetupForSPFunc.Size")));
 			this.timeSetupForSPFunc.TabIndex = ((int)(resources.GetObject("timeSetupForSPFunc.TabIndex")));
-			this.timeSetupForSPFunc.TimeLocation = VeldaLor.OCXDefine.tagTimeLocationEnum.tagTimeLocation_After;
+			this.timeSetupForSPFunc.TimeLocation = VeldaLor.OCXDefine.tagTimeLocationEnum.TIMELOCATION_PC;
 			this.timeSetupForSPFunc.Visible = ((bool)(resources.GetObject("timeSetupForSPFunc.Visible")));
 			// 
 			// cellArrowSetupForSPFunc
@@ -204,9 +204,9 @@ namespace VeldaLor.Dialog
 			this.cellArrowSetupForSPFunc.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("cellArrowSetupForSPFunc.Anchor")));
 			this.cellArrowSetupForSPFunc.ArrowErace = true;
 			this.cellArrowSetupForSPFunc.ArrowLineColor = 13947080;
-			this.cellArrowSetupForSPFunc.ArrowLineKind = VeldaLor.OCXDefine.tagSPFuncArrowLineKind.tagSPFuncArrowLine_LineArea;
-			this.cellArrowSetupForSPFunc.ArrowLineStyle = VeldaLor.OCXDefine.tagSPFuncArrowLineStyle.tagSPFuncArrowLineStyle_Solid;
-			this.cellArrowSetupForSPFunc.ArrowPaveDirection = VeldaLor.OCXDefine.tagSPFuncPaveDirection.tagSPFuncArrowPaveDirection_Vertical;
+			this.cellArrowSetupForSPFunc.ArrowLineKind = VeldaLor.OCXDefine.tagSPFuncArrowLineKind.SPFUNCARROWLINEKIND_SOLID;
+			this.cellArrowSetupForSPFunc.ArrowLineStyle = VeldaLor.OCXDefine.tagSPFuncArrowLineStyle.SPFUNCARROWLINESTYLE_FRONT;
+			this.cellArrowSetupForSPFunc.ArrowPaveDirection = VeldaLor.OCXDefine.tagSPFuncPaveDirection.SPFUNCPAVEDIRECTIONVERTICAL;
 			this.cellArrowSetupForSPFunc.ArrowWidth = 0F;
 			this.cellArrowSetupForSPFunc.AutoScroll = ((bool)(resources.GetObject("cellArrowSetupForSPFunc.AutoScroll")));
 			this.cellArrowSetupForSPFunc.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("cellArrowSetupForSPFunc.AutoScrollMargin")));
@@ -486,9 +486,9 @@ namespace VeldaLor.Dialog
 			SPFunccmbBox.DisplayMember = CmbDataWithNum.DisplayMember;
 			SPFunccmbBox.ValueMember = CmbDataWithNum.ValueMember;
 			ArrayList funcType = new ArrayList();
-			funcType.Add( new CmbDataWithNum( ( int )VeldaLor.OCXDefine.tagSPFuncKindEnum.tagSPFuncKind_Time, RemoteStringManager.GetString( "VeldaLor.Dialog.TimeDisplaying" ) ) );
-			funcType.Add( new CmbDataWithNum( ( int )VeldaLor.OCXDefine.tagSPFuncKindEnum.tagSPFuncKind_CellArrow, RemoteStringManager.GetString( "VeldaLor.Dialog.CellArrowDisplaying" ) ) );
-			funcType.Add( new CmbDataWithNum( ( int )VeldaLor.OCXDefine.tagSPFuncKindEnum.tagSPFuncKind_SheetName, RemoteStringManager.GetString( "VeldaLor.Dialog.TriggerNodeNameDisplaying" ) ) );
+			funcType.Add( new CmbDataWithNum( ( int )VeldaLor.OCXDefine.tagSPFuncKindEnum.SPFUNCKIND_TIME, RemoteStringManager.GetString( "VeldaLor.Dialog.TimeDisplaying" ) ) );
+			funcType.Add( new CmbDataWithNum( ( int )VeldaLor.OCXDefine.tagSPFuncKindEnum.SPFUNCKIND_ARROW, RemoteStringManager.GetString( "VeldaLor.Dialog.CellArrowDisplaying" ) ) );
+			funcType.Add( new CmbDataWithNum( ( int )VeldaLor.OCXDefine.tagSPFuncKindEnum.SPFUNCKIND_TRIGGERNODE, RemoteStringManager.GetString( "VeldaLor.Dialog.TriggerNodeNameDisplaying" ) ) );
 			// Each item carries the enum value as an int, which is what SetCurrentState and the
 			// load and save methods read back through SelectedValue.
 			this.SPFunccmbBox.DataSource = funcType;
@@ -504,9 +504,9 @@ namespace VeldaLor.Dialog
 			this.triggerNodeNameForSPFunc1.CellRangeSelectCtrl.DataKey = VeldaLor.CommonIF.IOCXBasic.AreaCellRanage;
 
 			// DataAxisSelectのインスタンスにはセル選択指定
-			this.cellArrowSetupForSPFunc.DataAxisSelectCtrl.SetCellSelectMode( VeldaLor.Interface.CellSelectedMode.CellSelect );
-			this.cellArrowSetupForSPFunc.StartDataSelectCtrl.SetCellSelectMode( VeldaLor.Interface.CellSelectedMode.CellSelect );
-			this.cellArrowSetupForSPFunc.EndDataSelectCtrl.SetCellSelectMode( VeldaLor.Interface.CellSelectedMode.CellSelect );
+			this.cellArrowSetupForSPFunc.DataAxisSelectCtrl.SetCellSelectMode( VeldaLor.Interface.CellSelectedMode.SingleCellSelect );
+			this.cellArrowSetupForSPFunc.StartDataSelectCtrl.SetCellSelectMode( VeldaLor.Interface.CellSelectedMode.SingleCellSelect );
+			this.cellArrowSetupForSPFunc.EndDataSelectCtrl.SetCellSelectMode( VeldaLor.Interface.CellSelectedMode.SingleCellSelect );
 			// Called only after DataSource is set above, since SetCurrentState reads
 			// SelectedValue.
 			this.SetCurrentState();
@@ -659,14 +659,14 @@ namespace VeldaLor.Dialog
 				// kind not listed falls back to the time action.
 				switch ( response_table.SPFuncKind )
 				{
-					case tagSPFuncKindEnum.tagSPFuncKind_Time:
-					case tagSPFuncKindEnum.tagSPFuncKind_TimeDate:
+					case tagSPFuncKindEnum.SPFUNCKIND_TIME:
+					case tagSPFuncKindEnum.SPFUNCKIND_DATE:
 						ActType = "SPDispTime";
 						break;
-					case tagSPFuncKindEnum.tagSPFuncKind_CellArrow:
+					case tagSPFuncKindEnum.SPFUNCKIND_ARROW:
 						ActType = "SPCellArrow";
 						break;
-					case tagSPFuncKindEnum.tagSPFuncKind_SheetName:
+					case tagSPFuncKindEnum.SPFUNCKIND_TRIGGERNODE:
 						ActType = "SPDispNode";
 						break;
 					default:
@@ -720,8 +720,8 @@ namespace VeldaLor.Dialog
 			// 関数種別による条件判定
 			switch ( paramTbl.SPFuncKind )
 			{
-				case tagSPFuncKindEnum.tagSPFuncKind_Time:
-				case tagSPFuncKindEnum.tagSPFuncKind_TimeDate:
+				case tagSPFuncKindEnum.SPFUNCKIND_TIME:
+				case tagSPFuncKindEnum.SPFUNCKIND_DATE:
 					{
 						triggerSetupCtrlTimeDate.SetRunOrderList();
 						triggerSetupCtrlNode.ResetRunOrderList( triggerSetupCtrlTimeDate.GetRunOrderInterface() );
@@ -729,7 +729,7 @@ namespace VeldaLor.Dialog
 						paramTbl.UniqueID = triggerSetupCtrlTimeDate.GetUniqueID();
 						break;
 					}
-				case tagSPFuncKindEnum.tagSPFuncKind_SheetName:
+				case tagSPFuncKindEnum.SPFUNCKIND_TRIGGERNODE:
 					{
 						triggerSetupCtrlNode.SetRunOrderList();
 						triggerSetupCtrlTimeDate.ResetRunOrderList( triggerSetupCtrlNode.GetRunOrderInterface() );
@@ -737,7 +737,7 @@ namespace VeldaLor.Dialog
 						paramTbl.UniqueID = triggerSetupCtrlNode.GetUniqueID();
 						break;
 					}
-				case tagSPFuncKindEnum.tagSPFuncKind_CellArrow:
+				case tagSPFuncKindEnum.SPFUNCKIND_ARROW:
 					{
 						triggerSetupCtrlArrow.SetRunOrderList();
 						triggerSetupCtrlTimeDate.ResetRunOrderList( triggerSetupCtrlArrow.GetRunOrderInterface() );

@@ -204,15 +204,15 @@ namespace VeldaLor.Dialog.Controls
 			get
 			{
 				if(AlarmActiveBtn.Checked){
-					return tagAlarmTypeEnum.eALMT_Active;
+					return tagAlarmTypeEnum.ALARMTYPE_ACTIVE;
 				}else if(AlarmHistoryBtn.Checked){
-					return tagAlarmTypeEnum.eALMT_History;
+					return tagAlarmTypeEnum.ALARMTYPE_HISTORY;
 				}else if(AlarmLogBtn.Checked){
-					return tagAlarmTypeEnum.eALMT_Log;
+					return tagAlarmTypeEnum.ALARMTYPE_LOG;
 				}
 				// Reached when no button is checked, as before the setter first runs; the caller
 				// then sees active alarms.
-				return tagAlarmTypeEnum.eALMT_Active;
+				return tagAlarmTypeEnum.ALARMTYPE_ACTIVE;
 			}
 			set
 			{
@@ -223,15 +223,15 @@ namespace VeldaLor.Dialog.Controls
 				bool b3 = false;
 
 				switch(value){
-					case tagAlarmTypeEnum.eALMT_Active:
+					case tagAlarmTypeEnum.ALARMTYPE_ACTIVE:
 						//アクティブ
 						b1 = true;
 						break;
-					case tagAlarmTypeEnum.eALMT_History:
+					case tagAlarmTypeEnum.ALARMTYPE_HISTORY:
 						//アラームヒストリー
 						b2 = true;
 						break;
-					case tagAlarmTypeEnum.eALMT_Log:
+					case tagAlarmTypeEnum.ALARMTYPE_LOG:
 						//アラームログ
 						b3 = true;
 						break;

@@ -822,7 +822,7 @@ namespace VeldaLor.Dialog.Controls
 				// At design time Tag is never filled, so a fixed value stands in to keep the
 				// designer from failing on the cast.
 				if( VisualStudioProperty.IsDesignMode() == true )
-					return tagSPFuncArrowLineKind.LineNone;
+					return tagSPFuncArrowLineKind.SPFUNCARROWLINEKIND_SOLID;
 				// Tag holds an int set by the setter or by the picker dialog; the cast throws if
 				// neither has run since Tag starts null.
 				return (tagSPFuncArrowLineKind)this.LineKind.Tag;
@@ -843,7 +843,7 @@ namespace VeldaLor.Dialog.Controls
 			get
 			{
 				if( VisualStudioProperty.IsDesignMode() == true )
-					return tagSPFuncArrowLineStyle.Solid;
+					return tagSPFuncArrowLineStyle.SPFUNCARROWLINESTYLE_FRONT;
 				// Same rule as ArrowLineKind: Tag must hold an int before this runs outside design
 				// mode.
 				return (tagSPFuncArrowLineStyle)this.LineStyle.Tag;
@@ -892,22 +892,22 @@ namespace VeldaLor.Dialog.Controls
 			get
 			{
 				if( ArrowDirectionHrdo.Checked == true )
-					return tagSPFuncPaveDirection.Horizontal;
+					return tagSPFuncPaveDirection.SPFUNCPAVEDIRECTIONHORIZONTAL;
 				if( ArrowDirectionVrdo.Checked == true )
-					return tagSPFuncPaveDirection.Vertical;
+					return tagSPFuncPaveDirection.SPFUNCPAVEDIRECTIONVERTICAL;
 				if( VisualStudioProperty.IsRuntimeMode() == true )
 				{
 					// ここには到達してはいけません
 				}
 				// Reached only when neither button is checked; Horizontal is returned as the
 				// default.
-				return tagSPFuncPaveDirection.Horizontal;
+				return tagSPFuncPaveDirection.SPFUNCPAVEDIRECTIONHORIZONTAL;
 			}
 
 			set
 			{
-				ArrowDirectionHrdo.Checked = ( value == tagSPFuncPaveDirection.Horizontal );
-				ArrowDirectionVrdo.Checked = ( value == tagSPFuncPaveDirection.Vertical );
+				ArrowDirectionHrdo.Checked = ( value == tagSPFuncPaveDirection.SPFUNCPAVEDIRECTIONHORIZONTAL );
+				ArrowDirectionVrdo.Checked = ( value == tagSPFuncPaveDirection.SPFUNCPAVEDIRECTIONVERTICAL );
 			}
 		}
 

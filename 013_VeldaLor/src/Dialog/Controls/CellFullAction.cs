@@ -243,16 +243,16 @@ namespace VeldaLor.Dialog.Controls
 			get
 			{
 				if( this.ClsAndOverWriteBtn.Checked ){
-					return OCXDefine.tagCellClsBehaviorEnum.CEB_OVERWRITE; }
+					return OCXDefine.tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_CLSANDOVERWRITE; }
 				else if( this.ScrollBtn.Checked ){
-					return OCXDefine.tagCellClsBehaviorEnum.CEB_SCROLL; }
+					return OCXDefine.tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_SCROLL; }
 				else if( this.NewSheetBtn.Checked ){
-					return OCXDefine.tagCellClsBehaviorEnum.CEB_NEWSHEET; }
+					return OCXDefine.tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_RETURNSHEET; }
 				else if( this.LoopBtn.Checked ){
-					return OCXDefine.tagCellClsBehaviorEnum.CEB_LOOP; }
+					return OCXDefine.tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_LOOP; }
 				else{
 					// With no button checked, overwrite is returned as the default.
-					return OCXDefine.tagCellClsBehaviorEnum.CEB_OVERWRITE; }
+					return OCXDefine.tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_CLSANDOVERWRITE; }
 			}
 			set
 			{
@@ -265,16 +265,16 @@ namespace VeldaLor.Dialog.Controls
 				this.LoopBtn.Checked = false;
 				switch( value )
 				{
-					case OCXDefine.tagCellClsBehaviorEnum.CEB_OVERWRITE:
+					case OCXDefine.tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_CLSANDOVERWRITE:
 						this.ClsAndOverWriteBtn.Checked = true;
 						break;
-					case OCXDefine.tagCellClsBehaviorEnum.CEB_SCROLL:
+					case OCXDefine.tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_SCROLL:
 						this.ScrollBtn.Checked = true;
 						break;
-					case OCXDefine.tagCellClsBehaviorEnum.CEB_NEWSHEET:
+					case OCXDefine.tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_RETURNSHEET:
 						this.NewSheetBtn.Checked = true;
 						break;
-					case OCXDefine.tagCellClsBehaviorEnum.CEB_LOOP:
+					case OCXDefine.tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_LOOP:
 						this.LoopBtn.Checked = true;
 						break;
 					// Any value outside the four known members falls back to overwrite, matching
@@ -359,7 +359,7 @@ namespace VeldaLor.Dialog.Controls
 					// moved to overwrite before the restriction takes effect.
 					if( this.ScrollBtn.Checked ||  this.LoopBtn.Checked )
 					{
-						this.eFullCellAction = VeldaLor.OCXDefine.tagCellClsBehaviorEnum.CEB_OVERWRITE;
+						this.eFullCellAction = VeldaLor.OCXDefine.tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_CLSANDOVERWRITE;
 					}
 
 					// This always reports code 0, whatever button is checked after the step above.

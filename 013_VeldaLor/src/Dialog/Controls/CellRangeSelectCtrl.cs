@@ -231,7 +231,7 @@ namespace VeldaLor.Dialog.Controls
 			// タイトル文字列の初期化
 
 			// 単一セル指定の場合
-			if( Mode == CellSelectedMode.CELL_SELECT_ONE )
+			if( Mode == CellSelectedMode.SingleCellSelect )
 			{
 				this.CellRangeLabel.Text = RemoteStringManager.GetString ( "VeldaLor.Dialog.Controls.CellIndicationSinble" );
 			}
@@ -289,12 +289,12 @@ namespace VeldaLor.Dialog.Controls
 			// サイズ上限値/下限値を超えない
 			
 			// 上移動
-			if( direct == RangeChangeDirection.RANGE_UP )
+			if( direct == RangeChangeDirection.Vertical )
 			{
 				switch( option )
 				{
-					case RangeBaseOption.RANGE_START_POINT:	// 開始座標の移動
-					case RangeBaseOption.RANGE_ALL_POINT:		// 全て移動
+					case RangeBaseOption.LeftTop:	// 開始座標の移動
+					case RangeBaseOption.RightTop:		// 全て移動
 						// Under the up direction this option grows the range by moving the end row
 						// down. When that would pass RowMax, the start row is moved up by Size
 						// instead.
@@ -308,8 +308,8 @@ namespace VeldaLor.Dialog.Controls
 						}
 						break;
 
-					case RangeBaseOption.RANGE_MAXIMAM_POINT:		// 終端座標の移動
-					case RangeBaseOption.RANGE_POINT:		// 範囲の移動
+					case RangeBaseOption.RightBottom:		// 終端座標の移動
+					case RangeBaseOption.LeftBottom:		// 範囲の移動
 						// The end row only moves while the range spans more than one row and the
 						// new end stays positive. A single-row selection is left unchanged.
 						if( EndPoint.Y + Size > 0 && StartPoint.Y != EndPoint.Y )	// マイナスかつシングルポイント
@@ -317,12 +317,12 @@ namespace VeldaLor.Dialog.Controls
 						break;
 				}
 			}
-			if( direct == RangeChangeDirection.RANGE_LEFT )
+			if( direct == RangeChangeDirection.Horizontal )
 			{
 				switch( option )
 				{
-					case RangeBaseOption.RANGE_START_POINT:	// 開始座標の移動
-					case RangeBaseOption.RANGE_MAXIMAM_POINT:		// 終端座標の移動
+					case RangeBaseOption.LeftTop:	// 開始座標の移動
+					case RangeBaseOption.RightBottom:		// 終端座標の移動
 						// This mirrors the row case for columns. If the end column cannot grow
 						// past ColumnMax, the start column is moved left instead.
 						if( EndPoint.X + Size > ExcelVersionAbsolution.ColumnMax )
@@ -335,8 +335,8 @@ namespace VeldaLor.Dialog.Controls
 						}
 						break;
 
-					case RangeBaseOption.RANGE_ALL_POINT:		// 全て移動
-					case RangeBaseOption.RANGE_POINT:		// 範囲の移動
+					case RangeBaseOption.RightTop:		// 全て移動
+					case RangeBaseOption.LeftBottom:		// 範囲の移動
 						if( EndPoint.X + Size > 0 && StartPoint.X != EndPoint.X )	// マイナスかつシングルポイント
 							EndPoint.X += Size;
 						break;
@@ -507,7 +507,7 @@ namespace VeldaLor.Dialog.Controls
 				// 文字列は、終端セルと同じもののみになる。
 
 				// 単一セル指定の場合
-				if( Mode == CellSelectedMode.CELL_SELECT_ONE )
+				if( Mode == CellSelectedMode.SingleCellSelect )
 				{
 					// 終端セル領域を解析
 					RegularStr = EndCellRegEx;
@@ -534,7 +534,7 @@ namespace VeldaLor.Dialog.Controls
 					// In range mode this is the fallback for a single cell with no colon. The
 					// matched cell is written to both RangeString and StartStr, so the end parse
 					// below then finds the same cell.
-					if( Mode == CellSelectedMode.CELL_SELECT_RANGE )
+					if( Mode == CellSelectedMode.RangeCellSelect )
 					{
 						objReg = new Regex( EndCellRegEx );
 						RegularMatcher = objReg.Match( RangeString );
@@ -564,7 +564,7 @@ namespace VeldaLor.Dialog.Controls
 
 				
 				// 範囲指定の場合
-				if( Mode == CellSelectedMode.CELL_SELECT_RANGE )
+				if( Mode == CellSelectedMode.RangeCellSelect )
 				{
 					// 終端セル領域を解析
 					objReg = new Regex( EndCellRegEx );
@@ -604,7 +604,7 @@ namespace VeldaLor.Dialog.Controls
 			cellstring = string.Format( "${0}${1}", ConvertTable.StringGetFromNumber( startpoint.X ), startpoint.Y );
 
 			// 範囲指定の場合需要のあるときだけ終端セルをセットする
-			if( Mode == CellSelectedMode.CELL_SELECT_RANGE )
+			if( Mode == CellSelectedMode.RangeCellSelect )
 			{
 				// startpointとendpointでどちらか一方の条件が異なる場合に処理する
 				if( startpoint != endpoint )

@@ -27,7 +27,7 @@ namespace VeldaLor.Dialog.Controls
 		//ボックスに表示中の候補
 		private int m_NodeID = 0;
 		private int m_MachineID = -1;
-		private eDEVICETYPE deviceType = eDEVICETYPE.DEVICE;
+		private eDEVICETYPE deviceType = eDEVICETYPE.TYPE_DEVCCEDIRECT;
 
 		private decimal decimalOldDeviceNum = 1;
 
@@ -457,7 +457,7 @@ namespace VeldaLor.Dialog.Controls
 			this.dataTypeSelecter1.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("dataTypeSelecter1.AutoScrollMargin")));
 			this.dataTypeSelecter1.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("dataTypeSelecter1.AutoScrollMinSize")));
 			this.dataTypeSelecter1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("dataTypeSelecter1.BackgroundImage")));
-			this.dataTypeSelecter1.DeviceType = VeldaLor.OCXDefine.tagDeviceTypeEnum.devD;
+			this.dataTypeSelecter1.DeviceType = VeldaLor.OCXDefine.tagDeviceTypeEnum.DEVICETYPE_16BIT_UNSIGNED;
 			this.dataTypeSelecter1.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("dataTypeSelecter1.Dock")));
 			this.dataTypeSelecter1.Enabled = ((bool)(resources.GetObject("dataTypeSelecter1.Enabled")));
 			this.dataTypeSelecter1.Font = ((System.Drawing.Font)(resources.GetObject("dataTypeSelecter1.Font")));
@@ -849,18 +849,18 @@ namespace VeldaLor.Dialog.Controls
 				T_Symbol symData = new T_Symbol();
 				if(this.DeviceNameEdit.GetDeviceSymbolState(ref symData) ==  APSTTools.Symbol.Controls.eDeviceSymbolState.統合デバイス)
 				{
-					deviceType = eDEVICETYPE.ITDEVICE;
+					deviceType = eDEVICETYPE.TYPE_GROUPESYMBOL;
 					dataTypeSelecter1.GroupDataTypeSet();
 				}
 				else
 				{
-					deviceType = eDEVICETYPE.DEVICE;
+					deviceType = eDEVICETYPE.TYPE_DEVCCEDIRECT;
 					dataTypeSelecter1.GroupDataTypeRemove();
 				}
 			}
 			else
 			{
-				deviceType = eDEVICETYPE.DEVICE;
+				deviceType = eDEVICETYPE.TYPE_DEVCCEDIRECT;
 				dataTypeSelecter1.GroupDataTypeRemove();
 			}
 
@@ -905,7 +905,7 @@ namespace VeldaLor.Dialog.Controls
 				case APSTTools.Symbol.Controls.eDeviceSymbolState.CT値:
 					// A symbol with no data type falls back to devD, and a count of 0 falls back
 					// to 1, because the up-down box never goes below 1.
-					DeviceType = (symData.DataType == default(DataTypeNumber)) ? tagDeviceTypeEnum.devD   : (tagDeviceTypeEnum)symData.DataType;
+					DeviceType = (symData.DataType == default(DataTypeNumber)) ? tagDeviceTypeEnum.DEVICETYPE_16BIT_UNSIGNED   : (tagDeviceTypeEnum)symData.DataType;
 					dataTypeSelecter1.Enabled = false;
 					DeviceNumber = (symData.DeviceCount == 0) ? 1 : symData.DeviceCount;					
 					DeviceNumberUpDown.ReadOnly = true;
@@ -927,7 +927,7 @@ namespace VeldaLor.Dialog.Controls
 					dataTypeSelecter1.Enabled = true;
 
 					//データタイプの更新
-					if(tagDeviceTypeEnum.devString == dataTypeSelecter1.DeviceType)
+					if(tagDeviceTypeEnum.DEVICETYPE_STRING == dataTypeSelecter1.DeviceType)
 					{
 						DeviceNumberUpDown.ReadOnly = false;
 					}
@@ -942,13 +942,13 @@ namespace VeldaLor.Dialog.Controls
 					break;
 				case APSTTools.Symbol.Controls.eDeviceSymbolState.T値:
 				case APSTTools.Symbol.Controls.eDeviceSymbolState.CT値:
-					DeviceType = (symData.DataType == default(DataTypeNumber)) ? tagDeviceTypeEnum.devD   : (tagDeviceTypeEnum)symData.DataType;
+					DeviceType = (symData.DataType == default(DataTypeNumber)) ? tagDeviceTypeEnum.DEVICETYPE_16BIT_UNSIGNED   : (tagDeviceTypeEnum)symData.DataType;
 					dataTypeSelecter1.Enabled = false;			
 					DeviceNumberUpDown.ReadOnly = true;
 
 					// For strings, the symbol's own count is applied. Otherwise the owner is asked
 					// to update the count.
-					if(tagDeviceTypeEnum.devString == dataTypeSelecter1.DeviceType)
+					if(tagDeviceTypeEnum.DEVICETYPE_STRING == dataTypeSelecter1.DeviceType)
 					{
 						DeviceNumber = (symData.DeviceCount == 0) ? 1 : symData.DeviceCount;
 					}
@@ -1246,28 +1246,28 @@ namespace VeldaLor.Dialog.Controls
 		{
 			// The function kind decides which branch of UpdateDeviceNumberAndType applies.
 			// FuncKind must be set before symbols are edited.
-			get { return (this.m_FuncKind == tagFunctionKindEnum.PR_Seiryou); }
+			get { return (this.m_FuncKind == tagFunctionKindEnum.FUNKTIONKIND_DEVICEMONITOR); }
 		}
 		/// <summary>
 		/// ロギング管理
 		/// </summary>
 		private bool IsLogging
 		{
-			get {return (this.m_FuncKind == tagFunctionKindEnum.PR_Log); }
+			get {return (this.m_FuncKind == tagFunctionKindEnum.FUNKTIONKIND_DEVICELOGGOMG); }
 		}
 		/// <summary>
 		/// レシピ管理
 		/// </summary>
 		private bool IsRecipe
 		{
-			get { return (this.m_FuncKind == tagFunctionKindEnum.PR_Recipe); }
+			get { return (this.m_FuncKind == tagFunctionKindEnum.FUNKTIONKIND_RECIPE); }
 		}
 		#endregion
 
 		private void ucSymbolEditTextBox_DataTypeTextEdited(object sender, SendValueEventArgs e)
 		{
 			int iDataType = e.intValue;
-			if(iDataType == (int)tagDeviceTypeEnum.devString)
+			if(iDataType == (int)tagDeviceTypeEnum.DEVICETYPE_STRING)
 			{
 				this.DeviceNumberLabel.Text = VeldaLor.UtilStr.RemoteStringManager.GetString("VeldaLor.Dialog.Controls.StringNumber");
 			}

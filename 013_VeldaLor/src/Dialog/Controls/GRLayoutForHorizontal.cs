@@ -35,19 +35,19 @@ namespace VeldaLor.Dialog.Controls
                 // Any state other than Inline checked, including neither button checked, reads
                 // back as Buildup.
                 if (InlineBtn.Checked == true)
-                    return tagGroupSymbolLayoutEnum.APSTLW_INLINE;
+                    return tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_INLINE;
                 else
-                    return tagGroupSymbolLayoutEnum.APSTLW_BUILDUP;
+                    return tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_BUILDUP;
             }
             set
             {
                 switch (value)
                 {
-                    case tagGroupSymbolLayoutEnum.APSTLW_INLINE:
+                    case tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_INLINE:
                         InlineBtn.Checked = true;
                         BuildupBtn.Checked = false;
                         break;
-                    case tagGroupSymbolLayoutEnum.APSTLW_BUILDUP:
+                    case tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_BUILDUP:
                         InlineBtn.Checked = false;
                         BuildupBtn.Checked = true;
                         break;

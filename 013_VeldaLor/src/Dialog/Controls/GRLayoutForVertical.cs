@@ -28,19 +28,19 @@ namespace VeldaLor.Dialog.Controls
             get
             {
                 if (InlineBtn.Checked == true)
-                    return tagGroupSymbolLayoutEnum.APSTLW_INLINE;
+                    return tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_INLINE;
                 else
-                    return tagGroupSymbolLayoutEnum.APSTLW_BUILDUP;
+                    return tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_BUILDUP;
             }
             set
             {
                 switch (value)
                 {
-                    case tagGroupSymbolLayoutEnum.APSTLW_INLINE:
+                    case tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_INLINE:
                         InlineBtn.Checked = true;
                         BuildupBtn.Checked = false;
                         break;
-                    case tagGroupSymbolLayoutEnum.APSTLW_BUILDUP:
+                    case tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_BUILDUP:
                         InlineBtn.Checked = false;
                         BuildupBtn.Checked = true;
                         break;
@@ -166,8 +166,8 @@ namespace VeldaLor.Dialog.Controls
         {
             // Sets both buttons directly, so a stored value other than Inline or Buildup leaves
             // both unchecked and Pattern then reads Buildup.
-            InlineBtn.Checked = (paramTbl.GRSymLayout == tagGroupSymbolLayoutEnum.APSTLW_INLINE);
-            BuildupBtn.Checked = (paramTbl.GRSymLayout == tagGroupSymbolLayoutEnum.APSTLW_BUILDUP);
+            InlineBtn.Checked = (paramTbl.GRSymLayout == tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_INLINE);
+            BuildupBtn.Checked = (paramTbl.GRSymLayout == tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_BUILDUP);
             return VeldaLorErrMgr.VeldaLorOK;
         }
 

@@ -673,11 +673,11 @@ namespace VeldaLor.Dialog.Controls
             // listed shows the file number field. The unused and indicated choices show neither.
             switch ((VeldaLor.OCXDefine.tagFileNumberAppointEnum)IndicateNumbercmbBox.SelectedValue)
             {
-                case OCXDefine.tagFileNumberAppointEnum.GIVE_UNUSED_SAMPLE_NUMBER:
+                case OCXDefine.tagFileNumberAppointEnum.FILENUMBERAPPOINT_SRAM:
                     break;
-                case OCXDefine.tagFileNumberAppointEnum.GIVE_INDICATE_SAMPLE_NUMBER:
+                case OCXDefine.tagFileNumberAppointEnum.FILENUMBERAPPOINT_NEWDATA:
                     break;
-                case OCXDefine.tagFileNumberAppointEnum.GIVE_NODENAME_SAMPLE_NUMBER:
+                case OCXDefine.tagFileNumberAppointEnum.FILENUMBERAPPOINT_INDIRECTADDRESS:
                     IncludeNewNode = true;
                     break;
                 default:

@@ -164,7 +164,7 @@ namespace VeldaLor.Dialog.Controls
             // dataTypeSelecter1
             // 
             resources.ApplyResources(this.dataTypeSelecter1, "dataTypeSelecter1");
-            this.dataTypeSelecter1.DeviceType = OCXDefine.tagDeviceTypeEnum.udtMI;
+            this.dataTypeSelecter1.DeviceType = OCXDefine.tagDeviceTypeEnum.DEVICETYPE_16BIT_SIGNED;
             this.dataTypeSelecter1.Name = "dataTypeSelecter1";
             this.dataTypeSelecter1.OnChangeDeviceType += new ChangeDeviceType(this.dataTypeSelecter1_OnChangeDeviceType);
             // 
@@ -461,7 +461,7 @@ namespace VeldaLor.Dialog.Controls
             CellConectPLC.ArrowWidth = 30;
             this.ChangeDataDirection();
             // The cell range defaults to record-selection mode.
-            this.cellRangeSelectCtrl1.SetCellSelectMode(CellSelectedMode.SELECT_RECORD_BUTTONTYPE);
+            this.cellRangeSelectCtrl1.SetCellSelectMode(CellSelectedMode.SingleCellSelect);
 
             if (TableManager.IsInitialized == true)
             {
@@ -641,14 +641,14 @@ namespace VeldaLor.Dialog.Controls
             get
             {
                 // If neither button is checked, the device source is reported.
-                if (this.IndicateByDeviceBtn.Checked == true) return tagRecordIndicationEnum.BY_DEVICE;
-                else if (this.IndicateByCellBtn.Checked == true) return tagRecordIndicationEnum.BY_CELL;
-                return tagRecordIndicationEnum.BY_DEVICE;
+                if (this.IndicateByDeviceBtn.Checked == true) return tagRecordIndicationEnum.RECORDINDICATION_BYDEVICE;
+                else if (this.IndicateByCellBtn.Checked == true) return tagRecordIndicationEnum.RECORDINDICATION_BYCELL;
+                return tagRecordIndicationEnum.RECORDINDICATION_BYDEVICE;
             }
             set
             {
-                this.IndicateByDeviceBtn.Checked = (value == tagRecordIndicationEnum.BY_DEVICE) ? true : false;
-                this.IndicateByCellBtn.Checked = (value == tagRecordIndicationEnum.BY_CELL) ? true : false;
+                this.IndicateByDeviceBtn.Checked = (value == tagRecordIndicationEnum.RECORDINDICATION_BYDEVICE) ? true : false;
+                this.IndicateByCellBtn.Checked = (value == tagRecordIndicationEnum.RECORDINDICATION_BYCELL) ? true : false;
 
                 // Setting the value programmatically does not raise Click, so the enabled state is
                 // refreshed here.
@@ -910,7 +910,7 @@ namespace VeldaLor.Dialog.Controls
         private void ClearDeviceNumberAndType()
         {
             // Only WORD data has a string length to set.
-            if (this.dataTypeSelecter1.DeviceType == tagDeviceTypeEnum.udtWORD)
+            if (this.dataTypeSelecter1.DeviceType == tagDeviceTypeEnum.DEVICETYPE_STRING)
             {
                 this.StringNumberUpDown.Enabled = true;
             }
@@ -939,7 +939,7 @@ namespace VeldaLor.Dialog.Controls
                 case eDeviceSymbolState.DWORD:
                 case eDeviceSymbolState.NoDevice:
                     this.dataTypeSelecter1.Enabled = true;
-                    if (tagDeviceTypeEnum.udtWORD == this.dataTypeSelecter1.DeviceType)
+                    if (tagDeviceTypeEnum.DEVICETYPE_STRING == this.dataTypeSelecter1.DeviceType)
                     {
                         this.StringNumberUpDown.ReadOnly = false;
                         this.StringNumberUpDown.Enabled = true;
@@ -957,11 +957,11 @@ namespace VeldaLor.Dialog.Controls
                     // A symbol data type of 0 is mapped to udtMI, the same default the designer
                     // gives the selector.
                     this.dataTypeSelecter1.DeviceType =
-                        (tagDeviceTypeEnum)((SymbolData.DataType == 0) ? (int)tagDeviceTypeEnum.udtMI : (int)SymbolData.DataType);
+                        (tagDeviceTypeEnum)((SymbolData.DataType == 0) ? (int)tagDeviceTypeEnum.DEVICETYPE_16BIT_SIGNED : (int)SymbolData.DataType);
                     this.dataTypeSelecter1.Enabled = false;
                     this.StringNumberUpDown.ReadOnly = true;
                     this.StringNumberUpDown.Enabled = false;
-                    if (tagDeviceTypeEnum.udtWORD == this.dataTypeSelecter1.DeviceType)
+                    if (tagDeviceTypeEnum.DEVICETYPE_STRING == this.dataTypeSelecter1.DeviceType)
                         this.StringNumberUpDown.Value = SymbolData.DeviceCount;
                     else
                         this.StringNumberUpDown.Value = 1;
@@ -969,8 +969,8 @@ namespace VeldaLor.Dialog.Controls
 
                 case eDeviceSymbolState.UnknownSymbol:
                     this.dataTypeSelecter1.DeviceType =
-                        (tagDeviceTypeEnum)((SymbolData.DataType == 0) ? (int)tagDeviceTypeEnum.udtMI : (int)SymbolData.DataType);
-                    if (tagDeviceTypeEnum.udtWORD == this.dataTypeSelecter1.DeviceType)
+                        (tagDeviceTypeEnum)((SymbolData.DataType == 0) ? (int)tagDeviceTypeEnum.DEVICETYPE_16BIT_SIGNED : (int)SymbolData.DataType);
+                    if (tagDeviceTypeEnum.DEVICETYPE_STRING == this.dataTypeSelecter1.DeviceType)
                     {
                         this.StringNumberUpDown.ReadOnly = false;
                         this.dataTypeSelecter1.Enabled = false;

@@ -26,18 +26,18 @@ namespace VeldaLor.Dialog.Controls
 			get
 			{
 				if(GPLocateAvailableBtn.Checked)
-					return OCXDefine.tagTimeLocationEnum.tagTimeLocationEnum_GP;
+					return OCXDefine.tagTimeLocationEnum.TIMELOCATION_GP;
 				else if(PCLocateAvailableBtn.Checked)
-					return OCXDefine.tagTimeLocationEnum.tagTimeLocationEnum_PC;
+					return OCXDefine.tagTimeLocationEnum.TIMELOCATION_PC;
 				else
-					return OCXDefine.tagTimeLocationEnum.tagTimeLocationEnum_NON;
+					return OCXDefine.tagTimeLocationEnum.TIMELOCATION_DEVICE;
 			}
 			set
 			{
 				// Any value other than GP or PC unchecks both buttons, and the getter then reports
 				// NON.
-				GPLocateAvailableBtn.Checked = value == OCXDefine.tagTimeLocationEnum.tagTimeLocationEnum_GP ? true : false;
-				PCLocateAvailableBtn.Checked = value == OCXDefine.tagTimeLocationEnum.tagTimeLocationEnum_PC ? true : false;
+				GPLocateAvailableBtn.Checked = value == OCXDefine.tagTimeLocationEnum.TIMELOCATION_GP ? true : false;
+				PCLocateAvailableBtn.Checked = value == OCXDefine.tagTimeLocationEnum.TIMELOCATION_PC ? true : false;
 				SetNodeNameStatus();
 			}
 		}
