@@ -262,7 +262,7 @@ namespace ProExcelFormOcxLib
 
 		public void Dispose()
 		{
-			this.Finalize();
+			this.Release();
 			System.GC.SuppressFinalize(this);
 		}
 	}

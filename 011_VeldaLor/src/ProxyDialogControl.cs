@@ -11,7 +11,7 @@ namespace VeldaLor
 	/// Base for the dialog proxies: it copies form control settings into parameter_table, and after
 	/// a dialog run it copies response_table back into the same control.
 	/// </summary>
-	public class ProxyDialogControl : IRemoteFormDialogForExcel
+	public abstract class ProxyDialogControl : IRemoteFormDialogForExcel
 	{
 		// オブジェクトブラウザにも表示させるために、ｵｰﾌﾟﾝにする。
 		protected ProExcelFormOcxLib.FormRangeInfoClass m_form_range_info=null;
@@ -300,6 +300,9 @@ namespace VeldaLor
 			return response_table.GetString(property_name,"");
 			}
             
+
+		// ダイアログを表示する（サブクラスが実装する）
+		public abstract int PShowDialog();
 
 		// Set Excel Application
 		public virtual void SetExcelApplication(object eapli)

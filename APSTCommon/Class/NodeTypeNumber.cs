@@ -2,10 +2,12 @@ namespace APSTCommon.Class
 {
 	/// <summary>
 	/// Node types (NodeProperty.NodeType): 1 is a GP (display) node, GPROSD a PLC node that runs
-	/// the project, EX a node outside the network project's transfers.
+	/// the project, EX a node outside the network project's transfers. NODETYPE_FP (the first,
+	/// 1) to EX is the range VeldaLor's ParameterTable accepts.
 	/// </summary>
 	public enum NodeTypeNumber
 	{
+		NODETYPE_FP = 1,
 		GPROSD = 2,
 		EX = 3,
 	}

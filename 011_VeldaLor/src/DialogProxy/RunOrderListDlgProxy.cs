@@ -23,8 +23,8 @@ namespace VeldaLor.DialogProxy
 		private DataTable CommandDataTable = null;
 
 		/// <summary>
-		/// Rows are read by GetParameterString, but nothing in this class ever fills this table. If
-		/// it is still null when GetParameterString runs, that call throws.
+		/// The reply to the last commands sent, filled by CallRunOrderList and read by
+		/// GetParameterString. If it is still null when GetParameterString runs, that call throws.
 		/// </summary>
 		private DataTable ResponseDataTable = null;
 
@@ -42,8 +42,8 @@ namespace VeldaLor.DialogProxy
 		/// </summary>
 		public override void AddParameterString(string property_name, string property_value)
 		{
-			// An empty value becomes a null argument list. Reflection then sets the property with
-			// no value instead of with an empty string.
+			// An empty value becomes a null argument list, so a command without data (Commit…,
+			// Clear…) is called with no arguments.
 			ArrayList property_args = null;
 			if (property_value != "")
 			{
@@ -53,11 +53,11 @@ namespace VeldaLor.DialogProxy
 
 			try
 			{
-				// Sets the public instance property whose name matches property_name. If no such
-				// property exists, or the value is rejected, the exception is shown in a message
-				// box and the call carries on.
+				// Calls the public command method whose name matches property_name. If no such
+				// method exists, or the call fails, the exception is shown in a message box and
+				// the call carries on.
 				GetType().InvokeMember(property_name,
-									   System.Reflection.BindingFlags.SetProperty |
+									   System.Reflection.BindingFlags.InvokeMethod |
 									   System.Reflection.BindingFlags.Public |
 									   System.Reflection.BindingFlags.Instance,
 									   null,

@@ -2,11 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using APSTCommon.ValueType;
-using APSTCommon.IF;
 using APSTCommon.Class;
-using APSTCommon.Exception;
-using APSTCommon.Common;
 
 using VeldaLor.OCXDefine;
 using System.Collections.Generic;
@@ -541,7 +537,7 @@ namespace VeldaLor.Util
 					(int)
 					tagDeviceTypeEnum.DEVICETYPE_BIT) &
 					((int) value <=
-					(int) tagDeviceTypeEnum.DEVICETYPE_DOUBLE)) == true)
+					(int) tagDeviceTypeEnum.DEVICETYPE_STRING)) == true)
 				{
 					this.AddParameter("DeviceType", (int) value);
 				}
@@ -765,19 +761,19 @@ namespace VeldaLor.Util
 			{
 				return (tagPaveDirectionEnum) this.GetSystemInt32(
 					"PaveDirection",
-					(int) tagPaveDirectionEnum.PAVEDIRECTION_DOWN);
+					(int) tagPaveDirectionEnum.PAVEDIRECTION_VERTICAL);
 			}
 			set
 			{
-				// Accepted range is PAVEDIRECTION_DOWN to PAVEDIRECTION_RIGHT inclusive. This
+				// Accepted range is PAVEDIRECTION_VERTICAL to PAVEDIRECTION_HORIZONTAL inclusive. This
 				// relies on the enum members between them being contiguous.
 				if (((
 					(int) value >=
 					(int)
-					tagPaveDirectionEnum.PAVEDIRECTION_DOWN) &
+					tagPaveDirectionEnum.PAVEDIRECTION_VERTICAL) &
 					((int) value <=
 					(int)
-					tagPaveDirectionEnum.PAVEDIRECTION_RIGHT)) == true)
+					tagPaveDirectionEnum.PAVEDIRECTION_HORIZONTAL)) == true)
 				{
 					this.AddParameter("PaveDirection", (int) value);
 				}
@@ -802,24 +798,24 @@ namespace VeldaLor.Util
 				return (tagGroupSymbolLayoutEnum) this.GetSystemInt32(
 					"GRSymLayout",
 					(int)
-					tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_COLUMNSORT);
+					tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_INLINE);
 			}
 			set
 			{
 				if (((
 					(int) value >=
 					(int)
-					tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_COLUMNSORT) &
+					tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_INLINE) &
 					((int) value <=
 					(int)
-					tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_ROWSORT)) == true)
+					tagGroupSymbolLayoutEnum.GROUPSYMBOLLAYOUT_BUILDUP)) == true)
 				{
 					this.AddParameter("GRSymLayout", (int) value);
 				}
 				else
 				{
 					VeldaLorErrMgr.ErrThrow(
-						"VeldaLor.PaveDirectionRangeError",
+						"VeldaLor.GRSymLayoutRangeError",
 						VeldaLorErrMgr.VeldaLorNG);
 				}
 			}
@@ -1012,18 +1008,18 @@ namespace VeldaLor.Util
 					"TimeLocation",
 					(int)
 					tagTimeLocationEnum.
-					TIMELOCATION_AUTO);
+					TIMELOCATION_GP);
 			}
 			set
 			{
 				if (((
 					(int) value >=
 					(int)
-					tagTimeLocationEnum.TIMELOCATION_AUTO) &
+					tagTimeLocationEnum.TIMELOCATION_GP) &
 					((int) value <=
 					(int)
 					tagTimeLocationEnum.
-					TIMELOCATION_CELL)) == true)
+					TIMELOCATION_DEVICE)) == true)
 				{
 					this.AddParameter("TimeLocation", (int) value);
 				}
@@ -1117,7 +1113,7 @@ namespace VeldaLor.Util
 					"CellClsBehavior",
 					(int)
 					tagCellClsBehaviorEnum.
-					CELLCLSBEHAVIOR_WRITEONLY);
+					CELLCLSBEHAVIOR_CLSANDOVERWRITE);
 			}
 			set
 			{
@@ -1125,11 +1121,11 @@ namespace VeldaLor.Util
 					(int) value >=
 					(int)
 					tagCellClsBehaviorEnum.
-					CELLCLSBEHAVIOR_WRITEONLY) &
+					CELLCLSBEHAVIOR_CLSANDOVERWRITE) &
 					((int) value <=
 					(int)
 					tagCellClsBehaviorEnum.
-					CELLCLSBEHAVIOR_WRITE2MONI)) == true)
+					CELLCLSBEHAVIOR_LOOP)) == true)
 				{
 					this.AddParameter("CellClsBehavior", (int) value);
 				}
@@ -1279,7 +1275,7 @@ namespace VeldaLor.Util
 					"WriteRecIndication",
 					(int)
 					tagRecordIndicationEnum.
-					RECORDINDICATION_DEVICE);
+					RECORDINDICATION_BYDEVICE);
 			}
 			set
 			{
@@ -1287,11 +1283,11 @@ namespace VeldaLor.Util
 					(int) value >=
 					(int)
 					tagRecordIndicationEnum.
-					RECORDINDICATION_DEVICE) &
+					RECORDINDICATION_BYDEVICE) &
 					((int) value <=
 					(int)
 					tagRecordIndicationEnum.
-					RECORDINDICATION_NODE)) == true)
+					RECORDINDICATION_BYCELL)) == true)
 				{
 					this.AddParameter("WriteRecIndication", (int) value);
 				}
@@ -1377,7 +1373,7 @@ namespace VeldaLor.Util
 					tagDeviceTypeEnum.DEVICETYPE_BIT) &
 					((int) value <=
 					(int)
-					tagDeviceTypeEnum.DEVICETYPE_DOUBLE)) == true)
+					tagDeviceTypeEnum.DEVICETYPE_STRING)) == true)
 				{
 					this.AddParameter("WriteRecDataType", (int) value);
 				}
@@ -1505,7 +1501,7 @@ namespace VeldaLor.Util
 					"ReadRecIndication",
 					(int)
 					tagRecordIndicationEnum.
-					RECORDINDICATION_DEVICE);
+					RECORDINDICATION_BYDEVICE);
 			}
 			set
 			{
@@ -1513,11 +1509,11 @@ namespace VeldaLor.Util
 					(int) value >=
 					(int)
 					tagRecordIndicationEnum.
-					RECORDINDICATION_DEVICE) &
+					RECORDINDICATION_BYDEVICE) &
 					((int) value <=
 					(int)
 					tagRecordIndicationEnum.
-					RECORDINDICATION_NODE)) == true)
+					RECORDINDICATION_BYCELL)) == true)
 				{
 					this.AddParameter("ReadRecIndication", (int) value);
 				}
@@ -1603,7 +1599,7 @@ namespace VeldaLor.Util
 					tagDeviceTypeEnum.DEVICETYPE_BIT) &
 					((int) value <=
 					(int)
-					tagDeviceTypeEnum.DEVICETYPE_DOUBLE)) == true)
+					tagDeviceTypeEnum.DEVICETYPE_STRING)) == true)
 				{
 					this.AddParameter("ReadRecDataType", (int) value);
 				}
@@ -1741,19 +1737,19 @@ namespace VeldaLor.Util
 					"GPLogDataType",
 					(int)
 					tagGPLogDataTypeEnum.
-					GPLOGDATATYPE_BIT);
+					GPLOGDATATYPE_ALARMBLOCK1);
 			}
 			set
 			{
-				// Accepted range is GPLOGDATATYPE_BIT to GPLOGDATATYPE_64BIT inclusive.
+				// Accepted range is GPLOGDATATYPE_ALARMBLOCK1 to GPLOGDATATYPE_COMPATIBLESAMLING inclusive.
 				if (((
 					(int) value >=
 					(int)
-					tagGPLogDataTypeEnum.GPLOGDATATYPE_BIT) &
+					tagGPLogDataTypeEnum.GPLOGDATATYPE_ALARMBLOCK1) &
 					((int) value <=
 					(int)
 					tagGPLogDataTypeEnum.
-					GPLOGDATATYPE_64BIT)) == true)
+					GPLOGDATATYPE_COMPATIBLESAMLING)) == true)
 				{
 					this.AddParameter("GPLogDataType", (int) value);
 				}
@@ -1838,17 +1834,17 @@ namespace VeldaLor.Util
 			{
 				return (tagAlarmTypeEnum) this.GetSystemInt32(
 					"AlarmType",
-					(int) tagAlarmTypeEnum.ALARMTYPE_CL1);
+					(int) tagAlarmTypeEnum.ALARMTYPE_ACTIVE);
 			}
 			set
 			{
 				if (((
 					(int) value >=
 					(int)
-					tagAlarmTypeEnum.ALARMTYPE_CL1) &
+					tagAlarmTypeEnum.ALARMTYPE_ACTIVE) &
 					((int) value <=
 					(int)
-					tagAlarmTypeEnum.ALARMTYPE_CL3)) == true)
+					tagAlarmTypeEnum.ALARMTYPE_LOG)) == true)
 				{
 					this.AddParameter("AlarmType", (int) value);
 				}
@@ -1872,11 +1868,11 @@ namespace VeldaLor.Util
 			{
 				return (NodeTypeNumber) this.GetSystemInt32(
 					"NodeType",
-					(int) NodeTypeNumber.NODETYPE_OTHER);
+					(int) NodeTypeNumber.EX);
 			}
 			set
 			{
-				// The lower bound is NODETYPE_FP, but an unset value reads as NODETYPE_OTHER, the
+				// The lower bound is NODETYPE_FP, but an unset value reads as EX, the
 				// upper bound.
 				if (((
 					(int) value >=
@@ -1884,7 +1880,7 @@ namespace VeldaLor.Util
 					NodeTypeNumber.NODETYPE_FP) &
 					((int) value <=
 					(int)
-					NodeTypeNumber.NODETYPE_OTHER)) == true)
+					NodeTypeNumber.EX)) == true)
 				{
 					this.AddParameter("NodeType", (int) value);
 				}
@@ -1910,7 +1906,7 @@ namespace VeldaLor.Util
 					"FileNumberAppoint",
 					(int)
 					tagFileNumberAppointEnum.
-					FILENUMBER_APPOINT_DIRECT);
+					FILENUMBERAPPOINT_SRAM);
 			}
 			set
 			{
@@ -1918,11 +1914,11 @@ namespace VeldaLor.Util
 					(int) value >=
 					(int)
 					tagFileNumberAppointEnum.
-					FILENUMBER_APPOINT_DIRECT) &
+					FILENUMBERAPPOINT_SRAM) &
 					((int) value <=
 					(int)
 					tagFileNumberAppointEnum.
-					FILENUMBER_APPOINT_SYSTEMPARAM)) == true)
+					FILENUMBERAPPOINT_CONST)) == true)
 				{
 					this.AddParameter("FileNumberAppoint", (int) value);
 				}
@@ -2055,7 +2051,7 @@ namespace VeldaLor.Util
 					"SamplingNumberAppoint",
 					(int)
 					tagFileNumberAppointEnum.
-					FILENUMBER_APPOINT_DIRECT);
+					FILENUMBERAPPOINT_SRAM);
 			}
 			set
 			{
@@ -2063,11 +2059,11 @@ namespace VeldaLor.Util
 					(int) value >=
 					(int)
 					tagFileNumberAppointEnum.
-					FILENUMBER_APPOINT_DIRECT) &
+					FILENUMBERAPPOINT_SRAM) &
 					((int) value <=
 					(int)
 					tagFileNumberAppointEnum.
-					FILENUMBER_APPOINT_SYSTEMPARAM)) == true)
+					FILENUMBERAPPOINT_CONST)) == true)
 				{
 					this.AddParameter(
 						"SamplingNumberAppoint",
@@ -2235,17 +2231,17 @@ namespace VeldaLor.Util
 			{
 				return (tagSPFuncKindEnum) this.GetSystemInt32(
 					"SPFuncKind",
-					(int) tagSPFuncKindEnum.SPFU_FUNC_GRAPH);
+					(int) tagSPFuncKindEnum.SPFUNCKIND_TIME);
 			}
 			set
 			{
 				if (((
 					(int) value >=
 					(int)
-					tagSPFuncKindEnum.SPFU_FUNC_GRAPH) &
+					tagSPFuncKindEnum.SPFUNCKIND_TIME) &
 					((int) value <=
 					(int)
-					tagSPFuncKindEnum.SPFU_HOUYAI)) == true)
+					tagSPFuncKindEnum.SPFUNCKIND_TRIGGERNODE)) == true)
 				{
 					this.AddParameter("SPFuncKind", (int) value);
 				}
@@ -2563,7 +2559,7 @@ namespace VeldaLor.Util
 					else
 					{
 						VeldaLorErrMgr.ErrThrow(
-							"VeldaLor.SPFuncKindRangeError",
+							"VeldaLor.SPFuncArrowWidthRangeError",
 							VeldaLorErrMgr.VeldaLorNG,
 							OCXRangeData.ARROWLINEMIN,
 							OCXRangeData.ARROWLINEMAX);
@@ -2585,17 +2581,17 @@ namespace VeldaLor.Util
 					"SPFuncArrowLineKind",
 					(int)
 					tagSPFuncArrowLineKind.
-					SPFU_ROUND_SQ);
+					SPFUNCARROWLINEKIND_SOLID);
 			}
 			set
 			{
 				if (((
 					(int) value >=
 					(int)
-					tagSPFuncArrowLineKind.SPFU_ROUND_SQ) &
+					tagSPFuncArrowLineKind.SPFUNCARROWLINEKIND_SOLID) &
 					((int) value <=
 					(int)
-					tagSPFuncArrowLineKind.SPFU_ROUND_TI_DP)) ==
+					tagSPFuncArrowLineKind.SPFUNCARROWLINEKIND_LONGDASHDOTDOT)) ==
 					true)
 				{
 					this.AddParameter("SPFuncArrowLineKind", (int) value);
@@ -2653,18 +2649,18 @@ namespace VeldaLor.Util
 			{
 				return (tagSPFuncArrowLineStyle) this.GetSystemInt32(
 					"SPFuncArrowLineStyle",
-					(int) tagSPFuncArrowLineStyle.SPFU_SOLIDLINE);
+					(int) tagSPFuncArrowLineStyle.SPFUNCARROWLINESTYLE_FRONT);
 			}
 			set
 			{
 				if (((
 					(int) value >=
 					(int)
-					tagSPFuncArrowLineStyle.SPFU_SOLIDLINE) &
+					tagSPFuncArrowLineStyle.SPFUNCARROWLINESTYLE_FRONT) &
 					((int) value <=
 					(int)
 					tagSPFuncArrowLineStyle.
-					SPFU_NOTSOLIDLINE)) == true)
+					SPFUNCARROWLINESTYLE_DUAL)) == true)
 				{
 					this.AddParameter("SPFuncArrowLineStyle", (int) value);
 				}
@@ -2690,7 +2686,7 @@ namespace VeldaLor.Util
 					"SPFuncPaveDirection",
 					(int)
 					tagSPFuncPaveDirection.
-					SPFU_PAVE_LOWERRIGHT);
+					SPFUNCPAVEDIRECTIONHORIZONTAL);
 			}
 			set
 			{
@@ -2698,11 +2694,11 @@ namespace VeldaLor.Util
 					(int) value >=
 					(int)
 					tagSPFuncPaveDirection.
-					SPFU_PAVE_LOWERRIGHT) &
+					SPFUNCPAVEDIRECTIONHORIZONTAL) &
 					((int) value <=
 					(int)
 					tagSPFuncPaveDirection.
-					SPFU_PAVE_RIGHTUNDER)) == true)
+					SPFUNCPAVEDIRECTIONVERTICAL)) == true)
 				{
 					this.AddParameter("SPFuncPaveDirection", (int) value);
 				}
