@@ -1181,10 +1181,10 @@ namespace VeldaLor.Dialog
                     else
                     {
                         // The name is not a known node. Work on a copy of the dummy table so the
-                        // shared DummyTable is left unchanged, write the name into column 8 of the
+                        // shared DummyTable is left unchanged, write the name into the NodeName column of the
                         // first row so the combo can show it, then warn the user.
                         DataTable table = this.dummyNodeProperty.DummyTable.Copy();
-                        table.Rows[0][8] = value;
+                        table.Rows[0][(int)NodePropertyColumn.NodeName] = value;
                         this.cbNode.DataSource = table;
                         this.cbNode.Text = value;
                         MessageBox.Show(string.Format(RemoteStringManager.GetString("VeldaLor.InvalidNodeInclude"), value));

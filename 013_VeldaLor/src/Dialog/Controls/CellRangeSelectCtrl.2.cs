@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using VeldaLor.Util;
+using VeldaLor.Interface;
 using VeldaLor.RunOrderList.ExcelManage;
 
 namespace VeldaLor.Dialog.Controls
@@ -11,6 +12,16 @@ namespace VeldaLor.Dialog.Controls
 	/// </summary>
 	public partial class CellRangeSelectCtrl
 	{
+		/// <summary>
+		/// 範囲指定で始まる（単一セルは SetCellSelectMode で指定する）
+		/// </summary>
+		public CellRangeSelectCtrl()
+		{
+			Mode = CellSelectedMode.RangeCellSelect;
+			InitializeComponent();
+			InitializeString();
+		}
+
 		/// <summary>
 		/// セル表記（"B2"、"$B$2"、R1C1 表記 "R2C3"）を列・行の番号（1 から）にする。
 		/// measure は範囲の ":" より後ろの文字列で、R1C1 表記ならそちらで判定する。

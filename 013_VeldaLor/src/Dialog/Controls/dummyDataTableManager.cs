@@ -95,16 +95,16 @@ namespace VeldaLor.Dialog.Controls
 		}
 		public void AddNodeDummy(string nodeName, int nodeID)
 		{
-			// Column 8 holds NodeName; a name already present adds nothing, so each name appears
+			// The NodeName column holds the name; a name already present adds nothing, so each name appears
 			// at most once.
-			if (TableManager.IsContainValue(this.dummyTable, 8, nodeName))
+			if (TableManager.IsContainValue(this.dummyTable, (int)NodePropertyColumn.NodeName, nodeName))
 				return;
 			AddNodeDummyMain(nodeName, nodeID);
 			return;
 		}
 		public void AddNodeDummy(string nodeName)
 		{
-			if (TableManager.IsContainValue(this.dummyTable, 8, nodeName))
+			if (TableManager.IsContainValue(this.dummyTable, (int)NodePropertyColumn.NodeName, nodeName))
 				return;
 			AddNodeDummyMain(nodeName, NODEID_NULL);
 			return;
@@ -113,33 +113,12 @@ namespace VeldaLor.Dialog.Controls
 		//ダミー
 		private void AddNodeDummyMain(string nodeName, int nodeID)
 		{
-			// The array is sized from the NodeProperty table, so it assumes dummyTable has the
-			// same columns; index 19 and any index past 20 stay null.
+			// The array is sized from the NodeProperty table, which dummyTable copies; the columns
+			// not set stay null.
 			object[] Items = new object[TableManager.MIBENIXTables.NodeProperty.Columns.Count];
-			Items[0] = 0;//NodeType
-			Items[1] = nodeID;//NodeID
-			Items[2] = 0;//Node Color
-			Items[3] = 0;//Node Pattern
-			Items[4] = 0;//Station Number
-			Items[5] = 0;//Total Time
-			Items[6] = true;//Visible
-			Items[7] = 0;//Highlight
-			Items[8] = nodeName;//NodeName
-
-			Items[9] = System.DBNull.Value;//Param1
-			Items[10] = 0;//Param2
-			Items[11] = 0;//X
-			Items[12] = 0;//Y
-			Items[13] = 0;//SelfIndex
-			Items[14] = false;//Processed
-			Items[15] = false;//BatchRoute
-			Items[16] = false;//DisallowOutRoute
-			Items[17] = 0;//MachineID
-			Items[18] = System.DBNull.Value;//Qualifier
-
-			// This row is not accepted, so it stays in the Added state, unlike the rows brought in
-			// by Copy.
-			Items[20] = 0;//ExecReady
+			Items[(int)NodePropertyColumn.NodeType] = (byte)0;
+			Items[(int)NodePropertyColumn.NodeID] = nodeID;
+			Items[(int)NodePropertyColumn.NodeName] = nodeName;
 
 			this.dummyTable.Rows.Add(Items);
 		}

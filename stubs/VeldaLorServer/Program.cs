@@ -1,0 +1,141 @@
+// Stand-in for the server half of VeldaLorAPI.dll, the native part that lives in the studio's process
+// and calls the dialog component's stub (013 StubDialogControl) for the proxy in Excel (011). It starts
+// the studio (017 CALLEVO MainForm) on a project file, as CALLEVO's Main does, and once the studio is
+// shown hands the stub one request the way the server would: the request table serialized by 011's
+// HSerializer, in unmanaged memory; then it prints the response (DIALOG_RTN and its keys).
+//
+//   VeldaLorServer <project file> dialog <FuncKind> key=value ...
+//
+// A dialog request is filled as ProxyDialogControl.SetParameter fills it from the OCX (every property,
+// key=value for those given, the table's defaults for the others) with the dialog class name of the
+// proxy that ProxyDialogFactory makes for FuncKind (a number or a tagFunctionKindEnum name).
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using VeldaLor;
+using VeldaLor.CommonIF;
+using VeldaLor.Factory;
+using VeldaLor.OCXDefine;
+using VeldaLor.Serializer;
+using VeldaLor.Util;
+
+namespace VeldaLorServer
+{
+	public static class Program
+	{
+		// The properties ProxyDialogControl.SetParameter copies from the OCX, in its order.
+		static readonly string[] OCXProperties = ("UniqueID NodeName MachineName DeviceName DeviceType DeviceNumber PaveDirection " +
+			"GRSymLayout AddDeviceAddress RawSpace ColumnSpace PaveLength HeaderTimeStamp EndTimeStamp AddNodeName TimeLocation " +
+			"AreaCellRange AliasUse ReplaceRefBook ReplaceRefCell CellClsBehavior ReadTriggerCond ReadTriggerIsActive WriteTriggerCond " +
+			"WriteTriggerIsActive CellClsTriggerCond CellClsTriggerIsActive CellClsUse WriteRecIndication WriteRecNode WriteRecIODevice " +
+			"WriteRecDevice WriteRecDataType WriteRecCellRange WriteRecStringNumber ReadRecIndication ReadRecNode ReadRecIODevice " +
+			"ReadRecDevice ReadRecDataType ReadRecCellRange ReadRecStringNumber GPLogDataType JpegNumber ItemNameUse AlarmType NodeType " +
+			"FileNumberAppoint FileNumber FileNumberNode FileNumberIODevice FileNumberDevice SamplingNumberAppoint SamplingNumber " +
+			"SamplingNumberNode SamplingNumberIODevice SamplingNumberDevice MergeWhenUpLoad SPFuncKind SPFuncNode SPFuncDataAxisRange " +
+			"SPFuncFirstDataCell SPFuncEndDataCell SPFuncArrowWidth SPFuncArrowLineKind SPFuncArrowLineColor SPFuncArrowLineStyle " +
+			"SPFuncPaveDirection SPFuncArrowErace CellClear").Split(' ');
+
+		// Device names the OCX hands over only when it holds one.
+		static readonly string[] SetWhenGiven = { "DeviceName", "WriteRecDevice", "ReadRecDevice", "FileNumberDevice", "SamplingNumberDevice" };
+
+		[STAThread]
+		public static int Main(string[] args)
+		{
+			if (args.Length < 3 || args[1] != "dialog")
+			{
+				Console.Error.WriteLine("usage: VeldaLorServer <project file> dialog <FuncKind> key=value ...");
+				return 1;
+			}
+			Hashtable request = DialogRequest(args[2], args.Skip(3).ToArray());
+			Application.EnableVisualStyles();
+			CALLEVO.MainForm studio = new CALLEVO.MainForm(args[0]);
+			studio.Shown += (sender, e) => studio.BeginInvoke((Action)(() =>
+			{
+				Print(Hand(request));
+				studio.Close();
+			}));
+			Application.Run(studio);
+			return 0;
+		}
+
+		/// <summary>
+		/// The request of a dialog: the OCX's values as ParameterTable holds them and the dialog class name.
+		/// </summary>
+		public static Hashtable DialogRequest(string func_kind, params string[] values)
+		{
+			Hashtable given = new Hashtable();
+			foreach (string value in values)
+			{
+				int mark = value.IndexOf('=');
+				given[value.Substring(0, mark)] = value.Substring(mark + 1);
+			}
+			ParameterTable table = new ParameterTable();
+			foreach (string name in OCXProperties)
+			{
+				PropertyInfo property = typeof(ParameterTable).GetProperty(name);
+				if (given.Contains(name))
+					property.SetValue(table, Convert(property.PropertyType, (string)given[name]));
+				else if (Array.IndexOf(SetWhenGiven, name) < 0)
+					property.SetValue(table, property.GetValue(table));
+			}
+			tagFunctionKindEnum kind = (tagFunctionKindEnum)Convert(typeof(tagFunctionKindEnum), func_kind);
+			ProxyWithSelectRegionDialog proxy = ProxyDialogFactory.Create(kind);
+			FieldInfo class_name = typeof(ProxyDialogControl).GetField("dialog_class_name", BindingFlags.Instance | BindingFlags.NonPublic);
+			table.AddParameter(ICBProxyStub.DialogClassName, class_name.GetValue(proxy));
+			return table.data_table;
+		}
+
+		static object Convert(Type type, string text)
+		{
+			if (type.IsEnum)
+				return Enum.Parse(type, text);
+			return System.Convert.ChangeType(text, type);
+		}
+
+		/// <summary>
+		/// Hands the stub the serialized request in unmanaged memory, as the server does, and reads back the
+		/// response.
+		/// </summary>
+		public static Hashtable Hand(Hashtable request)
+		{
+			byte[] bytes = HSerializer.ToByteBuffer(request);
+			IntPtr buffer = Marshal.AllocHGlobal(bytes.Length);
+			try
+			{
+				Marshal.Copy(bytes, 0, buffer, bytes.Length);
+				StubDialogControl stub = new StubDialogControl();
+				stub.PShowDialog(buffer, (uint)bytes.Length);
+				byte[] response = new byte[stub.GetResponseDataLen()];
+				IntPtr response_buffer = Marshal.AllocHGlobal(response.Length);
+				try
+				{
+					stub.GetResponseData(response_buffer);
+					Marshal.Copy(response_buffer, response, 0, response.Length);
+				}
+				finally
+				{
+					Marshal.FreeHGlobal(response_buffer);
+				}
+				return HSerializer.ToObject(response);
+			}
+			finally
+			{
+				Marshal.FreeHGlobal(buffer);
+			}
+		}
+
+		static void Print(Hashtable response)
+		{
+			object rtn = response[ICBProxyStub.DialogRtn];
+			Console.WriteLine("DIALOG_RTN={0} ({1})", rtn == null ? "" : ((DIALOG_RTN)(int)rtn).ToString(), rtn);
+			foreach (string key in response.Keys.Cast<string>().OrderBy(k => k, StringComparer.Ordinal))
+			{
+				if (key != ICBProxyStub.DialogRtn)
+					Console.WriteLine("{0}={1}", key, response[key]);
+			}
+		}
+	}
+}
