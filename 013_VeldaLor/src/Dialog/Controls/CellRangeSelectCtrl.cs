@@ -259,7 +259,9 @@ namespace VeldaLor.Dialog.Controls
 			// 親クラスのポインタ保持
 			m_ipCellRangeCtrl = ipCellRangeCtrl;
 			// 親コントロールより選択セル範囲を取得し、解析する
-			AnalysisRangeString( m_ipCellRangeCtrl.GetCellRangeParameter(this), ref SheetName );
+			// 範囲のない（空の、または読めない）文字列はそのまま残す
+			if( AnalysisRangeString( m_ipCellRangeCtrl.GetCellRangeParameter(this), ref SheetName ) != VeldaLorErrMgr.VeldaLorOK )
+				return;
 
 
 			// テキストボックスにセットする文字列を作成
@@ -590,11 +592,11 @@ namespace VeldaLor.Dialog.Controls
 			catch( VeldaLorException aex )	// エラー
 			{
 				// On failure the error code is returned and any points already parsed stay as they
-				// are. Success returns 1.
+				// are. Success returns VeldaLorOK.
 				return aex.ErrCode;
 			}
 
-			return	1;
+			return	VeldaLorErrMgr.VeldaLorOK;
 		}
 
 		// 分解したシート名、Point構造体を文字列に直し、文字列として取得する

@@ -1,0 +1,180 @@
+using System.IO;
+using System.Windows.Forms;
+using CALLEVO.Tests;
+using NPOI.XSSF.UserModel;
+using VeldaLor.CommonIF;
+using VeldaLor.Dialog.Controls;
+using VeldaLor.OCXDefine;
+using VeldaLor.Util;
+using Xunit;
+
+namespace VeldaLor.Tests
+{
+	// Each dialog job through the stub in the studio, as the example hands it a request.
+	public class DialogTests
+	{
+		const string Area = "AreaCellRange=Sheet1!$B$2:$C$4", Node = "NodeName=PLC1", Device = "DeviceName=D100";
+
+		[Fact]
+		public void DeviceMonitorAnswersOkWithTheEditedValues()
+		{
+			using (new Studio())
+			{
+				ParameterTable response = Stub.Dialog("0", form =>
+				{
+					Assert.Equal("Sheet1!$B$2:$C$4", Stub.Get<TextBox>(form, "CellRangetextBox").Text);
+					Stub.Get<CheckBox>(form, "CellClearChkBox").Checked = true;
+					Ui.Click(form, "button_OK");
+				}, "UniqueID=12", Area, Node, Device, "CellClear=False");
+				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
+				Assert.Equal("VeldaLor.Dialog.PDeviceMonitor", response.GetString(ICBProxyStub.DialogClassName));
+				Assert.True(response.CellClear);
+				Assert.Equal("Sheet1!$B$2:$C$4", response.AreaCellRange);
+				Assert.Equal("D100", response.DeviceName);
+			}
+		}
+
+		[Fact]
+		public void DeviceMonitorCancelReturnsTheRequest()
+		{
+			using (new Studio())
+			{
+				ParameterTable response = Stub.Dialog("0", form =>
+				{
+					Stub.Get<CheckBox>(form, "CellClearChkBox").Checked = true;
+					Ui.Click(form, "button_Cancel");
+				}, "UniqueID=12", Area, Node, Device, "CellClear=False");
+				Assert.Equal(DIALOG_RTN.RTN_CANCEL, response.Rtn());
+				Assert.False(response.CellClear);
+				Assert.Equal(12, response.UniqueID);
+			}
+		}
+
+		[Fact]
+		public void DeviceLoggingAnswersOkWithTheCellFullAction()
+		{
+			using (new Studio())
+			{
+				ParameterTable response = Stub.Dialog("1", form =>
+				{
+					Ui.Get<CellFullAction>(form, "cellFullAction1").eFullCellAction = tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_LOOP;
+					Ui.Click(form, "button_OK");
+				}, "UniqueID=13", Area, Node, Device);
+				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
+				Assert.Equal(tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_LOOP, response.CellClsBehavior);
+			}
+		}
+
+		[Fact]
+		public void RecipeAsksForTheRecordNumbersOnItsPage()
+		{
+			using (new Studio())
+			{
+				ParameterTable response = Stub.Dialog("2", form => Ui.Click(form, "PlaceNumberToCellsBtn"), "UniqueID=14", Area, Node, Device);
+				Assert.Equal(DIALOG_RTN.RTN_RECIPE_NUMBERING, response.Rtn());
+				Assert.Equal("0", response.GetString(ICBProxyStub.DialogCurrentPageIndex));
+				Assert.Equal("D100", response.DeviceName);
+			}
+		}
+
+		[Fact]
+		public void GPLogDataAnswersOkWithTheItemNames()
+		{
+			using (new Studio())
+			{
+				ParameterTable response = Stub.Dialog("3", form =>
+				{
+					Stub.Get<CheckBox>(form, "ItemNameUsechkBox").Checked = true;
+					Ui.Click(form, "button_OK");
+				}, "UniqueID=15", Area, "NodeName=HMI1", "GPLogDataType=GPLOGDATATYPE_CSVDATA");
+				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
+				Assert.True(response.ItemNameUse);
+				Assert.Equal(tagGPLogDataTypeEnum.GPLOGDATATYPE_CSVDATA, response.GPLogDataType);
+			}
+		}
+
+		[Fact]
+		public void SpecialFunctionAnswersOkWithTheChosenKind()
+		{
+			using (new Studio())
+			{
+				ParameterTable response = Stub.Dialog("4", form =>
+				{
+					Stub.Get<ComboBox>(form, "SPFunccmbBox").SelectedValue = (int)tagSPFuncKindEnum.SPFUNCKIND_TRIGGERNODE;
+					Ui.Click(form, "button_OK");
+				}, "UniqueID=16", Area, "SPFuncKind=SPFUNCKIND_TIME", "SPFuncDataAxisRange=Sheet1!$A$1:$A$5",
+					"SPFuncFirstDataCell=Sheet1!$B$1", "SPFuncEndDataCell=Sheet1!$B$5");
+				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
+				Assert.Equal(tagSPFuncKindEnum.SPFUNCKIND_TRIGGERNODE, response.SPFuncKind);
+			}
+		}
+
+		[Fact]
+		public void CellRangeButtonAsksExcelForTheAreaOnThePage()
+		{
+			using (new Studio())
+			{
+				ParameterTable response = Stub.Dialog("0", form =>
+					Ui.Click(Ui.Get<CellRangeSelectCtrl>(form, "cellRangeSelectCtrl"), "RangeSelectBtn"), "UniqueID=12", Area, Node, Device);
+				Assert.Equal(DIALOG_RTN.RTN_RANGE, response.Rtn());
+				Assert.Equal(IOCXBasic.AreaCellRanage, response.GetString(IOCXBasic.SharedCellRange));
+				Assert.Equal("0", response.GetString(ICBProxyStub.DialogCurrentPageIndex));
+				Assert.Equal("D100", response.DeviceName);
+			}
+		}
+
+		[Fact]
+		public void NewButtonAsksExcelForAFormButton()
+		{
+			using (new Studio())
+			{
+				ParameterTable response = Stub.Dialog("1", form =>
+					Ui.Click(Ui.Get<TriggerSetupCtrl>(form, "triggerSetupCtrl1"), "btn_NewButton"), "UniqueID=13", Area, Node, Device);
+				Assert.Equal(DIALOG_RTN.RTN_ADD_TRIGGERBTN, response.Rtn());
+				Assert.Equal("", response.GetString(ICBProxyStub.NewButtonName));
+			}
+		}
+
+		[Fact]
+		public void AliasCheckBoxTakesTheCellOfAnotherWorkbook()
+		{
+			using (var studio = new Studio())
+			{
+				string book = Path.Combine(studio.Folder, "Names.xlsx");
+				var workbook = new XSSFWorkbook();
+				workbook.CreateSheet("Names");
+				using (var stream = File.Create(book))
+					workbook.Write(stream);
+				ParameterTable response = Stub.Dialog("0", form =>
+				{
+					var alias = Ui.Get<AliasCheckBox>(form, "AliaschkBox");
+					alias.Checked = true;
+					Ui.Modal(() => Ui.Raise(alias, "OnClick", System.EventArgs.Empty), picker =>
+					{
+						Stub.Get<TextBox>(picker, "xlsFileNameTextBox").Text = book;
+						var seen = Ui.Modal(() => Ui.Click(picker, "SheetRefBtn"),
+							Ui.Fill("OK", "Reference", "Sheet9!$A$1"), Ui.Press("OK"), Ui.Fill("OK", "Reference", "Names!$B$3"));
+						Assert.Equal("The reference is not valid.", seen[1]);
+						Ui.Click(picker, "button_OK");
+					});
+					Ui.Click(form, "button_OK");
+				}, "UniqueID=12", Area, Node, Device);
+				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
+				Assert.True(response.AliasUse);
+				Assert.Equal(book, response.ReplaceRefBook);
+				Assert.Equal("Names!$B$3", response.ReplaceRefCell);
+			}
+		}
+
+		[Fact]
+		public void OkIsRefusedWithoutADevice()
+		{
+			using (new Studio())
+			{
+				var seen = new System.Collections.Generic.List<string>();
+				ParameterTable response = Stub.Dialog("0", form => Ui.Click(form, "button_OK"), "UniqueID=12", Area, Node);
+				Assert.Equal(DIALOG_RTN.RTN_ERROR, response.Rtn());
+			}
+		}
+	}
+}
