@@ -225,8 +225,7 @@ namespace UpdatePlcInfo
                     // Start of update processing
                     foreach (string dllName in di.Drivers)
                     {
-                        // prop stays null unless DoCertification got as far as reading the
-                        // driver's properties.
+                        // prop stays null only when DoCertification finds no driver accessor.
                         Property prop = null;
                         string sn = string.Empty;
 
@@ -322,8 +321,8 @@ namespace UpdatePlcInfo
             {
                 // Using culture-name to be used for the CurrentUiCulture of edit
                 uint ret2 = da.Create(dllName);
-                // A non-zero result from Create means the driver was not instantiated. prop is
-                // then left as passed in, and the method returns false.
+                // A non-zero result from Create means the driver was not instantiated. prop then
+                // holds only its DLL name, and the method returns false.
                 if (ret2 == 0)
                 {
                     prop = da.GetProperty(defaultCulture.Name);
@@ -348,6 +347,13 @@ namespace UpdatePlcInfo
                     // Release pairs only with a successful Create. Terminate runs whenever the
                     // accessor was enabled.
                     da.Release();
+                }
+                else
+                {
+                    prop = new Property();
+                    prop.DllName = dllName;
+                    Console.WriteLine(string.Format(Resources.ConstValue.ErrorTextCreateDriver, dllName, ret2));
+                    logger.Put(string.Format(Resources.ConstValue.ErrorTextCreateDriver, dllName, ret2));
                 }
                 da.Terminate();
             }

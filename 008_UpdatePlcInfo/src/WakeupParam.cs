@@ -194,6 +194,11 @@ namespace UpdatePlcInfo
                     // -rebuild option
                     if (arg.ToLower().StartsWith("-rebuild"))
                     {
+                        if (_options.Contains("q"))
+                        {
+                            _errArg = Resources.ConstValue.Argument_Q_Overlap;
+                            return false;
+                        }
                         _options.Add("r", true);
                         _options.Add("q", true);
                         continue;
@@ -207,6 +212,11 @@ namespace UpdatePlcInfo
                         if (_options.Contains(opStr))
                         {
                             _errArg = Resources.ConstValue.Argument_F_Overlap;
+                            return false;
+                        }
+                        else if (_options.Contains("q"))
+                        {
+                            _errArg = Resources.ConstValue.Argument_Q_Overlap;
                             return false;
                         }
                         else

@@ -64,6 +64,29 @@ namespace UpdatePlcInfo.Tests
         }
 
         [Fact]
+        public void DriverThatCannotBeLoaded_IsRefusedAndTheListGoesOn()
+        {
+            string dir = Run.CopyOfProtocolDir();
+            File.WriteAllText(Path.Combine(dir, "Broken.dll"), "");
+            File.WriteAllText(Path.Combine(dir, "list.txt"), "Broken.dll\nSampleDrv.dll\n");
+
+            Assert.Equal(CERTIFIED_ERROR, Run.Program(dir, "-f", Path.Combine(dir, "list.txt")));
+
+            Assert.Equal("Broken.dll,NG\nSampleDrv.dll,NG", Run.ReadBesideExe("UpdatePlcInfo.sts").Trim().Replace("\r", ""));
+            Assert.Contains(string.Format(ConstValue.ErrorTextCreateDriver, "Broken.dll", 2), Run.ReadBesideExe("UpdatePlcInfo.log"));
+        }
+
+        [Theory]
+        [InlineData("dir", "-q", "-f", "list.txt")]
+        [InlineData("dir", "-f", "list.txt", "-rebuild")]
+        public void QuietBeforeFOrRebuild_IsAnOptionError(params string[] args)
+        {
+            Assert.Equal(OPTION_ERROR, Run.Program(args));
+
+            Assert.Null(Run.ReadBesideExe("UpdatePlcInfo.log"));
+        }
+
+        [Fact]
         public void Rebuild_ProcessesEveryDriverOfTheDirectory()
         {
             string dir = Run.CopyOfProtocolDir();
