@@ -48,9 +48,8 @@ namespace DalmeVik.Config.Items
             Machine machine;
 
             // The GP3000 and WinGP forms hold an array of devices, while ProServerEX and GP hold
-            // one device. A null array here throws, unlike the null checks used for the
-            // single-device forms.
-            foreach (tGP3000Device device in gp3000.Device)
+            // one device. A node without machine is saved without devices.
+            foreach (tGP3000Device device in gp3000.Device ?? new tGP3000Device[0])
             {
                 if (device == null)
                 {
@@ -83,7 +82,7 @@ namespace DalmeVik.Config.Items
             Enable = winGP.Enable;
             Machine machine;
 
-            foreach (tGP3000Device device in winGP.Device)
+            foreach (tGP3000Device device in winGP.Device ?? new tGP3000Device[0])
             {
                 if (device == null)
                 {

@@ -341,6 +341,8 @@ namespace DalmeVik.Config.Tool
 		private void Clear()
 		{
 			this.tvStationExplorer.Nodes.Clear();
+			// Mono's TreeView keeps a selected node below the root after Nodes.Clear().
+			this.tvStationExplorer.SelectedNode = null;
 		}
 		#endregion
 		#region オーバーライド

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DalmeVik.Config.Items;
 using DalmeVik.Config.OpcConfiguration;
+using DalmeVik.Config.ProEasy;
 using DalmeVik.Config.Tool;
 using Xunit;
 
@@ -203,6 +204,45 @@ namespace DalmeVikConfigTool.Tests
         }
 
         [Fact]
+        public void NewLeavesNoTagOfThePreviousConfigurationInTheListOrUnderAddTag()
+        {
+            AddTag(AGP1, DataType.Float, "Level", "LS100");
+            AnswerMessage(DialogResult.No);
+
+            Click("miNew");
+
+            Assert.Empty(Column(Get<FlexGridEX>(Get<TagParameterView>(Form, "tagParameterView"), "grdTagParams"), 0));
+            Assert.False(Menu("miAddTag").Enabled);
+        }
+
+        [Fact]
+        public void NodesWithoutMachineAreSavedAndOpenedAgain()
+        {
+            string npx = ProgramFile(ProEasyAPI.PROJECT_FILE);
+            string project = File.ReadAllText(npx);
+            try
+            {
+                File.AppendAllText(npx, "node AGP2 AGP\nnode WinGP2 WinGP\n");
+                ProEasyAPI.Initialize();
+                Click("miNew");
+                AnswerFile(TempFile("plant.xml"));
+                Click("miSave");
+                AnswerFile(TempFile("plant.xml"));
+
+                Click("miOpen");
+
+                Assert.Contains("<GP3000Series Name=\"AGP2\" Enable=\"true\" />", File.ReadAllText(TempFile("plant.xml")));
+                Assert.Empty(Node("GP3000 Series", "AGP2").Nodes);
+                Assert.Empty(Node("WinGP", "WinGP2").Nodes);
+            }
+            finally
+            {
+                File.WriteAllText(npx, project);
+                ProEasyAPI.Initialize();
+            }
+        }
+
+        [Fact]
         public void AnErrorIsShownWithItsCausesAndItsStackTraceLogged()
         {
             string log = Path.Combine(Application.StartupPath, "ErrorLog", "ConfigToolException.xml");
@@ -214,7 +254,7 @@ namespace DalmeVikConfigTool.Tests
 
             Click("miOpen");
 
-            Assert.StartsWith("There is an error in XML document (1, 1).", message);
+            Assert.Equal("There is an error in XML document (1, 1).\r\n\r\nData at the root level is invalid. Line 1, position 1.", message);
             Assert.Contains("LoadTagConfiguration", File.ReadAllText(log));
         }
 

@@ -5,8 +5,8 @@ namespace DalmeVik.Config
 {
     /// <summary>
     /// Base of the configuration's exceptions. Built from an error code, its message is the device server's
-    /// text for that code, a format string that subclasses fill; built around another exception, it carries
-    /// that exception's message.
+    /// text for that code, a format string that subclasses fill; built around another exception, it stands in
+    /// its place, with its message and its cause, so that the message is not shown twice.
     /// </summary>
     public class DalmeVikException : Exception
     {
@@ -19,7 +19,7 @@ namespace DalmeVik.Config
         }
 
         public DalmeVikException(Exception innerException)
-            : base(innerException.Message, innerException)
+            : base(innerException.Message, innerException.InnerException)
         {
         }
 
