@@ -85,7 +85,7 @@ namespace CALLEVO
 			ucSaveMain.SymbolResetRequest += new EventHandler(ProjectDataChanged);
 			ucSaveMain.ReloadRequest += new EventHandler(ucSaveMain_ReloadRequest);
 
-			ClientSize = new System.Drawing.Size(860, 600);
+			ClientSize = new System.Drawing.Size(876, 600);
 			StartPosition = FormStartPosition.CenterScreen;
 			ResumeLayout(false);
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -99,9 +100,14 @@ namespace CALLEVO.Tests
 				Ui.Get<TextBox>(save, "txtManageNumber").Text = "2.1";
 				Ui.Get<TextBox>(save, "txtComment").Text = "first";
 				Assert.Empty(Ui.Modal(() => Assert.True(studio.Form.Save(false, true))));
+				// Listed under its nine columns on the History tab, chosen in the tab strip.
+				var tabs = Ui.Get<TabControl>(save, "tcSave");
+				Rectangle tab = tabs.GetTabRect(1);
+				Ui.Raise(tabs, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, tab.X + tab.Width / 2, tab.Y + tab.Height / 2, 0));
+				Assert.Same(Ui.Get<TabPage>(save, "tpHistory"), tabs.SelectedTab);
 				var history = Ui.Get<DataGrid>(save, "dgHistory");
-				Assert.Same(TableManager.MIBENIXTables.MibenixLog, history.DataSource);
-				Assert.Equal("first", TableManager.MIBENIXTables.MibenixLog.Rows[0]["Commnet"]);
+				Assert.Equal(9, history.VisibleColumnCount);
+				Assert.Equal(new object[] { 1, "2.1", 1, "first" }, new[] { history[0, 0], history[0, 1], history[0, 3], history[0, 4] });
 
 				// With the history option on, the dialog asks for it; Cancel saves nothing.
 				save.IsHistorySave = true;
@@ -159,6 +165,9 @@ namespace CALLEVO.Tests
 				DataTable documents = TableManager.MIBENIXTables.RelationDocument;
 				Assert.Equal(1, documents.Rows.Count);
 				Assert.Equal(new object[] { "Wiring.txt", studio.Folder }, new[] { documents.Rows[0]["DocFile"], documents.Rows[0]["DocFolder"] });
+				// Listed in the grid under its three columns.
+				Assert.Equal(3, grid.VisibleColumnCount);
+				Assert.Equal(new object[] { "Wiring.txt", studio.Folder }, new[] { grid[0, 1], grid[0, 2] });
 				Assert.True(APSTManager.IsChanged);
 
 				// Opened with a click in its file cell: a file that is not there is reported.

@@ -93,6 +93,18 @@ namespace CALLEVO.Tests
 		}
 
 		[Fact]
+		public void TheExampleProjectStartedInTheServerIsTheOneItsMonitorsShow()
+		{
+			using (var studio = new Studio(example: true))
+			{
+				var status = Status(studio);
+				Assert.Equal(new[] { Text(SMK.ProServerEx_Load_Success) }, Ui.Modal(() => Ui.Click(status, "btnStart")));
+				Assert.Empty(Ui.Modal(() => Ui.Click(Ui.Get<CALLEVO.Status.MenuBox>(status, "ucMenuBox"), "btnStatusMonitor")));
+				Assert.Equal("Status monitor", Application.OpenForms[1].Text);
+			}
+		}
+
+		[Fact]
 		public void MonitorsStartOnTheSavedProjectInTheServer()
 		{
 			using (var studio = new Studio())

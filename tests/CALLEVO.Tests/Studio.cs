@@ -9,14 +9,14 @@ using Xunit;
 
 namespace CALLEVO.Tests
 {
-	// The studio as Main starts it, on a project file of the test's own, with the process-wide state
+	// The studio as Main starts it, on a project file of the test's own (or a copy of 017's example), with the process-wide state
 	// (services, licence flags, the device server stand-in) as at a program start.
 	class Studio : IDisposable
 	{
 		public readonly MainForm Form;
 		public readonly string Folder = Path.Combine(Path.GetTempPath(), "callevo-tests-" + Guid.NewGuid().ToString("N"));
 
-		public Studio(bool with_file = true, bool with_nodes = true)
+		public Studio(bool with_file = true, bool with_nodes = true, bool example = false)
 		{
 			Directory.CreateDirectory(Folder);
 			Ui.Set(typeof(OpenService), "m_Items", new ArrayList());
@@ -33,7 +33,10 @@ namespace CALLEVO.Tests
 			if (with_file)
 			{
 				file = Path.Combine(Folder, "Project.npx");
-				MakeProject(file, with_nodes);
+				if (example)
+					File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example.npx"), file);
+				else
+					MakeProject(file, with_nodes);
 			}
 			Form = new MainForm(file);
 			Form.Show();
