@@ -5,6 +5,11 @@ namespace APSTEnv
 	/// </summary>
 	public class MMK
 	{
+		// The dialog component (VeldaLor) and the studio's station and trigger edits.
+		public static readonly KeyStringWithArg INPUT_VALUE_CHECK = new KeyStringWithArg("INPUT.VALUE.CHECK");
+		public static readonly KeyStringWithArg TEXTVALUE_ERROR = new KeyStringWithArg("TEXTVALUE.ERROR");
+		public static readonly KeyStringWithArg TRIGGER_NAME_EMPTY = new KeyStringWithArg("TRIGGER.NAME.EMPTY");
+		public static readonly KeyStringWithArg TRIGGER_NAME_USED = new KeyStringWithArg("TRIGGER.NAME.USED");
 		public static readonly KeyStringWithArg NPJDBException = new KeyStringWithArg("NPJDBException");
 		public static readonly KeyStringWithArg NPJDBAccessDeniedException = new KeyStringWithArg("NPJDBAccessDeniedException");
 		public static readonly KeyStringWithArg NPJDBDiskFullException = new KeyStringWithArg("NPJDBDiskFullException");

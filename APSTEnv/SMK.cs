@@ -5,6 +5,14 @@ namespace APSTEnv
 	/// </summary>
 	public class SMK
 	{
+		// The dialog component (VeldaLor) and the studio's station and trigger edits.
+		public static readonly KeyString SYMBOLNAME = new KeyString("SYMBOLNAME");
+		public static readonly KeyString APSTTools_Action_TriggerNameDialog_Text = new KeyString("APSTTools.Action.TriggerNameDialog.Text");
+		public static readonly KeyString APSTTools_Action_TriggerNameDialog_lblName_Text = new KeyString("APSTTools.Action.TriggerNameDialog.lblName.Text");
+		public static readonly KeyString APSTTools_Station_StationFindDialog_Text = new KeyString("APSTTools.Station.StationFindDialog.Text");
+		public static readonly KeyString APSTTools_Station_StationFindDialog_Address = new KeyString("APSTTools.Station.StationFindDialog.Address");
+		public static readonly KeyString APSTTools_Station_StationFindDialog_Model = new KeyString("APSTTools.Station.StationFindDialog.Model");
+		public static readonly KeyString APSTTools_Station_StationFindDialog_btnAdd_Text = new KeyString("APSTTools.Station.StationFindDialog.btnAdd.Text");
 		public static readonly KeyString NPJDB_Compatibility_DFV_CA_OLD_UNSUPPORT_PART_OF_FUNC = new KeyString("NPJDB.Compatibility.DFV.CA.OLD.UNSUPPORT.PART.OF.FUNC");
 		public static readonly KeyString NPJDB_Compatibility_DFV_CA_NEW_UNSUPPORT_PART_OF_FUNC = new KeyString("NPJDB.Compatibility.DFV.CA.NEW.UNSUPPORT.PART.OF.FUNC");
 		public static readonly KeyString NPJDB_Compatibility_DFV_CA_OLD_UNSUPPORT = new KeyString("NPJDB.Compatibility.DFV.CA.OLD.UNSUPPORT");

@@ -7,6 +7,9 @@ namespace CALLEVO
 	using APSTCommon.Controls;
 	using APSTCommon.Services;
 	using APSTEnv;
+	using APSTTools.Action;
+	using APSTTools.Interfaces;
+	using APSTTools.Station;
 	using CALLEVO.AdvanceMenu;
 	using CALLEVO.Save;
 	using CALLEVO.Start;
@@ -16,15 +19,18 @@ namespace CALLEVO
 
 	/// <summary>
 	/// The studio's main window: the step bar at the top and, under it, the panel of the chosen
-	/// step. The panels sit directly on this form, which they reach as their Parent.
+	/// step. The panels sit directly on this form, which they reach as their Parent. The station and
+	/// action editors, which have no step here, are kept for the dialog component (IVeldaLorFrom).
 	/// </summary>
-	public class MainForm : Form
+	public class MainForm : Form, IVeldaLorFrom
 	{
 		private AdvanceMenuControl ucAdvanceMenu;
 		private StartMenu ucStartMenu;
 		private SaveMain ucSaveMain;
 		private TransferMain ucTransferMain;
 		private StatusMain ucStatusMain;
+		private StationMain ucStationMain;
+		private ActionMain2 ucActionMain;
 
 		/// <summary>
 		/// Starts the studio with the project file named on the command line, or a new project.
@@ -68,6 +74,14 @@ namespace CALLEVO
 			ucSaveMain = new SaveMain();
 			ucTransferMain = new TransferMain();
 			ucStatusMain = new StatusMain();
+			ucStationMain = new StationMain();
+			ucActionMain = new ActionMain2();
+			// Not on the form: their window handles are made so that calls can be invoked on them.
+			foreach (Control editor in new Control[] { ucStationMain, ucActionMain })
+			{
+				editor.Visible = false;
+				editor.Handle.ToInt32();
+			}
 
 			SuspendLayout();
 			foreach (Control panel in new Control[] { ucStartMenu, ucSaveMain, ucTransferMain, ucStatusMain })
@@ -97,6 +111,16 @@ namespace CALLEVO
 		public bool Save(bool NewFile, bool IsHistoryDialogShow)
 		{
 			return ucSaveMain.Save(NewFile, IsHistoryDialogShow);
+		}
+
+		public StationMain GetStationMain()
+		{
+			return ucStationMain;
+		}
+
+		public ActionMain2 GetActionMain()
+		{
+			return ucActionMain;
 		}
 
 		/// <summary>

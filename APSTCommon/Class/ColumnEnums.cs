@@ -20,6 +20,7 @@ namespace APSTCommon.Class
 	{
 		NodeID = 0,
 		NodeType = 1,
+		My = 3,
 	}
 
 	public enum SymbolColumn

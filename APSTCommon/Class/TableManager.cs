@@ -39,5 +39,41 @@ namespace APSTCommon.Class
 			tables.Open(file_path);
 			m_MIBENIXTables = tables;
 		}
+
+		// Helpers of the dialog component's lists built from the project's tables.
+
+		/// <summary>
+		/// A list's selected value as a number (0 when none is selected).
+		/// </summary>
+		public static int GetIntValue(object value)
+		{
+			return (value == null || value == System.DBNull.Value) ? 0 : System.Convert.ToInt32(value);
+		}
+
+		/// <summary>
+		/// Whether a row of the table holds the value in that column.
+		/// </summary>
+		public static bool IsContainValue(System.Data.DataTable table, int column, object value)
+		{
+			foreach (System.Data.DataRow row in table.Rows)
+			{
+				if (row.RowState != System.Data.DataRowState.Deleted && row[column].Equals(value))
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Gives the table "to" the columns of the table "from" (names, types, order), without rows.
+		/// </summary>
+		public static void CopyTableDef(System.Data.DataTable from, System.Data.DataTable to)
+		{
+			foreach (System.Data.DataColumn column in from.Columns)
+			{
+				to.Columns.Add(column.ColumnName, column.DataType);
+			}
+		}
 	}
 }

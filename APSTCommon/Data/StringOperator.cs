@@ -3,6 +3,11 @@ namespace APSTCommon.Data
 	public class StringOperator
 	{
 		/// <summary>
+		/// The characters a symbol or trigger name may not hold.
+		/// </summary>
+		public static readonly char[] ProhibitionChar = { ' ', '\t', '"', '\'', ',', '.', ':', ';', '/', '\\', '*', '?', '<', '>', '|', '[', ']', '(', ')', '{', '}', '#', '!', '&', '=', '+', '-' };
+
+		/// <summary>
 		/// An IP address as it is shown: each part without leading zeros ("192.168.000.010" is
 		/// shown as "192.168.0.10"). Anything that is not four numbers is shown as it is.
 		/// </summary>

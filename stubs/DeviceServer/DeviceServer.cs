@@ -115,6 +115,18 @@ namespace APSTCommon.Class
 		}
 
 		/// <summary>
+		/// The addresses of the devices, in order.
+		/// </summary>
+		internal static string[] DeviceAddresses()
+		{
+			GetDevice("");
+			string[] addresses = new string[m_Devices.Count];
+			m_Devices.Keys.CopyTo(addresses, 0);
+			Array.Sort(addresses);
+			return addresses;
+		}
+
+		/// <summary>
 		/// The PLC numbers connected to a node in a project ("1,2"), in MachineID order.
 		/// </summary>
 		internal static string PLCNumbers(DataTable connect_plc, int node_id)
@@ -125,6 +137,25 @@ namespace APSTCommon.Class
 				numbers.Add(row["PLCNumber"].ToString());
 			}
 			return string.Join(",", (string[])numbers.ToArray(typeof(string)));
+		}
+
+		/// <summary>
+		/// A name as the server takes it for a symbol or command: 1 to 32 letters, digits or '_', not
+		/// starting with a digit, and not a device address (IsDeviceAddress).
+		/// </summary>
+		internal static bool IsName(string name)
+		{
+			return System.Text.RegularExpressions.Regex.IsMatch(name, "^[A-Za-z_][A-Za-z0-9_]{0,31}$") && !IsDeviceAddress(name);
+		}
+
+		/// <summary>
+		/// A device address of the server's devices: a device name of one to three letters and a word
+		/// number below 65536 (D100, LS1000), a bit adding its bit number 0-15 (LS1002.0).
+		/// </summary>
+		internal static bool IsDeviceAddress(string text)
+		{
+			System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(text, @"^[A-Za-z]{1,3}([0-9]{1,5})(\.([0-9]{1,2}))?$");
+			return match.Success && int.Parse(match.Groups[1].Value) < 65536 && (!match.Groups[3].Success || int.Parse(match.Groups[3].Value) < 16);
 		}
 
 		internal static void Log(ArrayList log, string text)

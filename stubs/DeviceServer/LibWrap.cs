@@ -133,6 +133,14 @@ namespace APSTCommon.Class
 				.Replace("%H", t.ToString("HH")).Replace("%M", t.ToString("mm")).Replace("%S", t.ToString("ss")));
 		}
 
+		/// <summary>
+		/// Whether the server takes the text as a name (see DeviceServer.IsName).
+		/// </summary>
+		public static bool IsName(string name)
+		{
+			return DeviceServer.IsName(name);
+		}
+
 		private static DataRow[] Nodes()
 		{
 			DataTable nodes = (DeviceServer.Project != null) ? DeviceServer.Project.Tables["NodeProperty"] : TableManager.MIBENIXTables.NodeProperty;

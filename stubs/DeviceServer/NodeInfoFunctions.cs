@@ -5,6 +5,24 @@ namespace APSTCommon.Class.UnManageWrapper
 	public class NodeInfoFunctions
 	{
 		/// <summary>
+		/// Asks the network which devices answer: their addresses, in order, and in node_infos their
+		/// models and projects.
+		/// </summary>
+		public static string[] FindNodes(System.IntPtr hwnd, out SGetNodePropertyEXW[] node_infos)
+		{
+			string[] addresses = DeviceServer.DeviceAddresses();
+			node_infos = new SGetNodePropertyEXW[addresses.Length];
+			for (int i = 0; i < addresses.Length; i++)
+			{
+				Device device = DeviceServer.GetDevice(addresses[i]);
+				node_infos[i].m_bNodeTypeEx = device.NodeTypeEx;
+				node_infos[i].m_dwProjectID = device.ProjectID;
+			}
+			DeviceServer.Log(DeviceServer.AccessLog, "network searched: " + addresses.Length + " devices");
+			return addresses;
+		}
+
+		/// <summary>
 		/// Asks the device at the address and port for its model and project. 0 = answered;
 		/// 0xC0B00280 = nothing answers on that port; 0xC0B0028E = nothing answers at all.
 		/// </summary>

@@ -161,6 +161,22 @@ namespace APSTCommon.Class
 		}
 
 		/// <summary>
+		/// Whether the server takes the text as a symbol name (see DeviceServer.IsName).
+		/// </summary>
+		public static bool NameCheck(string symbol_name)
+		{
+			return DeviceServer.IsName(symbol_name);
+		}
+
+		/// <summary>
+		/// Whether the text is a device address of the server's devices (see DeviceServer.IsDeviceAddress).
+		/// </summary>
+		public static bool IsDeviceAddress(string text)
+		{
+			return DeviceServer.IsDeviceAddress(text);
+		}
+
+		/// <summary>
 		/// The server's text for an error code.
 		/// </summary>
 		public static void ProServerLoadErrorMessage(int code, ref string message)
