@@ -55,6 +55,7 @@ namespace APSTTools.Symbol.Controls
 					top += 22;
 				}
 			}
+			FormBorderStyle = FormBorderStyle.None;
 			ClientSize = new Size(120, top);
 		}
 

@@ -43,13 +43,13 @@ namespace APSTTools.Symbol.Controls
 			m_AddressButton = new Button();
 			m_AddressButton.Name = "AddressButton";
 			m_AddressButton.Text = "...";
-			m_AddressButton.Width = 24;
+			m_AddressButton.Width = 28;
 			m_AddressButton.Dock = DockStyle.Right;
 			m_SymbolMenu = new ContextMenu();
 			m_ToolTip = new ToolTip();
 			Controls.Add(m_EditBox);
 			Controls.Add(m_AddressButton);
-			Size = new Size(160, 20);
+			Size = new Size(160, 22);
 			m_EditBox.TextChanged += new EventHandler(EditBox_TextChanged);
 			m_EditBox.Leave += new EventHandler(EditBox_Leave);
 			m_AddressButton.Click += new EventHandler(AddressButton_Click);
