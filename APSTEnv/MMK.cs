@@ -46,5 +46,13 @@ namespace APSTEnv
 		public static readonly KeyStringWithArg SHOW_MIBENIX_FILE_NOT_SAVING_BECAUSEOF_RELOADING_TO_PROSERVER = new KeyStringWithArg("SHOW.MIBENIX.FILE.NOT.SAVING.BECAUSEOF.RELOADING.TO.PROSERVER");
 		public static readonly KeyStringWithArg STARTING_BEFORE_IT_EXECUTES = new KeyStringWithArg("STARTING.BEFORE.IT.EXECUTES");
 		public static readonly KeyStringWithArg TRANSFER_MIBENIX_NOT_SELECTED_NODE = new KeyStringWithArg("TRANSFER.MIBENIX.NOT.SELECTED.NODE");
+		// Print, export and import of the project lists (APSTPrint).
+		public static readonly KeyStringWithArg APSTPRINT_PRINTMANAGER_NOT_INSTALL_PRINTER = new KeyStringWithArg("APSTPRINT.PRINTMANAGER.NOT.INSTALL.PRINTER");
+		public static readonly KeyStringWithArg DEVICE_STRING_ERROR = new KeyStringWithArg("DEVICE.STRING.ERROR");
+		public static readonly KeyStringWithArg EXPORT = new KeyStringWithArg("EXPORT");
+		public static readonly KeyStringWithArg FILE_WRITE_ERROR = new KeyStringWithArg("FILE.WRITE.ERROR");
+		public static readonly KeyStringWithArg IMPORT = new KeyStringWithArg("IMPORT");
+		public static readonly KeyStringWithArg IMPORT_ERROR = new KeyStringWithArg("IMPORT.ERROR");
+		public static readonly KeyStringWithArg PRINT_OUT = new KeyStringWithArg("PRINT.OUT");
 	}
 }

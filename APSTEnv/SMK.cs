@@ -117,5 +117,42 @@ namespace APSTEnv
 		public static readonly KeyString btnOK_Text = new KeyString("btnOK.Text");
 		public static readonly KeyString btnRef_Text = new KeyString("btnRef.Text");
 		public static readonly KeyString btnRegister_Text = new KeyString("btnRegister.Text");
+		// Print, export and import of the project lists (APSTPrint).
+		public static readonly KeyString APSTPrint_CSVImport_ImportReadercs_NotSpecyfySystemAreaMachine = new KeyString("APSTPrint.CSVImport.ImportReadercs.NotSpecyfySystemAreaMachine");
+		public static readonly KeyString APSTPrint_CSVImport_ImportReadercs_UnKnownSystemAreaMachineName = new KeyString("APSTPrint.CSVImport.ImportReadercs.UnKnownSystemAreaMachineName");
+		public static readonly KeyString DEVICE_STR_NULL = new KeyString("DEVICE.STR.NULL");
+		public static readonly KeyString ERROR_LINE = new KeyString("ERROR.LINE");
+		public static readonly KeyString EXPORT_SUCCESSSFULL = new KeyString("EXPORT.SUCCESSSFULL");
+		public static readonly KeyString GLOBALDEFINITION = new KeyString("GLOBALDEFINITION");
+		public static readonly KeyString IMPORT_ATTRIBUTE_ERROR = new KeyString("IMPORT.ATTRIBUTE.ERROR");
+		public static readonly KeyString IMPORT_CANNOT_READ_FILE_FORMAT_VERSION = new KeyString("IMPORT.CANNOT.READ.FILE.FORMAT.VERSION");
+		public static readonly KeyString IMPORT_FILE_ERROR = new KeyString("IMPORT.FILE.ERROR");
+		public static readonly KeyString IMPORT_FILE_FORMAT_NEW = new KeyString("IMPORT.FILE.FORMAT.NEW");
+		public static readonly KeyString IMPORT_FILE_FORMAT_OLD = new KeyString("IMPORT.FILE.FORMAT.OLD");
+		public static readonly KeyString IMPORT_MAX_NODEPROP = new KeyString("IMPORT.MAX.NODEPROP");
+		public static readonly KeyString IMPORT_MAX_SYMBOL = new KeyString("IMPORT.MAX.SYMBOL");
+		public static readonly KeyString IMPORT_MAX_SYMBOLSHEET = new KeyString("IMPORT.MAX.SYMBOLSHEET");
+		public static readonly KeyString IMPORT_SKIP = new KeyString("IMPORT.SKIP");
+		public static readonly KeyString IMPORT_SKIP_LINE = new KeyString("IMPORT.SKIP.LINE");
+		public static readonly KeyString IMPORT_SKIP_LINES = new KeyString("IMPORT.SKIP.LINES");
+		public static readonly KeyString IMPROT_SUCCESSFULL = new KeyString("IMPROT.SUCCESSFULL");
+		public static readonly KeyString IMPROT_SYMBOL_EDGEERROR = new KeyString("IMPROT.SYMBOL.EDGEERROR");
+		public static readonly KeyString PRG_DO_IMPORT = new KeyString("PRG.DO.IMPORT");
+		public static readonly KeyString PRG_DO_VERIFY_SYMBOL = new KeyString("PRG.DO.VERIFY.SYMBOL");
+		public static readonly KeyString PRG_END_IMPORT = new KeyString("PRG.END.IMPORT");
+		public static readonly KeyString PRINT_ERROR = new KeyString("PRINT.ERROR");
+		public static readonly KeyString PrintManager_Print_ExcelProgressDlg_ProcessNode = new KeyString("PrintManager.Print.ExcelProgressDlg.ProcessNode");
+		public static readonly KeyString PrintManager_Print_ExcelProgressDlg_ProcessSymbol = new KeyString("PrintManager.Print.ExcelProgressDlg.ProcessSymbol");
+		public static readonly KeyString PrintManager_Print_ExcelProgressDlg_ProcessDevCach = new KeyString("PrintManager.Print.ExcelProgressDlg.ProcessDevCach");
+		public static readonly KeyString PrintManager_Print_ExcelProgressDlg_ProcessAction = new KeyString("PrintManager.Print.ExcelProgressDlg.ProcessAction");
+		public static readonly KeyString PrintManager_Print_Excel_NothingMessage = new KeyString("PrintManager.Print.Excel.NothingMessage");
+		public static readonly KeyString APSTPrint_PrintSelectDialog_Text = new KeyString("APSTPrint.PrintSelectDialog.Text");
+		public static readonly KeyString APSTPrint_PrintSelectDialog_rbExcel_Text = new KeyString("APSTPrint.PrintSelectDialog.rbExcel.Text");
+		public static readonly KeyString APSTPrint_PrintSelectDialog_rbCsv_Text = new KeyString("APSTPrint.PrintSelectDialog.rbCsv.Text");
+		public static readonly KeyString APSTPrint_PrintSelectDialog_chkNode_Text = new KeyString("APSTPrint.PrintSelectDialog.chkNode.Text");
+		public static readonly KeyString APSTPrint_PrintSelectDialog_chkSymbol_Text = new KeyString("APSTPrint.PrintSelectDialog.chkSymbol.Text");
+		public static readonly KeyString APSTPrint_PrintSelectDialog_chkDevice_Text = new KeyString("APSTPrint.PrintSelectDialog.chkDevice.Text");
+		public static readonly KeyString APSTPrint_PrintSelectDialog_chkAction_Text = new KeyString("APSTPrint.PrintSelectDialog.chkAction.Text");
+		public static readonly KeyString APSTPrint_ImportProgressBar_Text = new KeyString("APSTPrint.ImportProgressBar.Text");
 	}
 }

@@ -558,7 +558,14 @@ namespace APSTPrint
                 {
                     if (obj[i] != null)
                     {
-                        Marshal.ReleaseComObject(obj[i]);
+                        try
+                        {
+                            Marshal.ReleaseComObject(obj[i]);
+                        }
+                        catch (ArgumentException)
+                        {
+                            // Not a COM object (the Excel stand-in): nothing to release.
+                        }
                         obj[i] = null;
                     }
                 }
@@ -874,9 +881,8 @@ namespace APSTPrint
                         szRow = szRow + ",";
                     }
 
-                    // Values are wrapped in double quotes, but quotes inside a value are not
-                    // escaped.
-                    szRow = szRow + "\"" + objaRow[j].ToString() + "\"";
+                    // Values are wrapped in double quotes, and a quote inside a value is doubled.
+                    szRow = szRow + "\"" + objaRow[j].ToString().Replace("\"", "\"\"") + "\"";
                 }
                 sw.WriteLine(szRow);
 
@@ -899,7 +905,7 @@ namespace APSTPrint
                             szRow = szRow + ",";
                         }
 
-                        szRow = szRow + "\"" + objaRow[k].ToString() + "\"";
+                        szRow = szRow + "\"" + objaRow[k].ToString().Replace("\"", "\"\"") + "\"";
                     }
                     sw.WriteLine(szRow);
 
@@ -926,7 +932,7 @@ namespace APSTPrint
                                 {
                                     szRow += ',';
                                 }
-                                szRow += '"' + objaRow[l].ToString() + '"';
+                                szRow += '"' + objaRow[l].ToString().Replace("\"", "\"\"") + '"';
                             }
                             sw.WriteLine(szRow);
                         }
@@ -1229,7 +1235,7 @@ namespace APSTPrint
                         szRow = szRow + ",";
                     }
 
-                    szRow = szRow + "\"" + objaRow[j].ToString() + "\"";
+                    szRow = szRow + "\"" + objaRow[j].ToString().Replace("\"", "\"\"") + "\"";
                 }
                 sw.WriteLine(szRow);
 
@@ -1276,7 +1282,7 @@ namespace APSTPrint
                                 szRow = szRow + ",";
                             }
 
-                            szRow = szRow + "\"" + objaRow[k].ToString() + "\"";
+                            szRow = szRow + "\"" + objaRow[k].ToString().Replace("\"", "\"\"") + "\"";
                         }
                         sw.WriteLine(szRow);
                     }
@@ -1334,7 +1340,7 @@ namespace APSTPrint
                         szRow = szRow + ",";
                     }
 
-                    szRow = szRow + "\"" + objaRow[l].ToString() + "\"";
+                    szRow = szRow + "\"" + objaRow[l].ToString().Replace("\"", "\"\"") + "\"";
                 }
                 sw.WriteLine(szRow);
             }
@@ -1535,7 +1541,7 @@ namespace APSTPrint
                         szRow = szRow + ",";
                     }
 
-                    szRow = szRow + "\"" + objaRow[j].ToString() + "\"";
+                    szRow = szRow + "\"" + objaRow[j].ToString().Replace("\"", "\"\"") + "\"";
                 }
                 sw.WriteLine(szRow);
 
@@ -1563,7 +1569,7 @@ namespace APSTPrint
                                 szRow = szRow + ",";
                             }
 
-                            szRow = szRow + "\"" + objaRow[k].ToString() + "\"";
+                            szRow = szRow + "\"" + objaRow[k].ToString().Replace("\"", "\"\"") + "\"";
                         }
                         sw.WriteLine(szRow);
                     }
@@ -1707,7 +1713,7 @@ namespace APSTPrint
                         szRow = szRow + ",";
                     }
 
-                    szRow = szRow + "\"" + objaRow[j].ToString() + "\"";
+                    szRow = szRow + "\"" + objaRow[j].ToString().Replace("\"", "\"\"") + "\"";
                 }
                 sw.WriteLine(szRow);
             }

@@ -14,6 +14,11 @@ namespace APSTCommon.Class
 		private static bool m_Flag = false;
 
 		/// <summary>
+		/// The screen data linked to the nodes.
+		/// </summary>
+		public static readonly ScreenDataRelations PRW = new ScreenDataRelations();
+
+		/// <summary>
 		/// The open project's file ("" until a new project is first saved).
 		/// </summary>
 		public static string MibenixFile

@@ -20,13 +20,54 @@ namespace APSTCommon.Class
 	{
 		NodeID = 0,
 		NodeType = 1,
+		NetworkNumber = 5,
+		NodeAddress = 6,
 	}
 
 	public enum SymbolColumn
 	{
 		SymbolID = 0,
+		SymbolSheetID = 1,
 		DataType = 2,
 		Line = 3,
+		Symbol_Type = 5,
+		Symbol_Seqential = 6,
+	}
+
+	public enum ConnectDriverColumn
+	{
+		NodeID = 0,
+		ConnectDriverNumber = 1,
+	}
+
+	public enum ConnectPLCColumn
+	{
+		NodeID = 1,
+		ConnectDriverNumber = 2,
+		PLCNumber = 3,
+	}
+
+	public enum SymbolSheetColumn
+	{
+		SymbolSheetID = 0,
+		NetworkNumber = 3,
+		NodeAddress = 4,
+	}
+
+	public enum DeviceCasheColumn
+	{
+		CasheNumber = 0,
+	}
+
+	public enum DeviceCasheRecordColumn
+	{
+		CasheNumber = 1,
+		CasheRecordNumber = 2,
+	}
+
+	public enum ActionListColumn
+	{
+		ActionNumber = 1,
 	}
 
 	/// <summary>

@@ -16,6 +16,14 @@ namespace APSTCommon.Class
 		}
 
 		/// <summary>
+		/// The text of the key with its {0}, {1} ... filled by the arguments.
+		/// </summary>
+		public static string GetString(KeyString key_string, params object[] args)
+		{
+			return string.Format(GetString(key_string.key), args);
+		}
+
+		/// <summary>
 		/// The text of the key; a key the table lacks is returned as it is.
 		/// </summary>
 		public static string GetString(string key)

@@ -5,7 +5,7 @@ namespace APSTCommon.Class
 	/// <summary>
 	/// An action of the project.
 	/// </summary>
-	public class T_ActionList : TableRow
+	public partial class T_ActionList : TableRow
 	{
 		protected override DataTable Table
 		{

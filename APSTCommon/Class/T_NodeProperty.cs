@@ -6,7 +6,7 @@ namespace APSTCommon.Class
 	/// <summary>
 	/// A node (station) of the network project.
 	/// </summary>
-	public class T_NodeProperty : TableRow
+	public partial class T_NodeProperty : TableRow
 	{
 		protected override DataTable Table
 		{

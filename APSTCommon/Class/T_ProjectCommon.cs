@@ -5,7 +5,7 @@ namespace APSTCommon.Class
 	/// <summary>
 	/// The project's common settings (the one row of ProjectCommon).
 	/// </summary>
-	public class T_ProjectCommon : TableRow
+	public partial class T_ProjectCommon : TableRow
 	{
 		protected override DataTable Table
 		{

@@ -5,7 +5,7 @@ namespace APSTCommon.Class
 	/// <summary>
 	/// One line of a symbol sheet.
 	/// </summary>
-	public class T_Symbol : TableRow
+	public partial class T_Symbol : TableRow
 	{
 		protected override DataTable Table
 		{

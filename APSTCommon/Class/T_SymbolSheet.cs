@@ -5,7 +5,7 @@ namespace APSTCommon.Class
 	/// <summary>
 	/// A symbol sheet of a node's device.
 	/// </summary>
-	public class T_SymbolSheet : TableRow
+	public partial class T_SymbolSheet : TableRow
 	{
 		protected override DataTable Table
 		{

@@ -5,7 +5,7 @@ namespace APSTCommon.Class
 	/// <summary>
 	/// The project's version row: its title and state flags.
 	/// </summary>
-	public class T_VersionInfo : TableRow
+	public partial class T_VersionInfo : TableRow
 	{
 		protected override DataTable Table
 		{

@@ -5,9 +5,9 @@ namespace APSTCommon.Class
 {
 	/// <summary>
 	/// One row of a project table, read and written through the typed properties of the T_ classes.
-	/// A missing value reads as 0, "" or false.
+	/// A missing value, column or row reads as 0, "" or false.
 	/// </summary>
-	public abstract class TableRow
+	public abstract partial class TableRow
 	{
 		private DataRow m_Row = null;
 
@@ -32,19 +32,24 @@ namespace APSTCommon.Class
 
 		protected string GetString(string column)
 		{
-			return Convert.ToString(m_Row[column]);
+			return IsMissing(column) ? "" : Convert.ToString(m_Row[column]);
 		}
 
 		protected int GetInt(string column)
 		{
-			object value = m_Row[column];
+			object value = IsMissing(column) ? DBNull.Value : m_Row[column];
 			return (value == DBNull.Value) ? 0 : Convert.ToInt32(value);
 		}
 
 		protected bool GetBool(string column)
 		{
-			object value = m_Row[column];
+			object value = IsMissing(column) ? DBNull.Value : m_Row[column];
 			return (value == DBNull.Value) ? false : Convert.ToBoolean(value);
+		}
+
+		private bool IsMissing(string column)
+		{
+			return m_Row == null || !m_Row.Table.Columns.Contains(column);
 		}
 
 		protected void Set(string column, object value)

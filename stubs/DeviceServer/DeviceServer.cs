@@ -7,6 +7,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace APSTCommon.Class
 {
@@ -125,6 +126,16 @@ namespace APSTCommon.Class
 				numbers.Add(row["PLCNumber"].ToString());
 			}
 			return string.Join(",", (string[])numbers.ToArray(typeof(string)));
+		}
+
+		/// <summary>
+		/// A device string as the server's drivers take it: a device name of one to three capital
+		/// letters and a decimal word address below 65536 (D100, LS0010), for a driver DLL.
+		/// </summary>
+		internal static bool IsDeviceString(string driver_dll, string device)
+		{
+			Match match = Regex.Match(device, "^[A-Z]{1,3}([0-9]{1,5})$");
+			return driver_dll.EndsWith(".dll", StringComparison.OrdinalIgnoreCase) && match.Success && int.Parse(match.Groups[1].Value) < 65536;
 		}
 
 		internal static void Log(ArrayList log, string text)

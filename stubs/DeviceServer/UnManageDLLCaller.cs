@@ -161,6 +161,15 @@ namespace APSTCommon.Class
 		}
 
 		/// <summary>
+		/// Whether the protocol driver takes the device string for the PLC (machine_id at point) of a
+		/// node; kind is what the device is for (6: a node's system area).
+		/// </summary>
+		public static bool IsDeviceString(string driver_dll, int node_type, int machine_id, short kind, string device, string point)
+		{
+			return DeviceServer.IsDeviceString(driver_dll, device);
+		}
+
+		/// <summary>
 		/// The server's text for an error code.
 		/// </summary>
 		public static void ProServerLoadErrorMessage(int code, ref string message)
