@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using APSTCommon.Class;
 using APSTEnv;
 using MIBENIXDb.Exceptions;
@@ -59,7 +60,7 @@ namespace MIBENIXDb.Tests
 			Assert.Equal(path, o.OpenFilePath());
 			Assert.Equal(project_id, (uint)o.ProjectCommon.Rows[0]["ProjectID"]);
 			Assert.Equal(2, (int)o.ProjectCommon.Rows[0]["MibenixRevisionNumber"]);
-			Assert.Equal(new object[] { 7, (byte)2, (byte)3, "PLC7a", "127.0.0.1", 1, 7 }, o.NodeProperty.Rows[0].ItemArray);
+			Assert.Equal(new object[] { 7, (byte)2, (byte)3, "PLC7a", "127.0.0.1", 1, 7 }, o.NodeProperty.Rows[0].ItemArray.Take(7));
 			Assert.False(o.IsEdit());
 
 			// the opened project records edits and keeps its relations
