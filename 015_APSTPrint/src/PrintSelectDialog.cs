@@ -25,7 +25,7 @@ namespace APSTPrint
 		{
 			Text = StringManager.GetString(SMK.APSTPrint_PrintSelectDialog_Text);
 			FormBorderStyle = FormBorderStyle.FixedDialog;
-			StartPosition = FormStartPosition.CenterParent;
+			StartPosition = FormStartPosition.CenterScreen;
 			MaximizeBox = false;
 			MinimizeBox = false;
 			ShowInTaskbar = false;
