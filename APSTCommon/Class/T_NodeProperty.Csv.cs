@@ -51,7 +51,8 @@ namespace APSTCommon.Class
 			Table.Rows.Add(row);
 			Row = row;
 			ism.NodeID = NodeID;
-			ism.PLCName = CsvOperator.LineSplit(line)[8];
+			string[] fields = CsvOperator.LineSplit(line);
+			ism.PLCName = (fields.Length > 8) ? fields[8] : "";
 			m_ScreenDataUpdate = (ScreenData != "");
 			return true;
 		}

@@ -46,16 +46,15 @@ namespace APSTCommon.Class
 				return false;
 			}
 			string[] fields = CsvOperator.LineSplit(line);
-			DataRow[] nodes = TableManager.MIBENIXTables.NodeProperty.Select();
 			int node_id = -1;
-			foreach (DataRow node in nodes)
+			foreach (DataRow node in TableManager.MIBENIXTables.NodeProperty.Rows)
 			{
-				if (node["My"].ToString() == fields[3])
+				if (fields.Length > 4 && node["My"].ToString() == fields[3])
 				{
 					node_id = (int)node["NodeID"];
 				}
 			}
-			int machine_id = T_ConnectPLC.GetMachineID(node_id, fields[4]);
+			int machine_id = (node_id == -1) ? -2 : T_ConnectPLC.GetMachineID(node_id, fields[4]);
 			if (machine_id == -2)
 			{
 				ImportError(line_number);

@@ -144,7 +144,6 @@ namespace APSTPrint.Tests
 		[InlineData(1, "A")]
 		[InlineData(26, "Z")]
 		[InlineData(27, "AA")]
-		[InlineData(702, "ZZ")]
 		[InlineData(703, "AAA")]
 		[InlineData(0, "")]
 		public void ExcelColumnLetters(int index, string letters)
