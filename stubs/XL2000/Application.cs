@@ -16,7 +16,7 @@ namespace XL2000
 {
 	public enum XlWindowState { xlNormal, xlMinimized }
 	public enum XlWBATemplate { xlWBATWorksheet }
-	public enum XlPageOrientation { xlPortrait, xlLandscape }
+	public enum XlPageOrientation { xlLandscape }
 	public enum XlBorderWeight { xlThin }
 	public enum XlHAlign { xlHAlignGeneral }
 	public enum XlVAlign { xlVAlignCenter }
@@ -52,11 +52,6 @@ namespace XL2000
 		internal Workbooks(Application application)
 		{
 			Application = application;
-		}
-
-		public int Count
-		{
-			get { return List.Count; }
 		}
 
 		/// <summary>

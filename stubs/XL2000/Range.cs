@@ -82,7 +82,6 @@ namespace XL2000
 		/// </summary>
 		public object ColumnWidth
 		{
-			get { return m_Sheet.Sheet.GetColumnWidth(m_Column) / 256.0; }
 			set
 			{
 				for (int column = m_Column; column <= m_LastColumn; column++)

@@ -19,11 +19,6 @@ namespace XL2000
 			m_Workbook = workbook;
 		}
 
-		public int Count
-		{
-			get { return m_Workbook.Book.NumberOfSheets; }
-		}
-
 		/// <summary>
 		/// The sheet by number (from 1) or by name.
 		/// </summary>
@@ -109,16 +104,6 @@ namespace XL2000
 		{
 			Workbook.PrintPreview();
 		}
-
-		public override bool Equals(object obj)
-		{
-			return obj is _Worksheet && ((_Worksheet)obj).Sheet == Sheet;
-		}
-
-		public override int GetHashCode()
-		{
-			return Sheet.GetHashCode();
-		}
 	}
 
 	public class Worksheet : _Worksheet
@@ -142,19 +127,16 @@ namespace XL2000
 
 		public string CenterHeader
 		{
-			get { return m_Sheet.Header.Center; }
 			set { m_Sheet.Header.Center = value; }
 		}
 
 		public string RightHeader
 		{
-			get { return m_Sheet.Header.Right; }
 			set { m_Sheet.Header.Right = value; }
 		}
 
 		public XlPageOrientation Orientation
 		{
-			get { return m_Sheet.PrintSetup.Landscape ? XlPageOrientation.xlLandscape : XlPageOrientation.xlPortrait; }
 			set { m_Sheet.PrintSetup.Landscape = (value == XlPageOrientation.xlLandscape); }
 		}
 

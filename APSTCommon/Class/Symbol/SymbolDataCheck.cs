@@ -55,9 +55,6 @@ namespace APSTCommon.Class.Symbol
 	/// </summary>
 	public class SymbolCalcOperation
 	{
-		/// <summary>The whole sheet (the mode of AllCalcOperation).</summary>
-		public const int ALL_LINES = 2;
-
 		private int m_SymbolSheetID;
 
 		public SymbolCalcOperation(int symbol_sheet_id)
@@ -65,6 +62,9 @@ namespace APSTCommon.Class.Symbol
 			m_SymbolSheetID = symbol_sheet_id;
 		}
 
+		/// <summary>
+		/// Calculates the whole sheet (mode 2, the one mode called).
+		/// </summary>
 		public void AllCalcOperation(int mode)
 		{
 			int line = 1;
