@@ -5,6 +5,11 @@ namespace APSTEnv
 	/// </summary>
 	public class MMK
 	{
+		// The dialog component (VeldaLor) and the studio's station and trigger edits.
+		public static readonly KeyStringWithArg INPUT_VALUE_CHECK = new KeyStringWithArg("INPUT.VALUE.CHECK");
+		public static readonly KeyStringWithArg TEXTVALUE_ERROR = new KeyStringWithArg("TEXTVALUE.ERROR");
+		public static readonly KeyStringWithArg TRIGGER_NAME_EMPTY = new KeyStringWithArg("TRIGGER.NAME.EMPTY");
+		public static readonly KeyStringWithArg TRIGGER_NAME_USED = new KeyStringWithArg("TRIGGER.NAME.USED");
 		public static readonly KeyStringWithArg NPJDBException = new KeyStringWithArg("NPJDBException");
 		public static readonly KeyStringWithArg NPJDBAccessDeniedException = new KeyStringWithArg("NPJDBAccessDeniedException");
 		public static readonly KeyStringWithArg NPJDBDiskFullException = new KeyStringWithArg("NPJDBDiskFullException");
@@ -46,5 +51,13 @@ namespace APSTEnv
 		public static readonly KeyStringWithArg SHOW_MIBENIX_FILE_NOT_SAVING_BECAUSEOF_RELOADING_TO_PROSERVER = new KeyStringWithArg("SHOW.MIBENIX.FILE.NOT.SAVING.BECAUSEOF.RELOADING.TO.PROSERVER");
 		public static readonly KeyStringWithArg STARTING_BEFORE_IT_EXECUTES = new KeyStringWithArg("STARTING.BEFORE.IT.EXECUTES");
 		public static readonly KeyStringWithArg TRANSFER_MIBENIX_NOT_SELECTED_NODE = new KeyStringWithArg("TRANSFER.MIBENIX.NOT.SELECTED.NODE");
+		// Print, export and import of the project lists (APSTPrint).
+		public static readonly KeyStringWithArg APSTPRINT_PRINTMANAGER_NOT_INSTALL_PRINTER = new KeyStringWithArg("APSTPRINT.PRINTMANAGER.NOT.INSTALL.PRINTER");
+		public static readonly KeyStringWithArg DEVICE_STRING_ERROR = new KeyStringWithArg("DEVICE.STRING.ERROR");
+		public static readonly KeyStringWithArg EXPORT = new KeyStringWithArg("EXPORT");
+		public static readonly KeyStringWithArg FILE_WRITE_ERROR = new KeyStringWithArg("FILE.WRITE.ERROR");
+		public static readonly KeyStringWithArg IMPORT = new KeyStringWithArg("IMPORT");
+		public static readonly KeyStringWithArg IMPORT_ERROR = new KeyStringWithArg("IMPORT.ERROR");
+		public static readonly KeyStringWithArg PRINT_OUT = new KeyStringWithArg("PRINT.OUT");
 	}
 }
