@@ -110,6 +110,27 @@ namespace VeldaLor.Tests
 		}
 
 		[Fact]
+		public void ArrowLineKindAndStyleArePickedFromTheirLists()
+		{
+			using (new Studio())
+			{
+				ParameterTable response = Stub.Dialog("4", form =>
+				{
+					var arrow = Ui.Get<CellArrowSetupForSPFunc>(form, "cellArrowSetupForSPFunc");
+					Ui.Modal(() => Ui.Raise(Ui.Get<Label>(arrow, "LineKind"), "OnClick", System.EventArgs.Empty),
+						list => Ui.Raise(Stub.Get<Label>(list, "Dash"), "OnClick", System.EventArgs.Empty));
+					Ui.Modal(() => Ui.Raise(Ui.Get<Label>(arrow, "LineStyle"), "OnClick", System.EventArgs.Empty),
+						list => Ui.Raise(Stub.Get<Label>(list, "Dual"), "OnClick", System.EventArgs.Empty));
+					Ui.Click(form, "button_OK");
+				}, "UniqueID=16", Area, "SPFuncKind=SPFUNCKIND_ARROW", "SPFuncDataAxisRange=Sheet1!$A$1:$A$5",
+					"SPFuncFirstDataCell=Sheet1!$B$1", "SPFuncEndDataCell=Sheet1!$B$5");
+				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
+				Assert.Equal(tagSPFuncArrowLineKind.SPFUNCARROWLINEKIND_DASH, response.SPFuncArrowLineKind);
+				Assert.Equal(tagSPFuncArrowLineStyle.SPFUNCARROWLINESTYLE_DUAL, response.SPFuncArrowLineStyle);
+			}
+		}
+
+		[Fact]
 		public void CellRangeButtonAsksExcelForTheAreaOnThePage()
 		{
 			using (new Studio())
@@ -171,7 +192,6 @@ namespace VeldaLor.Tests
 		{
 			using (new Studio())
 			{
-				var seen = new System.Collections.Generic.List<string>();
 				ParameterTable response = Stub.Dialog("0", form => Ui.Click(form, "button_OK"), "UniqueID=12", Area, Node);
 				Assert.Equal(DIALOG_RTN.RTN_ERROR, response.Rtn());
 			}

@@ -810,11 +810,11 @@ namespace VeldaLor.Dialog
             this.cbNode.DataSource = null;
             // Only GP and AGP nodes are copied; AddNodeDummy then adds the extra row the combo
             // needs.
-            this.dummyNodeProperty.Copy(TableManager.MIBENIXTables.NodeProperty, new NodeTypeNumber[] { NodeTypeNumber.GP, NodeTypeNumber.AGP });
+            this.dummyNodeProperty.Copy(TableManager.MIBENIXTables.NodeProperty, new NodeTypeNumber[] { NodeTypeNumber.NODETYPE_FP, NodeTypeNumber.GPROSD });
             this.dummyNodeProperty.AddNodeDummy();
             this.cbNode.DataSource = this.dummyNodeProperty.DummyTable;
-            this.cbNode.DisplayMember = NodePropertyColumn.NodeName.ToString();
-            this.cbNode.ValueMember = NodePropertyColumn.ID.ToString();
+            this.cbNode.DisplayMember = NodePropertyColumn.My.ToString();
+            this.cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();
             this.upDatingNodeList = false;
         }
 
@@ -920,14 +920,14 @@ namespace VeldaLor.Dialog
         {
             // This rebuilds the table on every load, keeping only GP and AGP nodes plus the extra
             // dummy row.
-            this.dummyNodeProperty = new dummyDataTableManager(TableManager.MIBENIXTables.NodeProperty, new NodeTypeNumber[] { NodeTypeNumber.GP, NodeTypeNumber.AGP });
+            this.dummyNodeProperty = new dummyDataTableManager(TableManager.MIBENIXTables.NodeProperty, new NodeTypeNumber[] { NodeTypeNumber.NODETYPE_FP, NodeTypeNumber.GPROSD });
             this.dummyNodeProperty.AddNodeDummy();
             // The combo is bound only once the shared tables are initialized.
             if (TableManager.IsInitialized)
             {
                 this.cbNode.DataSource = this.dummyNodeProperty.DummyTable;
-                this.cbNode.DisplayMember = NodePropertyColumn.NodeName.ToString();
-                this.cbNode.ValueMember = NodePropertyColumn.ID.ToString();
+                this.cbNode.DisplayMember = NodePropertyColumn.My.ToString();
+                this.cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();
             }
         }
 
@@ -979,7 +979,7 @@ namespace VeldaLor.Dialog
                         // from "current" and the node is AGP.
                         if (((tagFileNumberAppointEnum) this.indicateFileNumCtrl.IndicateNumber) == tagFileNumberAppointEnum.FILENUMBERAPPOINT_SRAM)
                         {
-                            if (this.NodeType == NodeTypeNumber.AGP)
+                            if (this.NodeType == NodeTypeNumber.GPROSD)
                             {
                                 flag = true;
                             }
@@ -995,7 +995,7 @@ namespace VeldaLor.Dialog
 
                     case tagGPLogDataTypeEnum.GPLOGDATATYPE_SAMPLING:
                         flag4 = true;
-                        if (this.NodeType == NodeTypeNumber.AGP)
+                        if (this.NodeType == NodeTypeNumber.GPROSD)
                         {
                             flag5 = true;
                         }
@@ -1069,11 +1069,11 @@ namespace VeldaLor.Dialog
             // that number. For example, 13 is in the GP list but not the AGP list, so after
             // switching to AGP the selection stays wherever the rebuilt list puts it.
             int selectedValue = (int) this.GPLogDataTypecmbBox.SelectedValue;
-            if (this.NodeType == NodeTypeNumber.AGP)
+            if (this.NodeType == NodeTypeNumber.GPROSD)
             {
                 this.SetGPLogDataTypeAGP();
             }
-            else if (this.NodeType == NodeTypeNumber.GP)
+            else if (this.NodeType == NodeTypeNumber.NODETYPE_FP)
             {
                 this.SetGPLogDataType();
             }
@@ -1135,7 +1135,7 @@ namespace VeldaLor.Dialog
             paramTbl.SamplingNumberAppoint = this.indicateSampleNumCtrl.NumberAppoint;
             // The sampling number source is stored only for an AGP node with the Sampling type,
             // the same case in which SetStateByGPLogData shows its control.
-            if ((this.NodeType == NodeTypeNumber.AGP) && (((tagGPLogDataTypeEnum) this.GPLogDataTypecmbBox.SelectedValue) == tagGPLogDataTypeEnum.GPLOGDATATYPE_SAMPLING))
+            if ((this.NodeType == NodeTypeNumber.GPROSD) && (((tagGPLogDataTypeEnum) this.GPLogDataTypecmbBox.SelectedValue) == tagGPLogDataTypeEnum.GPLOGDATATYPE_SAMPLING))
             {
                 if (this.indicateSampleNumCtrl.NumberAppoint == tagFileNumberAppointEnum.FILENUMBERAPPOINT_INDIRECTADDRESS)
                 {
@@ -1184,7 +1184,7 @@ namespace VeldaLor.Dialog
                         // shared DummyTable is left unchanged, write the name into the NodeName column of the
                         // first row so the combo can show it, then warn the user.
                         DataTable table = this.dummyNodeProperty.DummyTable.Copy();
-                        table.Rows[0][(int)NodePropertyColumn.NodeName] = value;
+                        table.Rows[0][(int)NodePropertyColumn.My] = value;
                         this.cbNode.DataSource = table;
                         this.cbNode.Text = value;
                         MessageBox.Show(string.Format(RemoteStringManager.GetString("VeldaLor.InvalidNodeInclude"), value));
@@ -1207,30 +1207,30 @@ namespace VeldaLor.Dialog
             {
                 if (this.rdoBtnGPType.Checked)
                 {
-                    return NodeTypeNumber.GP;
+                    return NodeTypeNumber.NODETYPE_FP;
                 }
                 if (this.rdoBtnAGPType.Checked)
                 {
-                    return NodeTypeNumber.AGP;
+                    return NodeTypeNumber.GPROSD;
                 }
                 // When neither button is checked, the type reads as GP.
-                return NodeTypeNumber.GP;
+                return NodeTypeNumber.NODETYPE_FP;
             }
             set
             {
                 switch (value)
                 {
-                    case NodeTypeNumber.GP:
+                    case NodeTypeNumber.NODETYPE_FP:
                         this.rdoBtnGPType.Checked = true;
                         return;
 
-                    case NodeTypeNumber.AGP:
+                    case NodeTypeNumber.GPROSD:
                         this.rdoBtnAGPType.Checked = true;
                         return;
 
                     // A BG node is shown with the GP button; any other value leaves the buttons
                     // unchanged.
-                    case NodeTypeNumber.BG:
+                    case NodeTypeNumber.EX:
                         this.rdoBtnGPType.Checked = true;
                         return;
                 }

@@ -564,8 +564,8 @@ namespace VeldaLor.Dialog.Controls
 				dummyNodeProperty = new dummyDataTableManager(TableManager.MIBENIXTables.NodeProperty);
 				dummyNodeProperty.AddNodeDummy();
 				cbNode.DataSource = dummyNodeProperty.DummyTable; 
-				cbNode.DisplayMember = NodePropertyColumn.NodeName.ToString();	//表示文字 項目名
-				cbNode.ValueMember = NodePropertyColumn.ID.ToString();			//value属性
+				cbNode.DisplayMember = NodePropertyColumn.My.ToString();	//表示文字 項目名
+				cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();			//value属性
 				// These columns must exist before MakeMachineList and UpDateSymbolTextBox run.
 				// Both return early while the column count is 0.
 				m_dtTmpMachine.Columns.Add("ID", typeof(int));
@@ -795,8 +795,8 @@ namespace VeldaLor.Dialog.Controls
 				// table object is assigned again.
 				cbNode.DataSource = null;
 				cbNode.DataSource = dummyNodeProperty.DummyTable;
-				cbNode.DisplayMember = NodePropertyColumn.NodeName.ToString();
-				cbNode.ValueMember = NodePropertyColumn.ID.ToString();
+				cbNode.DisplayMember = NodePropertyColumn.My.ToString();
+				cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();
 			}
 		}
 
@@ -905,7 +905,7 @@ namespace VeldaLor.Dialog.Controls
 				case APSTTools.Symbol.Controls.eDeviceSymbolState.CT値:
 					// A symbol with no data type falls back to devD, and a count of 0 falls back
 					// to 1, because the up-down box never goes below 1.
-					DeviceType = (symData.DataType == default(DataTypeNumber)) ? tagDeviceTypeEnum.DEVICETYPE_16BIT_UNSIGNED   : (tagDeviceTypeEnum)symData.DataType;
+					DeviceType = (symData.DataType == default(DataTypes)) ? tagDeviceTypeEnum.DEVICETYPE_16BIT_UNSIGNED   : (tagDeviceTypeEnum)symData.DataType;
 					dataTypeSelecter1.Enabled = false;
 					DeviceNumber = (symData.DeviceCount == 0) ? 1 : symData.DeviceCount;					
 					DeviceNumberUpDown.ReadOnly = true;
@@ -942,7 +942,7 @@ namespace VeldaLor.Dialog.Controls
 					break;
 				case APSTTools.Symbol.Controls.eDeviceSymbolState.T値:
 				case APSTTools.Symbol.Controls.eDeviceSymbolState.CT値:
-					DeviceType = (symData.DataType == default(DataTypeNumber)) ? tagDeviceTypeEnum.DEVICETYPE_16BIT_UNSIGNED   : (tagDeviceTypeEnum)symData.DataType;
+					DeviceType = (symData.DataType == default(DataTypes)) ? tagDeviceTypeEnum.DEVICETYPE_16BIT_UNSIGNED   : (tagDeviceTypeEnum)symData.DataType;
 					dataTypeSelecter1.Enabled = false;			
 					DeviceNumberUpDown.ReadOnly = true;
 
@@ -1062,7 +1062,7 @@ namespace VeldaLor.Dialog.Controls
 						// name, so the unknown name can be shown without touching the shared
 						// table.
 						DataTable dataTable = dummyNodeProperty.DummyTable.Copy();
-						dataTable.Rows[0][(int)NodePropertyColumn.NodeName] = value;
+						dataTable.Rows[0][(int)NodePropertyColumn.My] = value;
 						cbNode.DataSource = dataTable;
 						// While this flag is set, cbNodeChange and ReBidingNodeDataTable do
 						// nothing, and the symbol box stays disabled. Only cbNode_DropDown clears

@@ -109,7 +109,7 @@ namespace VeldaLor.Dialog.Controls
                         // Row 0 of a copy of the dummy table takes the requested name, so the
                         // combo shows a node that does not exist. The shared dummy table stays
                         // untouched.
-                        dt.Rows[0][(int)NodePropertyColumn.NODE_NAME] = value;
+                        dt.Rows[0][(int)NodePropertyColumn.My] = value;
                         this.cbNode.DataSource = dt;
 
                         string strMessage = VeldaLor.UtilStr.RemoteStringManager.GetString("VeldaLor.InvalidNodeInclude");
@@ -648,8 +648,8 @@ namespace VeldaLor.Dialog.Controls
                 dummyNodeProperty = new dummyDataTableManager(TableManager.MIBENIXTables.NodeProperty);
                 dummyNodeProperty.AddNodeDummy();
                 this.cbNode.DataSource = dummyNodeProperty.DummyTable;
-                this.cbNode.DisplayMember = NodePropertyColumn.NODE_NAME.ToString();
-                this.cbNode.ValueMember = NodePropertyColumn.ID.ToString();
+                this.cbNode.DisplayMember = NodePropertyColumn.My.ToString();
+                this.cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();
 
                 m_dtTmpMachine.Columns.Add("ID", typeof(int));
                 m_dtTmpMachine.Columns.Add("Name", typeof(String));
@@ -816,8 +816,8 @@ namespace VeldaLor.Dialog.Controls
             {
                 this.cbNode.DataSource = null;
                 this.cbNode.DataSource = dummyNodeProperty.DummyTable;
-                this.cbNode.DisplayMember = NodePropertyColumn.NODE_NAME.ToString();
-                this.cbNode.ValueMember = NodePropertyColumn.ID.ToString();
+                this.cbNode.DisplayMember = NodePropertyColumn.My.ToString();
+                this.cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();
             }
         }
         private void OnNodeListUpdateEventHandler()

@@ -472,8 +472,8 @@ namespace VeldaLor.Dialog.Controls
                 dummyNodeProperty.AddNodeDummy();
                 //ノードリストすべて追加
                 this.cbNode.DataSource = this.dummyNodeProperty.DummyTable;
-                this.cbNode.DisplayMember = NodePropertyColumn.NODE_NAME.ToString();
-                this.cbNode.ValueMember = NodePropertyColumn.NODE_ID.ToString();
+                this.cbNode.DisplayMember = NodePropertyColumn.My.ToString();
+                this.cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();
 
                 //ノード名より取得したマシンリストの最初のデータにあわせる
                 m_dtTmpMachine.Columns.Add("ID", typeof(int));
@@ -532,7 +532,7 @@ namespace VeldaLor.Dialog.Controls
                         // bound with its first row renamed to that name; the combo can then
                         // display it without adding a node to the shared table.
                         DataTable tmpTable = dummyNodeProperty.DummyTable.Copy();
-                        tmpTable.Rows[0][(int)NodePropertyColumn.NODE_NAME] = value;
+                        tmpTable.Rows[0][(int)NodePropertyColumn.My] = value;
                         this.cbNode.DataSource = tmpTable;
                         this.cbNode.Text = value;
 
@@ -805,8 +805,8 @@ namespace VeldaLor.Dialog.Controls
             if (nonExistNode) return;
             this.cbNode.DataSource = null;
             this.cbNode.DataSource = this.dummyNodeProperty.DummyTable;
-            this.cbNode.DisplayMember = NodePropertyColumn.NODE_NAME.ToString();
-            this.cbNode.ValueMember = NodePropertyColumn.NODE_ID.ToString();
+            this.cbNode.DisplayMember = NodePropertyColumn.My.ToString();
+            this.cbNode.ValueMember = NodePropertyColumn.NodeID.ToString();
         }
 
         private void cbNode_SelectedValueChanged(object sender, EventArgs e)

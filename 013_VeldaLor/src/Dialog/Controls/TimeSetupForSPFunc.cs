@@ -73,7 +73,7 @@ namespace VeldaLor.Dialog.Controls
 						// row renamed, so the combo can show the stored name without changing the
 						// shared table.
 						DataTable dt = dummyNodeProperty.DummyTable.Copy();
-						dt.Rows[0][(int)APSTCommon.Class.NodePropertyColumn.NODE_NAME] = value;
+						dt.Rows[0][(int)APSTCommon.Class.NodePropertyColumn.My] = value;
 
 						// The data source is bound before Text is set, because rebinding would
 						// overwrite the shown text.
@@ -397,8 +397,8 @@ namespace VeldaLor.Dialog.Controls
 				dummyNodeProperty.AddNodeDummy();
 
 				cbNode.DataSource = dummyNodeProperty.DummyTable;
-				cbNode.DisplayMember = APSTCommon.Class.NodePropertyColumn.NODE_NAME.ToString();							
-				cbNode.ValueMember = APSTCommon.Class.NodePropertyColumn.No.ToString();
+				cbNode.DisplayMember = APSTCommon.Class.NodePropertyColumn.My.ToString();							
+				cbNode.ValueMember = APSTCommon.Class.NodePropertyColumn.NodeID.ToString();
 			}
 		}
 		
@@ -416,8 +416,8 @@ namespace VeldaLor.Dialog.Controls
 			dummyNodeProperty.AddNodeDummy();
 
 			cbNode.DataSource = dummyNodeProperty.DummyTable;
-			cbNode.DisplayMember = APSTCommon.Class.NodePropertyColumn.NODE_NAME.ToString();							
-			cbNode.ValueMember = APSTCommon.Class.NodePropertyColumn.No.ToString();
+			cbNode.DisplayMember = APSTCommon.Class.NodePropertyColumn.My.ToString();							
+			cbNode.ValueMember = APSTCommon.Class.NodePropertyColumn.NodeID.ToString();
 		}
 
 		/// <summary>

@@ -97,14 +97,14 @@ namespace VeldaLor.Dialog.Controls
 		{
 			// The NodeName column holds the name; a name already present adds nothing, so each name appears
 			// at most once.
-			if (TableManager.IsContainValue(this.dummyTable, (int)NodePropertyColumn.NodeName, nodeName))
+			if (TableManager.IsContainValue(this.dummyTable, (int)NodePropertyColumn.My, nodeName))
 				return;
 			AddNodeDummyMain(nodeName, nodeID);
 			return;
 		}
 		public void AddNodeDummy(string nodeName)
 		{
-			if (TableManager.IsContainValue(this.dummyTable, (int)NodePropertyColumn.NodeName, nodeName))
+			if (TableManager.IsContainValue(this.dummyTable, (int)NodePropertyColumn.My, nodeName))
 				return;
 			AddNodeDummyMain(nodeName, NODEID_NULL);
 			return;
@@ -118,7 +118,7 @@ namespace VeldaLor.Dialog.Controls
 			object[] Items = new object[TableManager.MIBENIXTables.NodeProperty.Columns.Count];
 			Items[(int)NodePropertyColumn.NodeType] = (byte)0;
 			Items[(int)NodePropertyColumn.NodeID] = nodeID;
-			Items[(int)NodePropertyColumn.NodeName] = nodeName;
+			Items[(int)NodePropertyColumn.My] = nodeName;
 
 			this.dummyTable.Rows.Add(Items);
 		}
