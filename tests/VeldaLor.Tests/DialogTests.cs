@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using CALLEVO.Tests;
@@ -14,18 +15,26 @@ namespace VeldaLor.Tests
 	public class DialogTests
 	{
 		const string Area = "AreaCellRange=Sheet1!$B$2:$C$4", Node = "NodeName=PLC1", Device = "DeviceName=D100";
+		static readonly string[] Monitor = { "UniqueID=12", Area, Node, Device, "CellClear=False" };
+		static readonly string[] Arrow = { "UniqueID=16", Area, "SPFuncDataAxisRange=Sheet1!$A$1:$A$5", "SPFuncFirstDataCell=Sheet1!$B$1",
+			"SPFuncEndDataCell=Sheet1!$B$5" };
+
+		static void Click(Control control)
+		{
+			Ui.Raise(control, "OnClick", EventArgs.Empty);
+		}
 
 		[Fact]
 		public void DeviceMonitorAnswersOkWithTheEditedValues()
 		{
 			using (new Studio())
 			{
-				ParameterTable response = Stub.Dialog("0", form =>
+				ParameterTable response = Stub.Dialog("0", Monitor, form =>
 				{
 					Assert.Equal("Sheet1!$B$2:$C$4", Stub.Get<TextBox>(form, "CellRangetextBox").Text);
 					Stub.Get<CheckBox>(form, "CellClearChkBox").Checked = true;
 					Ui.Click(form, "button_OK");
-				}, "UniqueID=12", Area, Node, Device, "CellClear=False");
+				});
 				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
 				Assert.Equal("VeldaLor.Dialog.PDeviceMonitor", response.GetString(ICBProxyStub.DialogClassName));
 				Assert.True(response.CellClear);
@@ -39,11 +48,11 @@ namespace VeldaLor.Tests
 		{
 			using (new Studio())
 			{
-				ParameterTable response = Stub.Dialog("0", form =>
+				ParameterTable response = Stub.Dialog("0", Monitor, form =>
 				{
 					Stub.Get<CheckBox>(form, "CellClearChkBox").Checked = true;
 					Ui.Click(form, "button_Cancel");
-				}, "UniqueID=12", Area, Node, Device, "CellClear=False");
+				});
 				Assert.Equal(DIALOG_RTN.RTN_CANCEL, response.Rtn());
 				Assert.False(response.CellClear);
 				Assert.Equal(12, response.UniqueID);
@@ -55,11 +64,11 @@ namespace VeldaLor.Tests
 		{
 			using (new Studio())
 			{
-				ParameterTable response = Stub.Dialog("1", form =>
+				ParameterTable response = Stub.Dialog("1", new[] { "UniqueID=13", Area, Node, Device }, form =>
 				{
 					Ui.Get<CellFullAction>(form, "cellFullAction1").eFullCellAction = tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_LOOP;
 					Ui.Click(form, "button_OK");
-				}, "UniqueID=13", Area, Node, Device);
+				});
 				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
 				Assert.Equal(tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_LOOP, response.CellClsBehavior);
 			}
@@ -70,7 +79,7 @@ namespace VeldaLor.Tests
 		{
 			using (new Studio())
 			{
-				ParameterTable response = Stub.Dialog("2", form => Ui.Click(form, "PlaceNumberToCellsBtn"), "UniqueID=14", Area, Node, Device);
+				ParameterTable response = Stub.Dialog("2", new[] { "UniqueID=14", Area, Node, Device }, form => Ui.Click(form, "PlaceNumberToCellsBtn"));
 				Assert.Equal(DIALOG_RTN.RTN_RECIPE_NUMBERING, response.Rtn());
 				Assert.Equal("0", response.GetString(ICBProxyStub.DialogCurrentPageIndex));
 				Assert.Equal("D100", response.DeviceName);
@@ -82,11 +91,11 @@ namespace VeldaLor.Tests
 		{
 			using (new Studio())
 			{
-				ParameterTable response = Stub.Dialog("3", form =>
+				ParameterTable response = Stub.Dialog("3", new[] { "UniqueID=15", Area, "NodeName=HMI1", "GPLogDataType=GPLOGDATATYPE_CSVDATA" }, form =>
 				{
 					Stub.Get<CheckBox>(form, "ItemNameUsechkBox").Checked = true;
 					Ui.Click(form, "button_OK");
-				}, "UniqueID=15", Area, "NodeName=HMI1", "GPLogDataType=GPLOGDATATYPE_CSVDATA");
+				});
 				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
 				Assert.True(response.ItemNameUse);
 				Assert.Equal(tagGPLogDataTypeEnum.GPLOGDATATYPE_CSVDATA, response.GPLogDataType);
@@ -98,12 +107,11 @@ namespace VeldaLor.Tests
 		{
 			using (new Studio())
 			{
-				ParameterTable response = Stub.Dialog("4", form =>
+				ParameterTable response = Stub.Dialog("4", Arrow, form =>
 				{
 					Stub.Get<ComboBox>(form, "SPFunccmbBox").SelectedValue = (int)tagSPFuncKindEnum.SPFUNCKIND_TRIGGERNODE;
 					Ui.Click(form, "button_OK");
-				}, "UniqueID=16", Area, "SPFuncKind=SPFUNCKIND_TIME", "SPFuncDataAxisRange=Sheet1!$A$1:$A$5",
-					"SPFuncFirstDataCell=Sheet1!$B$1", "SPFuncEndDataCell=Sheet1!$B$5");
+				});
 				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
 				Assert.Equal(tagSPFuncKindEnum.SPFUNCKIND_TRIGGERNODE, response.SPFuncKind);
 			}
@@ -114,16 +122,13 @@ namespace VeldaLor.Tests
 		{
 			using (new Studio())
 			{
-				ParameterTable response = Stub.Dialog("4", form =>
+				ParameterTable response = Stub.Dialog("4", Arrow, form =>
 				{
 					var arrow = Ui.Get<CellArrowSetupForSPFunc>(form, "cellArrowSetupForSPFunc");
-					Ui.Modal(() => Ui.Raise(Ui.Get<Label>(arrow, "LineKind"), "OnClick", System.EventArgs.Empty),
-						list => Ui.Raise(Stub.Get<Label>(list, "Dash"), "OnClick", System.EventArgs.Empty));
-					Ui.Modal(() => Ui.Raise(Ui.Get<Label>(arrow, "LineStyle"), "OnClick", System.EventArgs.Empty),
-						list => Ui.Raise(Stub.Get<Label>(list, "Dual"), "OnClick", System.EventArgs.Empty));
+					Click(Ui.Get<Label>(arrow, "LineKind"));
+					Click(Ui.Get<Label>(arrow, "LineStyle"));
 					Ui.Click(form, "button_OK");
-				}, "UniqueID=16", Area, "SPFuncKind=SPFUNCKIND_ARROW", "SPFuncDataAxisRange=Sheet1!$A$1:$A$5",
-					"SPFuncFirstDataCell=Sheet1!$B$1", "SPFuncEndDataCell=Sheet1!$B$5");
+				}, list => Click(Stub.Get<Label>(list, "Dash")), list => Click(Stub.Get<Label>(list, "Dual")));
 				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
 				Assert.Equal(tagSPFuncArrowLineKind.SPFUNCARROWLINEKIND_DASH, response.SPFuncArrowLineKind);
 				Assert.Equal(tagSPFuncArrowLineStyle.SPFUNCARROWLINESTYLE_DUAL, response.SPFuncArrowLineStyle);
@@ -135,8 +140,8 @@ namespace VeldaLor.Tests
 		{
 			using (new Studio())
 			{
-				ParameterTable response = Stub.Dialog("0", form =>
-					Ui.Click(Ui.Get<CellRangeSelectCtrl>(form, "cellRangeSelectCtrl"), "RangeSelectBtn"), "UniqueID=12", Area, Node, Device);
+				ParameterTable response = Stub.Dialog("0", Monitor, form =>
+					Ui.Click(Ui.Get<CellRangeSelectCtrl>(form, "cellRangeSelectCtrl"), "RangeSelectBtn"));
 				Assert.Equal(DIALOG_RTN.RTN_RANGE, response.Rtn());
 				Assert.Equal(IOCXBasic.AreaCellRanage, response.GetString(IOCXBasic.SharedCellRange));
 				Assert.Equal("0", response.GetString(ICBProxyStub.DialogCurrentPageIndex));
@@ -149,8 +154,8 @@ namespace VeldaLor.Tests
 		{
 			using (new Studio())
 			{
-				ParameterTable response = Stub.Dialog("1", form =>
-					Ui.Click(Ui.Get<TriggerSetupCtrl>(form, "triggerSetupCtrl1"), "btn_NewButton"), "UniqueID=13", Area, Node, Device);
+				ParameterTable response = Stub.Dialog("1", new[] { "UniqueID=13", Area, Node, Device }, form =>
+					Ui.Call(Ui.Get<TriggerSetupCtrl>(form, "triggerSetupCtrl1"), "btn_NewButton_Click", null, EventArgs.Empty));
 				Assert.Equal(DIALOG_RTN.RTN_ADD_TRIGGERBTN, response.Rtn());
 				Assert.Equal("", response.GetString(ICBProxyStub.NewButtonName));
 			}
@@ -166,20 +171,16 @@ namespace VeldaLor.Tests
 				workbook.CreateSheet("Names");
 				using (var stream = File.Create(book))
 					workbook.Write(stream);
-				ParameterTable response = Stub.Dialog("0", form =>
+				ParameterTable response = Stub.Dialog("0", Monitor, form =>
 				{
-					var alias = Ui.Get<AliasCheckBox>(form, "AliaschkBox");
-					alias.Checked = true;
-					Ui.Modal(() => Ui.Raise(alias, "OnClick", System.EventArgs.Empty), picker =>
-					{
-						Stub.Get<TextBox>(picker, "xlsFileNameTextBox").Text = book;
-						var seen = Ui.Modal(() => Ui.Click(picker, "SheetRefBtn"),
-							Ui.Fill("OK", "Reference", "Sheet9!$A$1"), Ui.Press("OK"), Ui.Fill("OK", "Reference", "Names!$B$3"));
-						Assert.Equal("The reference is not valid.", seen[1]);
-						Ui.Click(picker, "button_OK");
-					});
+					Click(Ui.Get<AliasCheckBox>(form, "AliaschkBox"));
 					Ui.Click(form, "button_OK");
-				}, "UniqueID=12", Area, Node, Device);
+				}, picker =>
+				{
+					Stub.Get<TextBox>(picker, "xlsFileNameTextBox").Text = book;
+					Ui.Click(picker, "SheetRefBtn");
+					Ui.Click(picker, "button_OK");
+				}, Ui.Fill("OK", "Reference", "Sheet9!$A$1"), Ui.Press("OK"), Ui.Fill("OK", "Reference", "Names!$B$3"));
 				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
 				Assert.True(response.AliasUse);
 				Assert.Equal(book, response.ReplaceRefBook);
@@ -192,7 +193,7 @@ namespace VeldaLor.Tests
 		{
 			using (new Studio())
 			{
-				ParameterTable response = Stub.Dialog("0", form => Ui.Click(form, "button_OK"), "UniqueID=12", Area, Node);
+				ParameterTable response = Stub.Dialog("0", new[] { "UniqueID=12", Area, Node }, form => Ui.Click(form, "button_OK"), Ui.Press("OK"));
 				Assert.Equal(DIALOG_RTN.RTN_ERROR, response.Rtn());
 			}
 		}

@@ -11,10 +11,12 @@ namespace VeldaLor.Tests
 	// dialog is answered from its own loop.
 	static class Stub
 	{
-		public static ParameterTable Dialog(string func_kind, Action<Form> answer, params string[] values)
+		// The answers go to the dialog and to each form it opens in turn (one timer: a form opened by an answer
+		// is answered while that answer waits for it).
+		public static ParameterTable Dialog(string func_kind, string[] values, params Action<Form>[] answers)
 		{
 			Hashtable response = null;
-			Ui.Modal(() => response = VeldaLorServer.Program.Hand(VeldaLorServer.Program.DialogRequest(func_kind, values)), answer);
+			Ui.Modal(() => response = VeldaLorServer.Program.Hand(VeldaLorServer.Program.DialogRequest(func_kind, values)), answers);
 			return new ParameterTable(response);
 		}
 
