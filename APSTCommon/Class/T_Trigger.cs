@@ -12,11 +12,6 @@ namespace APSTCommon.Class
 			get { return TableManager.MIBENIXTables.Trigger; }
 		}
 
-		public int TriggerID
-		{
-			get { return GetInt("TriggerID"); }
-		}
-
 		public string TriggerName
 		{
 			get { return GetString("TriggerName"); }
