@@ -11,14 +11,10 @@ namespace VeldaLor.RunOrderList.Dialog.Controls
 	public class DataGridComboBoxDlg : Form
 	{
 		private ListBox m_ListBox;
-		private DataGridComboBox m_Source;
-		private int m_intColumnType;
 		private object m_objSelectedValue;
 
 		public DataGridComboBoxDlg(DataGridComboBox source, int intColumnType)
 		{
-			m_Source = source;
-			m_intColumnType = intColumnType;
 			m_ListBox = new ListBox();
 			m_ListBox.Name = "m_ListBox";
 			m_ListBox.Dock = DockStyle.Fill;
