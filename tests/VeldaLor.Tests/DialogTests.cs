@@ -155,9 +155,13 @@ namespace VeldaLor.Tests
 			using (new Studio())
 			{
 				ParameterTable response = Stub.Dialog("1", new[] { "UniqueID=13", Area, Node, Device }, form =>
-					Ui.Call(Ui.Get<TriggerSetupCtrl>(form, "triggerSetupCtrl1"), "btn_NewButton_Click", null, EventArgs.Empty));
+				{
+					Ui.Get<TabControl>(form, "TabCtrl").SelectedIndex = 1;
+					Ui.Click(Ui.Get<TriggerSetupCtrl>(form, "triggerSetupCtrl1"), "btn_NewButton");
+				});
 				Assert.Equal(DIALOG_RTN.RTN_ADD_TRIGGERBTN, response.Rtn());
 				Assert.Equal("", response.GetString(ICBProxyStub.NewButtonName));
+				Assert.Equal("1", response.GetString(ICBProxyStub.DialogCurrentPageIndex));
 			}
 		}
 

@@ -69,8 +69,9 @@ namespace VeldaLor.Tests
 			{
 				Stub.Dialog("0", Monitor, form =>
 				{
+					Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
 					var triggers = Ui.Get<TriggerSetupCtrl>(form, "triggerSetupCtrl1");
-					Ui.Call(triggers, "btn_NewTrigger_Click", null, EventArgs.Empty);
+					Ui.Click(triggers, "btn_NewTrigger");
 					Ui.Call(triggers, "TriggerEditEventHandler", "Start");
 					Ui.Click(form, "button_Cancel");
 				}, Ui.Fill("btnOK", "txtName", "Start"), Ui.Fill("btnOK", "txtName", "Begin"));
