@@ -379,9 +379,8 @@ namespace VeldaLor.RunOrderList
             for (int I = 0; I < intMaxI; I++)
             {
                 object[] ojData = dtTBL.Rows[I].ItemArray;
-                // Rows whose first action is empty are skipped, so the trailing rows of the
-                // returned array stay null when any row is skipped; callers get Rows.Count rows
-                // regardless.
+                // Rows whose first action is empty are skipped; the array returned holds only the
+                // rows written.
                 if (ojData[1].ToString() != String.Empty)
                 {
                     strRows[intPointI, 0] = ojData[0].ToString();
@@ -408,7 +407,9 @@ namespace VeldaLor.RunOrderList
                     intPointI++;
                 }
             }
-            return strRows;
+            string[,] strWritten = new string[intPointI, 2];
+            Array.Copy(strRows, strWritten, intPointI * 2);
+            return strWritten;
         }
 
         /// <summary>
