@@ -60,10 +60,10 @@ namespace VeldaLor.Dialog.Controls
 		private readonly	string	SheetNameRegEx	= @"^[^\:\\\/\[\*]*?!";
 
 		// セル範囲表記(開始)
-		private readonly	string	StartCellRegEx	= @"^([A-Za-z]+[1-9][0-9]{0,})?\:";
+		private readonly	string	StartCellRegEx	= @"^(\$?[A-Za-z]+\$?[1-9][0-9]{0,})?\:";
 
 		// セル範囲表記(終端)
-		private readonly	string	EndCellRegEx	=@"^[A-Za-z]+[1-9][0-9]{0,}";
+		private readonly	string	EndCellRegEx	=@"^\$?[A-Za-z]+\$?[1-9][0-9]{0,}";
 		public event SendStringEventHandler OnChangeCellRange;
 		private string A1RefMethodRegEx
 		{
@@ -231,7 +231,7 @@ namespace VeldaLor.Dialog.Controls
 			// タイトル文字列の初期化
 
 			// 単一セル指定の場合
-			if( Mode == CellSelectedMode.CELL_SELECT_ONE )
+			if( Mode == CellSelectedMode.SingleCellSelect )
 			{
 				this.CellRangeLabel.Text = RemoteStringManager.GetString ( "VeldaLor.Dialog.Controls.CellIndicationSinble" );
 			}
@@ -259,7 +259,9 @@ namespace VeldaLor.Dialog.Controls
 			// 親クラスのポインタ保持
 			m_ipCellRangeCtrl = ipCellRangeCtrl;
 			// 親コントロールより選択セル範囲を取得し、解析する
-			AnalysisRangeString( m_ipCellRangeCtrl.GetCellRangeParameter(this), ref SheetName );
+			// 範囲のない（空の、または読めない）文字列はそのまま残す
+			if( AnalysisRangeString( m_ipCellRangeCtrl.GetCellRangeParameter(this), ref SheetName ) != VeldaLorErrMgr.VeldaLorOK )
+				return;
 
 
 			// テキストボックスにセットする文字列を作成
@@ -289,12 +291,12 @@ namespace VeldaLor.Dialog.Controls
 			// サイズ上限値/下限値を超えない
 			
 			// 上移動
-			if( direct == RangeChangeDirection.RANGE_UP )
+			if( direct == RangeChangeDirection.Vertical )
 			{
 				switch( option )
 				{
-					case RangeBaseOption.RANGE_START_POINT:	// 開始座標の移動
-					case RangeBaseOption.RANGE_ALL_POINT:		// 全て移動
+					case RangeBaseOption.LeftTop:	// 開始座標の移動
+					case RangeBaseOption.RightTop:		// 全て移動
 						// Under the up direction this option grows the range by moving the end row
 						// down. When that would pass RowMax, the start row is moved up by Size
 						// instead.
@@ -308,8 +310,8 @@ namespace VeldaLor.Dialog.Controls
 						}
 						break;
 
-					case RangeBaseOption.RANGE_MAXIMAM_POINT:		// 終端座標の移動
-					case RangeBaseOption.RANGE_POINT:		// 範囲の移動
+					case RangeBaseOption.RightBottom:		// 終端座標の移動
+					case RangeBaseOption.LeftBottom:		// 範囲の移動
 						// The end row only moves while the range spans more than one row and the
 						// new end stays positive. A single-row selection is left unchanged.
 						if( EndPoint.Y + Size > 0 && StartPoint.Y != EndPoint.Y )	// マイナスかつシングルポイント
@@ -317,12 +319,12 @@ namespace VeldaLor.Dialog.Controls
 						break;
 				}
 			}
-			if( direct == RangeChangeDirection.RANGE_LEFT )
+			if( direct == RangeChangeDirection.Horizontal )
 			{
 				switch( option )
 				{
-					case RangeBaseOption.RANGE_START_POINT:	// 開始座標の移動
-					case RangeBaseOption.RANGE_MAXIMAM_POINT:		// 終端座標の移動
+					case RangeBaseOption.LeftTop:	// 開始座標の移動
+					case RangeBaseOption.RightBottom:		// 終端座標の移動
 						// This mirrors the row case for columns. If the end column cannot grow
 						// past ColumnMax, the start column is moved left instead.
 						if( EndPoint.X + Size > ExcelVersionAbsolution.ColumnMax )
@@ -335,8 +337,8 @@ namespace VeldaLor.Dialog.Controls
 						}
 						break;
 
-					case RangeBaseOption.RANGE_ALL_POINT:		// 全て移動
-					case RangeBaseOption.RANGE_POINT:		// 範囲の移動
+					case RangeBaseOption.RightTop:		// 全て移動
+					case RangeBaseOption.LeftBottom:		// 範囲の移動
 						if( EndPoint.X + Size > 0 && StartPoint.X != EndPoint.X )	// マイナスかつシングルポイント
 							EndPoint.X += Size;
 						break;
@@ -507,7 +509,7 @@ namespace VeldaLor.Dialog.Controls
 				// 文字列は、終端セルと同じもののみになる。
 
 				// 単一セル指定の場合
-				if( Mode == CellSelectedMode.CELL_SELECT_ONE )
+				if( Mode == CellSelectedMode.SingleCellSelect )
 				{
 					// 終端セル領域を解析
 					RegularStr = EndCellRegEx;
@@ -534,7 +536,7 @@ namespace VeldaLor.Dialog.Controls
 					// In range mode this is the fallback for a single cell with no colon. The
 					// matched cell is written to both RangeString and StartStr, so the end parse
 					// below then finds the same cell.
-					if( Mode == CellSelectedMode.CELL_SELECT_RANGE )
+					if( Mode == CellSelectedMode.RangeCellSelect )
 					{
 						objReg = new Regex( EndCellRegEx );
 						RegularMatcher = objReg.Match( RangeString );
@@ -564,7 +566,7 @@ namespace VeldaLor.Dialog.Controls
 
 				
 				// 範囲指定の場合
-				if( Mode == CellSelectedMode.CELL_SELECT_RANGE )
+				if( Mode == CellSelectedMode.RangeCellSelect )
 				{
 					// 終端セル領域を解析
 					objReg = new Regex( EndCellRegEx );
@@ -590,11 +592,11 @@ namespace VeldaLor.Dialog.Controls
 			catch( VeldaLorException aex )	// エラー
 			{
 				// On failure the error code is returned and any points already parsed stay as they
-				// are. Success returns 1.
+				// are. Success returns VeldaLorOK.
 				return aex.ErrCode;
 			}
 
-			return	1;
+			return	VeldaLorErrMgr.VeldaLorOK;
 		}
 
 		// 分解したシート名、Point構造体を文字列に直し、文字列として取得する
@@ -604,7 +606,7 @@ namespace VeldaLor.Dialog.Controls
 			cellstring = string.Format( "${0}${1}", ConvertTable.StringGetFromNumber( startpoint.X ), startpoint.Y );
 
 			// 範囲指定の場合需要のあるときだけ終端セルをセットする
-			if( Mode == CellSelectedMode.CELL_SELECT_RANGE )
+			if( Mode == CellSelectedMode.RangeCellSelect )
 			{
 				// startpointとendpointでどちらか一方の条件が異なる場合に処理する
 				if( startpoint != endpoint )
