@@ -5,12 +5,18 @@
 // HSerializer, in unmanaged memory; then it prints the response (DIALOG_RTN and its keys).
 //
 //   VeldaLorServer <project file> dialog <FuncKind> key=value ...
+//   VeldaLorServer <project file> run-order Command=payload ... [dialog ... | run-order ...] ...
 //
 // A dialog request is filled as ProxyDialogControl.SetParameter fills it from the OCX (every property,
 // key=value for those given, the table's defaults for the others) with the dialog class name of the
 // proxy that ProxyDialogFactory makes for FuncKind (a number or a tagFunctionKindEnum name).
+// A run-order request is the OCX's run-order list commands (011 ICommandRunOrderList) sent as
+// RunOrderListDlgProxy sends them: the command table serialized by DSerializer. Several requests in one
+// run go to the same studio, where the run-order list lives between calls.
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -44,17 +50,33 @@ namespace VeldaLorServer
 		[STAThread]
 		public static int Main(string[] args)
 		{
-			if (args.Length < 3 || args[1] != "dialog")
+			// The requests: each from a "dialog" or "run-order" word up to the next.
+			List<List<string>> requests = new List<List<string>>();
+			foreach (string arg in args.Skip(1))
+			{
+				if (arg == "dialog" || arg == "run-order")
+					requests.Add(new List<string>());
+				else if (requests.Count == 0)
+					break;
+				requests[requests.Count - 1].Add(arg);
+			}
+			if (args.Length < 3 || requests.Count == 0 || requests.Any(r => r[0] == "dialog" && r.Count < 2))
 			{
 				Console.Error.WriteLine("usage: VeldaLorServer <project file> dialog <FuncKind> key=value ...");
+				Console.Error.WriteLine("       VeldaLorServer <project file> run-order Command=payload ... [dialog ... | run-order ...] ...");
 				return 1;
 			}
-			Hashtable request = DialogRequest(args[2], args.Skip(3).ToArray());
 			Application.EnableVisualStyles();
 			CALLEVO.MainForm studio = new CALLEVO.MainForm(args[0]);
 			studio.Shown += (sender, e) => studio.BeginInvoke((Action)(() =>
 			{
-				Print(Hand(request));
+				foreach (List<string> request in requests)
+				{
+					if (request[0] == "dialog")
+						Print(Hand(DialogRequest(request[1], request.Skip(2).ToArray())));
+					else
+						RunOrder(request.Skip(1).ToArray()).ForEach(Print);
+				}
 				studio.Close();
 			}));
 			Application.Run(studio);
@@ -101,7 +123,38 @@ namespace VeldaLorServer
 		/// </summary>
 		public static Hashtable Hand(Hashtable request)
 		{
-			byte[] bytes = HSerializer.ToByteBuffer(request);
+			return HSerializer.ToObject(Hand(HSerializer.ToByteBuffer(request)));
+		}
+
+		/// <summary>
+		/// The commands of a run-order request, as RunOrderListDlgProxy sends them: an Add command is
+		/// queued, any other is queued and the queue handed to the stub. The stub's answers: the display
+		/// names asked for, or the commands.
+		/// </summary>
+		public static List<DataTable> RunOrder(params string[] commands)
+		{
+			List<DataTable> responses = new List<DataTable>();
+			DataTable table = new DataTable("RunOrderListCommand");
+			DataColumn id = table.Columns.Add("CommnadID", typeof(uint));
+			id.AutoIncrement = true;
+			table.Columns.Add("CommandName", typeof(string));
+			table.Columns.Add("Command", typeof(string));
+			foreach (string command in commands)
+			{
+				int mark = command.IndexOf('=');
+				string name = (mark < 0) ? command : command.Substring(0, mark);
+				table.Rows.Add(null, name, (mark < 0) ? "" : command.Substring(mark + 1));
+				if (!name.StartsWith("Add"))
+				{
+					responses.Add(DSerializer.ToObject(Hand(DSerializer.ToByteBuffer(table))));
+					table.Clear();
+				}
+			}
+			return responses;
+		}
+
+		static byte[] Hand(byte[] bytes)
+		{
 			IntPtr buffer = Marshal.AllocHGlobal(bytes.Length);
 			try
 			{
@@ -119,12 +172,19 @@ namespace VeldaLorServer
 				{
 					Marshal.FreeHGlobal(response_buffer);
 				}
-				return HSerializer.ToObject(response);
+				return response;
 			}
 			finally
 			{
 				Marshal.FreeHGlobal(buffer);
 			}
+		}
+
+		static void Print(DataTable response)
+		{
+			Console.WriteLine(response.TableName);
+			foreach (DataRow row in response.Rows)
+				Console.WriteLine(string.Join(" ", response.Columns.Cast<DataColumn>().Select(c => c.ColumnName + "=" + row[c])));
 		}
 
 		static void Print(Hashtable response)
