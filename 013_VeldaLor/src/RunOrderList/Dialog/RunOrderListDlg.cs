@@ -941,6 +941,8 @@ namespace VeldaLor.RunOrderList.Dialog
 																					   this.tabpag_Trigger,
 																					   this.tabpag_Button,
 																					   this.tabpag_Command});
+			((System.Windows.Forms.Control)(this.tabctl_Main)).Location = (System.Drawing.Point)(resources.GetObject("tabctl_Main.Location"));
+			((System.Windows.Forms.Control)(this.tabctl_Main)).Size = (System.Drawing.Size)(resources.GetObject("tabctl_Main.Size"));
 			this.tabctl_Main.SelectedIndex = 0;
 			this.tabctl_Main.SelectedIndexChanged += new System.EventHandler(this.tabctl_Main_SelectedIndexChanged);
 			// 

@@ -1,0 +1,176 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CALLEVO.Tests;
+using VeldaLor.CommonIF;
+using APSTTools.Interfaces;
+using VeldaLor.Interface;
+using VeldaLor.RunOrderList;
+using VeldaLor.UtilStr;
+using VeldaLor.Util;
+using Xunit;
+using Type = VeldaLor.RunOrderList.RunOrderList.StartMethodType;
+
+namespace VeldaLor.Tests
+{
+	// The run-order list's commands and its editor through the stub in the studio, as the example hands them.
+	public class RunOrderListTests
+	{
+		static RunOrderListManager Manager
+		{
+			get { return RunOrderListManager.Instance; }
+		}
+
+		// The commands as RunOrderListDlgProxy sends them; the stub's last answer.
+		static DataTable Send(params string[] commands)
+		{
+			return VeldaLorServer.Program.RunOrder(commands).Last();
+		}
+
+		static string Disp(string id, string range, string func)
+		{
+			return "AREA" + id + "(" + range + ") " + RemoteStringManager.GetString("VeldaLor.Data." + func);
+		}
+
+		// The studio with triggers T1 and T2 (added in its action editor), the workbook's areas 1 (one-shot) and
+		// 2 (logging), buttons B1 and B2, and the rows of the list as the editor leaves them.
+		static Studio Start()
+		{
+			Studio studio = new Studio();
+			foreach (string name in new[] { "T1", "T2" })
+				Ui.Modal(() => ((IVeldaLorFrom)studio.Form).GetActionMain().EditTriggerNoScreenUpdate(null, EventArgs.Empty), Ui.Fill("btnOK", "txtName", name));
+			Send("DisposeOCXForRunOrderList", "LoadRunOrderList=" + Path.Combine(studio.Folder, "none.xlsx"),
+				"AddOCXToRunOrderList=1,$B$2:$C$4,OS", "AddOCXToRunOrderList=2,$E$2:$F$9,LG", "CommitOCXToRunOrderList",
+				"AddButtonToRunOrderList=B1", "AddButtonToRunOrderList=B2", "CommitButtonToRunOrderList");
+			IRunOrder list = Manager.CurrentRunOrderList;
+			list.GetRunOrderTable(Type.Trigger).Rows.Add("T1", "1|OS|Read", "2|LG|Logging", "#NewBook");
+			list.GetRunOrderTable(Type.Trigger).Rows.Add("T2", "#Export|CSV|C:\\Out|Report.csv");
+			list.GetRunOrderTable(Type.Button).Rows.Add("B1", "2|LG|ClearArea", "1|OS|Write");
+			list.GetRunOrderTable(Type.Button).Rows.Add("B2");
+			list.GetRunOrderTable(Type.Command).Rows.Add("Cmd1", "1|OS|Write");
+			Manager.CurrentRunOrderList = list;
+			return studio;
+		}
+
+		// The rows of the edit copy: start name and actions, colon-separated.
+		static string[] Rows(Type type)
+		{
+			return Manager.CurrentRunOrderList.GetRunOrderTable(type).Rows.Cast<DataRow>()
+				.Select(r => string.Join(":", r.ItemArray.Select(v => v.ToString()).Where(v => v != ""))).ToArray();
+		}
+
+		static string[] Column(DataTable table)
+		{
+			return table.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+		}
+
+		[Fact]
+		public void SavedListLoadsBackTheSame()
+		{
+			using (Studio studio = Start())
+			{
+				string book = Path.Combine(studio.Folder, "Book.xlsx");
+				Send("SaveRunOrderList=" + book);
+				Send("DisposeOCXForRunOrderList");
+				Assert.Empty(Rows(Type.Trigger));
+				Send("LoadRunOrderList=" + book, "AddOCXToRunOrderList=1,$B$2:$C$4,OS", "AddOCXToRunOrderList=2,$E$2:$F$9,LG",
+					"CommitOCXToRunOrderList", "AddButtonToRunOrderList=B1", "CommitButtonToRunOrderList");
+				Assert.Equal(new[] { "T1:1|OS|Read:2|LG|Logging:#NewBook", "T2:#Export|CSV|C:\\Out|Report.csv" }, Rows(Type.Trigger));
+				// B2 has no action and is not written; the commands after it load.
+				Assert.Equal(new[] { "B1:2|LG|ClearArea:1|OS|Write" }, Rows(Type.Button));
+				Assert.Equal(new[] { "Cmd1:1|OS|Write" }, Rows(Type.Command));
+			}
+		}
+
+		[Fact]
+		public void DisplayNamesOfTheAreasAskedFor()
+		{
+			using (Start())
+			{
+				// An area added again under its number keeps the first.
+				Send("AddOCXToRunOrderList=1,$Z$1:$Z$2,GP", "CommitOCXToRunOrderList");
+				DataTable names = Send("GetOCXDisplayNames=2,9,1");
+				Assert.Equal(ICBProxyStub.OCXDisplayNamesTable, names.TableName);
+				Assert.Equal(new[] { Disp("2", "$E$2:$F$9", "LG"), "", Disp("1", "$B$2:$C$4", "OS") }, Column(names));
+			}
+		}
+
+		[Fact]
+		public void UpdatedRangeShowsInTheDisplayName()
+		{
+			using (Start())
+			{
+				Send("UpDateOCXToRunOrderList=2,$A$1:$A$5");
+				Assert.Equal(new[] { Disp("2", "$A$1:$A$5", "LG") }, Column(Send("GetOCXDisplayNames=2")));
+			}
+		}
+
+		[Fact]
+		public void DeletedAreaLeavesNoAction()
+		{
+			using (Start())
+			{
+				DataTable echo = Send("DeleteOCXOfRunOrderList=1");
+				Assert.Equal("RunOrderListCommand", echo.TableName);
+				Assert.Equal(new[] { "T1:2|LG|Logging:#NewBook", "T2:#Export|CSV|C:\\Out|Report.csv" }, Rows(Type.Trigger));
+				Assert.Equal(new[] { "B1:2|LG|ClearArea", "B2" }, Rows(Type.Button));
+				Assert.Equal(new[] { "" }, Column(Send("GetOCXDisplayNames=1")));
+			}
+		}
+
+		[Fact]
+		public void UpdatedUniqueIdRenamesItsActions()
+		{
+			using (Start())
+			{
+				Send("UpdateUniqueID=5,1");
+				Assert.Equal("T1:5|OS|Read:2|LG|Logging:#NewBook", Rows(Type.Trigger)[0]);
+				Assert.Equal(new[] { "Cmd1:5|OS|Write" }, Rows(Type.Command));
+				Assert.Equal(new[] { Disp("5", "$B$2:$C$4", "OS"), "" }, Column(Send("GetOCXDisplayNames=5,1")));
+			}
+		}
+
+		[Fact]
+		public void RenamedButtonKeepsItsRow()
+		{
+			using (Start())
+			{
+				Send("UpdateButtonName=B1,B3");
+				Assert.Equal(new[] { "B3:2|LG|ClearArea:1|OS|Write", "B2" }, Rows(Type.Button));
+				// A button added under a name it has is added once.
+				Send("AddButtonToRunOrderList=B2", "CommitButtonToRunOrderList");
+				Assert.Equal(new[] { "B2", "B3" }, Column(Manager.GetButtonSelectionTable()).OrderBy(n => n));
+			}
+		}
+
+		[Fact]
+		public void ClearedAreasAndButtonsLeaveTheirRows()
+		{
+			using (Start())
+			{
+				Send("ClearOcxOfRunOrderList");
+				Assert.Equal(new[] { "T1:#NewBook", "T2:#Export|CSV|C:\\Out|Report.csv" }, Rows(Type.Trigger));
+				Send("ClearButtonOfRunOrderList");
+				Assert.Empty(Rows(Type.Button));
+				Assert.Equal(new[] { "excel" }, Column(Manager.GetOCXSelectionTable()));
+			}
+		}
+
+		[Fact]
+		public void DisposedListIsEmpty()
+		{
+			using (Start())
+			{
+				Send("DisposeOCXForRunOrderList");
+				Assert.Empty(Rows(Type.Trigger));
+				Assert.Empty(Rows(Type.Command));
+				Assert.Empty(Column(Manager.GetTriggerSelectionTable()));
+				Assert.Empty(Column(Manager.GetButtonSelectionTable()));
+			}
+		}
+	}
+}
