@@ -10,6 +10,7 @@ using VeldaLor.CommonIF;
 using APSTTools.Interfaces;
 using VeldaLor.Interface;
 using VeldaLor.RunOrderList;
+using VeldaLor.RunOrderList.Dialog.Controls;
 using VeldaLor.UtilStr;
 using VeldaLor.Util;
 using Xunit;
@@ -170,6 +171,169 @@ namespace VeldaLor.Tests
 				Assert.Empty(Rows(Type.Command));
 				Assert.Empty(Column(Manager.GetTriggerSelectionTable()));
 				Assert.Empty(Column(Manager.GetButtonSelectionTable()));
+			}
+		}
+
+		// The editor (FuncKind 5) through the stub, each modal form that comes up handed the next answer.
+		static ParameterTable Editor(params Action<Form>[] answers)
+		{
+			Hashtable response = null;
+			Ui.Modal(() => response = VeldaLorServer.Program.Hand(VeldaLorServer.Program.DialogRequest("5")), answers);
+			return new ParameterTable(response);
+		}
+
+		// An answer to the editor: on this page, the cell chosen, this button pressed.
+		static Action<Form> Cell(string page, int row, int column, string button)
+		{
+			return form =>
+			{
+				Ui.Get<TabControl>(form, "tabctl_Main").SelectedTab = Ui.Get<TabPage>(form, "tabpag_" + page);
+				DataGrid grid = Ui.Get<DataGrid>(form, "grid_" + page);
+				grid.Focus();
+				grid.CurrentCell = new DataGridCell(row, column);
+				Ui.Click(form, button);
+			};
+		}
+
+		// An answer: the button pressed, focus moved to it first as a click does (the grid ends its edit).
+		static Action<Form> Press(string button)
+		{
+			return form =>
+			{
+				Ui.Get<Button>(form, button).Focus();
+				Ui.Click(form, button);
+			};
+		}
+
+		[Fact]
+		public void EditorOkKeepsTheEditedList()
+		{
+			using (Start())
+			{
+				ParameterTable response = Editor(Cell("Trigger", 0, 1, "btn_TrgTabEdit"), form =>
+				{
+					Assert.Equal("1", Ui.Get<Label>(form, "lbl_ActionAreaNoNum").Text);
+					Ui.Get<RadioButton>(form, "rdo_Second").Checked = true;
+					Ui.Click(form, "btn_OK");
+				}, Press("button_OK"));
+				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
+				Assert.Equal("T1:1|OS|Write:2|LG|Logging:#NewBook", Rows(Type.Trigger)[0]);
+			}
+		}
+
+		[Fact]
+		public void EditorCancelKeepsTheOldList()
+		{
+			using (Start())
+			{
+				ParameterTable response = Editor(Cell("Trigger", 0, 1, "btn_TrgTabEdit"), form =>
+				{
+					Ui.Get<RadioButton>(form, "rdo_Second").Checked = true;
+					Ui.Click(form, "btn_OK");
+				}, Press("button_Cancel"));
+				Assert.Equal(DIALOG_RTN.RTN_CANCEL, response.Rtn());
+				Assert.Equal("T1:1|OS|Read:2|LG|Logging:#NewBook", Rows(Type.Trigger)[0]);
+			}
+		}
+
+		[Fact]
+		public void EditorInsertsAndClears()
+		{
+			using (Start())
+			{
+				Editor(Cell("Trigger", 0, 2, "btn_TrgTabInsert"), list =>
+				{
+					ListBox items = Ui.Get<ListBox>(list, "lst_Selection");
+					Assert.Equal(new[] { "excel", "1|OS", "2|LG" }, items.Items.Cast<DataRowView>().Select(r => r["id"]).Take(3));
+					items.SelectedIndex = 1;
+					Ui.Raise(items, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+				}, form =>
+				{
+					Cell("Trigger", 0, 1, "btn_TrgTabClear")(form);
+					Cell("Trigger", 1, 0, "btn_TrgTabClear")(form);
+					Press("button_OK")(form);
+				});
+				Assert.Equal(new[] { "T1:1|OS:2|LG|Logging:#NewBook" }, Rows(Type.Trigger));
+			}
+		}
+
+		[Fact]
+		public void EditorAddsATriggerThroughTheStudio()
+		{
+			using (Start())
+			{
+				List<string> seen = Ui.Modal(() => VeldaLorServer.Program.Hand(VeldaLorServer.Program.DialogRequest("5")),
+					form => Ui.Click(form, "btn_TrgTabNew"), Ui.Fill("btnOK", "txtName", "T1"), form => form.Close(),
+					Ui.Fill("btnOK", "txtName", "T3"), Press("button_OK"));
+				Assert.Contains("\"T1\"", seen[2]);
+				Assert.Equal(new[] { "T1", "T2", "T3" }, Column(Manager.GetTriggerSelectionTable()));
+			}
+		}
+
+		[Fact]
+		public void EditorNewButtonClosesForTheForm()
+		{
+			using (Start())
+			{
+				ParameterTable response = Editor(form =>
+				{
+					Ui.Get<TabControl>(form, "tabctl_Main").SelectedIndex = 1;
+					Ui.Click(form, "btn_BtnTabNew");
+				});
+				Assert.Equal(DIALOG_RTN.RTN_ADD_TRIGGERBTN, response.Rtn());
+				Assert.Equal("", response.GetString(ICBProxyStub.NewButtonName));
+				Assert.Equal("1", response.GetString(ICBProxyStub.DialogCurrentPageIndex));
+			}
+		}
+
+		[Fact]
+		public void EditorSetsAnExcelOperation()
+		{
+			using (Start())
+			{
+				Action<Form> export = form =>
+				{
+					Ui.Get<RadioButton>(form, "rdo_Export").Checked = true;
+					Ui.Get<TextBox>(form, "txt_FileName").Text = "Report.csv";
+					Ui.Click(form, "btn_OK");
+				};
+				List<string> seen = Ui.Modal(() => VeldaLorServer.Program.Hand(VeldaLorServer.Program.DialogRequest("5")),
+					Cell("Trigger", 0, 3, "btn_TrgTabEdit"), export, box => box.Close(), form =>
+					{
+						Ui.Get<TextBox>(form, "txt_ExportFolder").Text = "C:\\Out\\";
+						Ui.Click(form, "btn_OK");
+					}, Press("button_OK"));
+				Assert.Equal(RemoteStringManager.GetString("VeldaLor.Dialog.NoForlderNameError"), seen[2]);
+				Assert.Equal("T1:1|OS|Read:2|LG|Logging:#Export|CSV|C:\\Out|Report.csv", Rows(Type.Trigger)[0]);
+			}
+		}
+
+		[Fact]
+		public void FilteredTableNamesTheStartsOfAnAreasOperation()
+		{
+			using (Start())
+			{
+				IRunOrder list = Manager.CurrentRunOrderList;
+				Assert.Equal(new[] { "T1" }, Column(list.GetFilteredTable("Read", "OS", 1)));
+				// Buttons too; commands are not asked.
+				Assert.Equal(new[] { "B1" }, Column(list.GetFilteredTable("Write", "OS", 1)));
+				Assert.Empty(Column(list.GetFilteredTable("Logging", "OS", 2)));
+				list.GetRunOrderTable(Type.Button).Rows.Add("B2", "2|LG");
+				Assert.Equal(new[] { "B1", "B2" }, Column(list.GetFilteredTable("ClearArea", "LG", 2)));
+			}
+		}
+
+		[Fact]
+		public void ActionStringsShowByTheirParts()
+		{
+			using (Start())
+			{
+				DataGridComboBox combo = new DataGridComboBox(Manager.GetOCXSelectionTable().DefaultView, "disp", "id");
+				Func<string, string> text = key => RemoteStringManager.GetString("VeldaLor.Data." + key);
+				Assert.Equal(Disp("1", "$B$2:$C$4", "OS") + ":" + text("Detail.Read"), combo.FindDisplayMember("1|OS|Read", true));
+				Assert.Equal(text("Excel.Export") + ":[CSV]:C:\\Out\\Report.csv", combo.FindDisplayMember("#Export|CSV|C:\\Out|Report.csv", true));
+				Assert.Equal(text("Excel.CopySheet") + ":" + text("Excel.ALLSheet"), combo.FindDisplayMember("#CopySheet|", true));
+				Assert.Equal(DBNull.Value, combo.FindDisplayMember("1|OS|Read", false));
 			}
 		}
 	}
