@@ -7,6 +7,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace APSTCommon.Class
 {
@@ -140,12 +141,22 @@ namespace APSTCommon.Class
 		}
 
 		/// <summary>
+		/// A device string as the server's drivers take it: a device name of one to three capital
+		/// letters and a decimal word address below 65536 (D100, LS0010), for a driver DLL.
+		/// </summary>
+		internal static bool IsDeviceString(string driver_dll, string device)
+		{
+			Match match = Regex.Match(device, "^[A-Z]{1,3}([0-9]{1,5})$");
+			return driver_dll.EndsWith(".dll", StringComparison.OrdinalIgnoreCase) && match.Success && int.Parse(match.Groups[1].Value) < 65536;
+		}
+
+		/// <summary>
 		/// A name as the server takes it for a symbol or command: 1 to 32 letters, digits or '_', not
 		/// starting with a digit, and not a device address (IsDeviceAddress).
 		/// </summary>
 		internal static bool IsName(string name)
 		{
-			return System.Text.RegularExpressions.Regex.IsMatch(name, "^[A-Za-z_][A-Za-z0-9_]{0,31}$") && !IsDeviceAddress(name);
+			return Regex.IsMatch(name, "^[A-Za-z_][A-Za-z0-9_]{0,31}$") && !IsDeviceAddress(name);
 		}
 
 		/// <summary>
@@ -154,7 +165,7 @@ namespace APSTCommon.Class
 		/// </summary>
 		internal static bool IsDeviceAddress(string text)
 		{
-			System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(text, @"^[A-Za-z]{1,3}([0-9]{1,5})(\.([0-9]{1,2}))?$");
+			Match match = Regex.Match(text, @"^[A-Za-z]{1,3}([0-9]{1,5})(\.([0-9]{1,2}))?$");
 			return match.Success && int.Parse(match.Groups[1].Value) < 65536 && (!match.Groups[3].Success || int.Parse(match.Groups[3].Value) < 16);
 		}
 
