@@ -1,7 +1,7 @@
 // Stand-in for the server half of VeldaLorAPI.dll, the native part that lives in the studio's process
 // and calls the dialog component's stub (013 StubDialogControl) for the proxy in Excel (011). It starts
 // the studio (017 CALLEVO MainForm) on a project file, as CALLEVO's Main does, and once the studio is
-// shown hands the stub one request the way the server would: the request table serialized by 011's
+// shown hands the stub each request the way the server would: the request table serialized by 011's
 // HSerializer, in unmanaged memory; then it prints the response (DIALOG_RTN and its keys).
 //
 //   VeldaLorServer <project file> dialog <FuncKind> key=value ...
