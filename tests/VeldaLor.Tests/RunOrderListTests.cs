@@ -10,6 +10,7 @@ using VeldaLor.CommonIF;
 using APSTTools.Interfaces;
 using VeldaLor.Interface;
 using VeldaLor.RunOrderList;
+using VeldaLor.RunOrderList.Dialog;
 using VeldaLor.RunOrderList.Dialog.Controls;
 using VeldaLor.UtilStr;
 using VeldaLor.Util;
@@ -335,6 +336,44 @@ namespace VeldaLor.Tests
 				Assert.Equal(text("Excel.CopySheet") + ":" + text("Excel.ALLSheet"), combo.FindDisplayMember("#CopySheet|", true));
 				Assert.Equal(DBNull.Value, combo.FindDisplayMember("1|OS|Read", false));
 			}
+		}
+
+		[Fact]
+		public void ExcelOperationsReadBackAsWritten()
+		{
+			foreach (string operation in new[] { "#CopySheet|Sheet2", "#PrintSheet|", "#NewBook", "#DispBook", "#HideBook", "#PrintBook",
+				"#QuitExcel", "#RunMacro|MakeReport", "#Export|HTML|C:\\Out|Report.htm" })
+			{
+				using (ExcelOpeFuncDlg dialog = new ExcelOpeFuncDlg(3))
+				{
+					dialog.ForcusString = operation;
+					Ui.Call(dialog, "btn_OK_Click", null, EventArgs.Empty);
+					Assert.Equal(DialogResult.OK, dialog.DialogResult);
+					Assert.Equal(operation, dialog.ForcusString);
+				}
+			}
+			// A button's actions can't quit Excel or make a new book.
+			using (ExcelOpeFuncDlg dialog = new ExcelOpeFuncDlg(4))
+			{
+				Assert.False(Ui.Get<RadioButton>(dialog, "rdo_ExcelClose").Enabled);
+				Assert.False(Ui.Get<RadioButton>(dialog, "rdo_NewBook").Enabled);
+			}
+		}
+
+		[Fact]
+		public void AreaActionsTakeTheSecondOperationOfTheirKind()
+		{
+			string[] chosen = new[] { "1|OS|Read", "2|LG|Logging", "3|RP|WriteRecipe", "4|GP|Read" }.Select(action =>
+			{
+				using (ActionAreaDlg dialog = new ActionAreaDlg())
+				{
+					dialog.ForcusString = action;
+					Ui.Get<RadioButton>(dialog, "rdo_Second").Checked = true;
+					Ui.Call(dialog, "btn_OK_Click", null, EventArgs.Empty);
+					return dialog.ForcusString;
+				}
+			}).ToArray();
+			Assert.Equal(new[] { "1|OS|Write", "2|LG|ClearArea", "3|RP|ReadResult", "4|GP|ClearArea" }, chosen);
 		}
 	}
 }
