@@ -8,122 +8,195 @@ using NPOI.XSSF.UserModel;
 namespace VeldaLor.RunOrderList.ExcelManage
 {
 	/// <summary>
-	/// 実行順序リストのブック（.xls / .xlsx）を読み書きする。ブックは NPOI で扱う。
+	/// Reads and writes cell blocks of one workbook file (.xls or .xlsx) through the NPOI
+	/// spreadsheet package, for the run order list's sheet.
 	/// </summary>
 	public class ExcelManager : IDisposable
 	{
-		private IWorkbook m_Book;
-		private string m_FilePath;
-		private bool m_ReadOnly;
+		/// <summary>
+		/// The open workbook, or null.
+		/// </summary>
+		private IWorkbook m_Workbook = null;
+		/// <summary>
+		/// The file it was opened from.
+		/// </summary>
+		private string m_strFilePath = null;
+		/// <summary>
+		/// Opened for reading only: Save refuses.
+		/// </summary>
+		private bool m_bReadOnly = true;
 
 		public ExcelManager()
 		{
 		}
 
 		/// <summary>
-		/// ブックを開く。読み取り専用でなければ、ないブックは新しく作る。
+		/// Opens the workbook. A file that is not there is opened as a new, empty workbook when it
+		/// is opened for writing (.xls as the old format, anything else as .xlsx).
 		/// </summary>
+		/// <returns>false when the file can't be read as a workbook</returns>
 		public bool Open(string strFilePath, bool bReadOnly)
 		{
-			m_FilePath = strFilePath;
-			m_ReadOnly = bReadOnly;
-			if (File.Exists(strFilePath))
+			Close();
+			try
 			{
-				using (FileStream stream = new FileStream(strFilePath, FileMode.Open, FileAccess.Read))
+				if (!bReadOnly && !File.Exists(strFilePath))
 				{
-					m_Book = WorkbookFactory.Create(stream);
+					if (Path.GetExtension(strFilePath).ToLower() == ".xls")
+					{
+						m_Workbook = new HSSFWorkbook();
+					}
+					else
+					{
+						m_Workbook = new XSSFWorkbook();
+					}
+				}
+				else
+				{
+					using (FileStream fs = new FileStream(strFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+					{
+						m_Workbook = WorkbookFactory.Create(fs);
+					}
 				}
 			}
-			else if (bReadOnly)
+			catch
 			{
+				m_Workbook = null;
 				return false;
 			}
-			else
-			{
-				m_Book = strFilePath.ToLower().EndsWith(".xls") ? (IWorkbook)new HSSFWorkbook() : new XSSFWorkbook();
-			}
+			m_strFilePath = strFilePath;
+			m_bReadOnly = bReadOnly;
 			return true;
 		}
 
 		/// <summary>
-		/// シートの左上セルから rows 行 cols 列の値（添字は 1 から、数値は double、空は null）。
-		/// シートがなければ null。
+		/// Values of a block of cells, as Excel gives a range's values: indexed from 1, numbers as
+		/// double, empty cells null.
 		/// </summary>
-		public object[,] GetValue(string strSheetName, string strTopLeftCell, int rows, int cols)
+		/// <returns>null when the workbook has no such sheet</returns>
+		public object[,] GetValue(string strSheetName, string strTopLeftCell, int intRows, int intColumns)
 		{
-			ISheet sheet = m_Book.GetSheet(strSheetName);
+			ISheet sheet = m_Workbook.GetSheet(strSheetName);
 			if (sheet == null)
 			{
 				return null;
 			}
-			CellReference topLeft = new CellReference(strTopLeftCell);
-			object[,] values = (object[,])Array.CreateInstance(typeof(object), new int[] { rows, cols }, new int[] { 1, 1 });
-			for (int row = 0; row < rows; row++)
+			CellReference cellRef = new CellReference(strTopLeftCell);
+			object[,] values = (object[,])Array.CreateInstance(typeof(object), new int[] { intRows, intColumns }, new int[] { 1, 1 });
+			for (int intRow = 0; intRow < intRows; intRow++)
 			{
-				IRow sheetRow = sheet.GetRow(topLeft.Row + row);
-				for (int col = 0; col < cols; col++)
+				IRow row = sheet.GetRow(cellRef.Row + intRow);
+				for (int intCol = 0; intCol < intColumns; intCol++)
 				{
-					ICell cell = sheetRow == null ? null : sheetRow.GetCell(topLeft.Col + col);
-					if (cell == null || cell.CellType == CellType.Blank)
-						continue;
-					if (cell.CellType == CellType.Numeric)
-						values[row + 1, col + 1] = cell.NumericCellValue;
-					else if (cell.CellType == CellType.Boolean)
-						values[row + 1, col + 1] = cell.BooleanCellValue;
-					else
-						values[row + 1, col + 1] = cell.StringCellValue;
+					ICell cell = row == null ? null : row.GetCell(cellRef.Col + intCol);
+					values[intRow + 1, intCol + 1] = GetCellValue(cell);
 				}
 			}
 			return values;
 		}
 
+		private static object GetCellValue(ICell cell)
+		{
+			if (cell == null)
+			{
+				return null;
+			}
+			CellType type = cell.CellType == CellType.Formula ? cell.CachedFormulaResultType : cell.CellType;
+			switch (type)
+			{
+				case CellType.Numeric:
+					return cell.NumericCellValue;
+				case CellType.String:
+					return cell.StringCellValue;
+				case CellType.Boolean:
+					return cell.BooleanCellValue;
+				default:
+					return null;
+			}
+		}
+
 		/// <summary>
-		/// シートの左上セルから値（添字は 0 から）を書く。シートがなければ作る。
+		/// Writes a block of values (indexed from 0) from the top left cell on, the sheet added when
+		/// the workbook has none of that name. A null value empties its cell.
 		/// </summary>
 		public void SetValue(string strSheetName, string strTopLeftCell, object[,] values)
 		{
-			ISheet sheet = m_Book.GetSheet(strSheetName) ?? m_Book.CreateSheet(strSheetName);
-			CellReference topLeft = new CellReference(strTopLeftCell);
-			for (int row = 0; row < values.GetLength(0); row++)
+			ISheet sheet = m_Workbook.GetSheet(strSheetName);
+			if (sheet == null)
 			{
-				IRow sheetRow = sheet.GetRow(topLeft.Row + row) ?? sheet.CreateRow(topLeft.Row + row);
-				for (int col = 0; col < values.GetLength(1); col++)
+				sheet = m_Workbook.CreateSheet(strSheetName);
+			}
+			CellReference cellRef = new CellReference(strTopLeftCell);
+			for (int intRow = 0; intRow < values.GetLength(0); intRow++)
+			{
+				IRow row = sheet.GetRow(cellRef.Row + intRow);
+				if (row == null)
 				{
-					ICell cell = sheetRow.GetCell(topLeft.Col + col) ?? sheetRow.CreateCell(topLeft.Col + col);
-					object value = values[row, col];
+					row = sheet.CreateRow(cellRef.Row + intRow);
+				}
+				for (int intCol = 0; intCol < values.GetLength(1); intCol++)
+				{
+					ICell cell = row.GetCell(cellRef.Col + intCol, MissingCellPolicy.CREATE_NULL_AS_BLANK);
+					object value = values[intRow, intCol];
 					if (value == null)
+					{
 						cell.SetBlank();
+					}
 					else if (value is string)
+					{
 						cell.SetCellValue((string)value);
+					}
+					else if (value is bool)
+					{
+						cell.SetCellValue((bool)value);
+					}
 					else
+					{
 						cell.SetCellValue(Convert.ToDouble(value));
+					}
 				}
 			}
 		}
 
 		/// <summary>
-		/// ブックを保存する。読み取り専用で開いたときは保存しない。
+		/// Writes the workbook back to its file.
 		/// </summary>
+		/// <returns>false when it was opened read-only or can't be written</returns>
 		public bool Save()
 		{
-			if (m_Book == null || m_ReadOnly)
+			if (m_Workbook == null || m_bReadOnly)
 			{
 				return false;
 			}
-			using (FileStream stream = new FileStream(m_FilePath, FileMode.Create, FileAccess.Write))
+			try
 			{
-				m_Book.Write(stream);
+				using (FileStream fs = new FileStream(m_strFilePath, FileMode.Create, FileAccess.Write))
+				{
+					m_Workbook.Write(fs);
+				}
+			}
+			catch
+			{
+				return false;
 			}
 			return true;
 		}
 
+		/// <summary>
+		/// Closes the workbook without saving.
+		/// </summary>
+		private void Close()
+		{
+			if (m_Workbook != null)
+			{
+				m_Workbook.Close();
+				m_Workbook = null;
+			}
+		}
+
 		public void Dispose()
 		{
-			if (m_Book != null)
-			{
-				m_Book.Close();
-				m_Book = null;
-			}
+			Close();
 		}
 	}
 }
