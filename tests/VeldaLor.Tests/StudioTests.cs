@@ -26,9 +26,6 @@ namespace VeldaLor.Tests
 		{
 			using (new Studio())
 			{
-				// After an added node the list comes back on its first node, HMI1: a PLC of its own (013 takes
-				// every node to have one).
-				TableManager.MIBENIXTables.ConnectPLC.Rows.Add(3, 1, 1, 1);
 				int nodes = TableManager.MIBENIXTables.NodeProperty.Rows.Count;
 				Stub.Dialog("0", Monitor, form =>
 				{

@@ -815,13 +815,13 @@ namespace VeldaLor.Dialog.Controls
 				DeviceNameEdit.AddressInputEnabled = false;
 				return;
 			}
-			// SelectedValue is assumed to be a non-null int here. ID 0 means no node, so only a
-			// real node passes its node and machine IDs to the symbol box.
+			// ID 0 means no node, so only a real node passes its node and machine IDs to the symbol
+			// box; a node without machine (a display node) passes machine 0.
 			if((int)cbNode.SelectedValue != 0)
 			{
 				DeviceNameEdit.ValidatingEnabled = true;
 				DeviceNameEdit.NodeID = (int)cbNode.SelectedValue;
-				DeviceNameEdit.MachineID = (int)cbMachine.SelectedValue;
+				DeviceNameEdit.MachineID = TableManager.GetIntValue(cbMachine.SelectedValue);
 			}
 			else
 			{

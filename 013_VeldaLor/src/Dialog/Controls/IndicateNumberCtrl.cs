@@ -907,7 +907,7 @@ namespace VeldaLor.Dialog.Controls
                         this.DeviceNameEdit.ValidatingEnabled = true;
 
                         DeviceNameEdit.NodeID = (int)((int)cbNode.SelectedValue);
-                        DeviceNameEdit.MachineID = (int)((int)cbMachine.SelectedValue) ;
+                        DeviceNameEdit.MachineID = TableManager.GetIntValue(cbMachine.SelectedValue) ;
                     }
                     else
                     {

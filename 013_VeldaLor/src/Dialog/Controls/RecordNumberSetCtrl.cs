@@ -869,7 +869,7 @@ namespace VeldaLor.Dialog.Controls
             {
                 this.DeviceNameEdit.ValidatingEnabled = true;
                 this.DeviceNameEdit.NodeID = (int)this.cbNode.SelectedValue;
-                this.DeviceNameEdit.MachineID = (int)this.cbMachine.SelectedValue;
+                this.DeviceNameEdit.MachineID = TableManager.GetIntValue(this.cbMachine.SelectedValue);
             }
             else
             {
