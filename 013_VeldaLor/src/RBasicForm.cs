@@ -121,8 +121,6 @@ namespace VeldaLor {
 			catch (VeldaLorException dlg_err)
 			{
 				MessageBox.Show(dlg_err.Message);
-				// button_OK has DialogResult.OK, so without this reset the modal form would close
-				// despite the error.
 				this.DialogResult = DialogResult.None;
 				SetDialogRetrun((int)DIALOG_RTN.RTN_ERROR);
 				return;
@@ -311,7 +309,6 @@ namespace VeldaLor {
 			this.button_OK.AccessibleName = ((string)(resources.GetObject("button_OK.AccessibleName")));
 			this.button_OK.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("button_OK.Anchor")));
 			this.button_OK.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("button_OK.BackgroundImage")));
-			this.button_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.button_OK.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("button_OK.Dock")));
 			this.button_OK.Enabled = ((bool)(resources.GetObject("button_OK.Enabled")));
 			this.button_OK.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("button_OK.FlatStyle")));

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using APSTTools.Symbol.Controls;
 using CALLEVO.Tests;
 using NPOI.XSSF.UserModel;
 using VeldaLor.CommonIF;
@@ -33,13 +34,33 @@ namespace VeldaLor.Tests
 				{
 					Assert.Equal("Sheet1!$B$2:$C$4", Stub.Get<TextBox>(form, "CellRangetextBox").Text);
 					Stub.Get<CheckBox>(form, "CellClearChkBox").Checked = true;
+					Click(Stub.Get<CheckBox>(form, "SymbolNameAddchkBox"));
+					Assert.Equal("Sheet1!$B$2:$C$5", Stub.Get<TextBox>(form, "CellRangetextBox").Text);
 					Ui.Click(form, "button_OK");
 				});
 				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
 				Assert.Equal("VeldaLor.Dialog.PDeviceMonitor", response.GetString(ICBProxyStub.DialogClassName));
 				Assert.True(response.CellClear);
-				Assert.Equal("Sheet1!$B$2:$C$4", response.AreaCellRange);
+				Assert.Equal("Sheet1!$B$2:$C$5", response.AreaCellRange);
 				Assert.Equal("D100", response.DeviceName);
+			}
+		}
+
+		[Fact]
+		public void ANodeWithoutMachinesAnswersNoMachine()
+		{
+			using (new Studio(example: true))
+			{
+				ParameterTable response = Stub.Dialog("0", Monitor, form =>
+				{
+					var node = Stub.Get<ComboBox>(form, "cbNode");
+					node.SelectedIndex = node.FindStringExact("HMI1");
+					Ui.Find<SymbolEditTextBox>(form, "DeviceNameEdit").Text = "LS100";
+					Ui.Click(form, "button_OK");
+				});
+				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
+				Assert.Equal("HMI1", response.NodeName);
+				Assert.Equal("", response.MachineName);
 			}
 		}
 
@@ -193,12 +214,22 @@ namespace VeldaLor.Tests
 		}
 
 		[Fact]
-		public void OkIsRefusedWithoutADevice()
+		public void OkIsRefusedWithoutADeviceAndTheDialogStaysOpen()
 		{
 			using (new Studio())
 			{
-				ParameterTable response = Stub.Dialog("0", new[] { "UniqueID=12", Area, Node }, form => Ui.Click(form, "button_OK"), Ui.Press("OK"));
-				Assert.Equal(DIALOG_RTN.RTN_ERROR, response.Rtn());
+				ParameterTable response = Stub.Dialog("0", new[] { "UniqueID=12", Area, Node }, form =>
+				{
+					Ui.Click(form, "button_OK");
+					// Once the refused OK has returned to the dialog's loop, the dialog is still there to take a device.
+					form.BeginInvoke((Action)(() =>
+					{
+						Ui.Find<SymbolEditTextBox>(form, "DeviceNameEdit").Text = "D100";
+						Ui.Click(form, "button_OK");
+					}));
+				}, Ui.Press("OK"));
+				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
+				Assert.Equal("D100", response.DeviceName);
 			}
 		}
 	}

@@ -771,6 +771,8 @@ namespace VeldaLor.Dialog.Controls
 			}
 
 			cbMachine.DataSource = table; 
+			// Mono's combo box keeps the old text when the list it is bound to is empty.
+			if(cbMachine.Items.Count == 0) cbMachine.Text = "";
 		}
 
 		/// <summary>
