@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using APSTTools.Symbol.Controls;
 using CALLEVO.Tests;
@@ -136,6 +137,17 @@ namespace VeldaLor.Tests
 				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
 				Assert.Equal(tagSPFuncKindEnum.SPFUNCKIND_TRIGGERNODE, response.SPFuncKind);
 			}
+		}
+
+		[Fact]
+		public void ClosedGPLogDataAndSpecialFunctionDialogsLeaveTheNextOneShown()
+		{
+			foreach (string[] first in new[] { new[] { "3", "UniqueID=15", Area, "NodeName=HMI1" }, new[] { "4" }.Concat(Arrow).ToArray() })
+				using (new Studio())
+				{
+					Stub.Dialog(first[0], first.Skip(1).ToArray(), form => Ui.Click(form, "button_Cancel"));
+					Assert.Equal(DIALOG_RTN.RTN_OK, Stub.Dialog("4", Arrow, form => Ui.Click(form, "button_OK")).Rtn());
+				}
 		}
 
 		[Fact]

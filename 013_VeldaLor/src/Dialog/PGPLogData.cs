@@ -98,6 +98,8 @@ namespace VeldaLor.Dialog
 
         private void cbNode_Validated(object sender, EventArgs e)
         {
+            // Without an Enter there is no saved value to compare against (Mono validates on close).
+            if (this.objOldcbNode == null) return;
             bool b = false;
             DataTable dummyTable = this.dummyNodeProperty.DummyTable;
             // The change handling below runs only when this call returns true.

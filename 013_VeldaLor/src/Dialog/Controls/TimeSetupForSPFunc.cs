@@ -440,6 +440,8 @@ namespace VeldaLor.Dialog.Controls
 		}
 		private void cbNode_Validated(object sender, System.EventArgs e)
 		{
+			// Without an Enter there is no saved value to compare against (Mono validates on close).
+			if(objOldcbNode == null) return;
 			DataTable dt = dummyNodeProperty.DummyTable;
 			VeldaLor.Util.CopyMouseUtils.Copy_Mouse(cbNode, objOldcbNode, dt);
 		}
