@@ -151,18 +151,20 @@ namespace VeldaLor.Tests
 		}
 
 		[Fact]
-		public void ArrowLineKindAndStyleArePickedFromTheirLists()
+		public void ArrowLineKindAndStyleArePickedFromTheirListsAndACancelledColourIsKept()
 		{
 			using (new Studio())
 			{
-				ParameterTable response = Stub.Dialog("4", Arrow, form =>
+				ParameterTable response = Stub.Dialog("4", Arrow.Concat(new[] { "SPFuncArrowLineColor=255" }).ToArray(), form =>
 				{
 					var arrow = Ui.Get<CellArrowSetupForSPFunc>(form, "cellArrowSetupForSPFunc");
 					Click(Ui.Get<Label>(arrow, "LineKind"));
 					Click(Ui.Get<Label>(arrow, "LineStyle"));
+					Click(Ui.Get<Label>(arrow, "LineColor"));
 					Ui.Click(form, "button_OK");
-				}, list => Click(Stub.Get<Label>(list, "Dash")), list => Click(Stub.Get<Label>(list, "Dual")));
+				}, list => Click(Stub.Get<Label>(list, "Dash")), list => Click(Stub.Get<Label>(list, "Dual")), Ui.Press("Cancel"));
 				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
+				Assert.Equal(255, response.SPFuncArrowLineColor);
 				Assert.Equal(tagSPFuncArrowLineKind.SPFUNCARROWLINEKIND_DASH, response.SPFuncArrowLineKind);
 				Assert.Equal(tagSPFuncArrowLineStyle.SPFUNCARROWLINESTYLE_DUAL, response.SPFuncArrowLineStyle);
 			}

@@ -696,9 +696,7 @@ namespace VeldaLor.Dialog.Controls
 
 			point = PointToScreen(point);
 
-			// The dialog result is not checked, so Color is read whether the user confirmed or
-			// cancelled; after cancel it holds the dialog's current colour.
-			LineColorDlg.ShowDialog(this);
+			if(LineColorDlg.ShowDialog(this) != DialogResult.OK) return;
 
 			Color	cl = LineColorDlg.Color;
 			LineColor.BackColor = cl;
