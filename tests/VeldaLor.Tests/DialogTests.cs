@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -105,6 +106,31 @@ namespace VeldaLor.Tests
 				Assert.Equal(DIALOG_RTN.RTN_RECIPE_NUMBERING, response.Rtn());
 				Assert.Equal("0", response.GetString(ICBProxyStub.DialogCurrentPageIndex));
 				Assert.Equal("D100", response.DeviceName);
+			}
+		}
+
+		[Fact]
+		public void TriggerPickedIntoAnEmptyGridLandsInANewRow()
+		{
+			using (new Studio(example: true))
+			{
+				string[] rows = null;
+				Stub.Dialog("2", new[] { "UniqueID=14", Area, Node, Device }, form =>
+				{
+					Ui.Get<TabControl>(form, "TabCtrl").SelectedIndex = 2;
+					DataGrid grid = Ui.Get<DataGrid>(Ui.Get<TriggerSetupCtrl>(form, "triggerSetupCtrl1").triggerSetupGridCtrlPrimary, "grid_Trigger");
+					grid.Focus();
+					Click(Ui.Get<Button>(grid.TableStyles[0].GridColumnStyles[0], "m_Button"));
+					Ui.Get<Button>(form, "button_Cancel").Focus();
+					rows = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+					Ui.Click(form, "button_Cancel");
+				}, list =>
+				{
+					ListBox items = Ui.Get<ListBox>(list, "lst_Selection");
+					items.SelectedIndex = items.FindStringExact("Trigger1");
+					Ui.Raise(items, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+				});
+				Assert.Equal(new[] { "Trigger1" }, rows);
 			}
 		}
 

@@ -612,6 +612,8 @@ namespace VeldaLor.RunOrderList.Dialog.Controls
 				}
 				break;
 			}
+			// Mono's DataGrid adds the new row only when the current cell moves onto it.
+			if (m_intRowNumber == m_cmSource.Count) m_cmSource.AddNew();
 			// 値を変更
 			m_bEditing = true;
 			// Only the button or text-box path passes a sender. ColumnStartedEditing tells the
