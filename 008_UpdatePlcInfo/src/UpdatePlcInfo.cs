@@ -268,7 +268,9 @@ namespace UpdatePlcInfo
                         else
                         {
                             // A driver that fails certification is removed from every language
-                            // catalog, logged as NG, and announced as removed. exitStatus keeps
+                            // catalog, logged as NG, and announced as removed. A driver that could
+                            // not be loaded (PLCID 0, only its DLL name) is removed and logged the
+                            // same way but reported by its load error alone. exitStatus keeps
                             // whichever failure code was set last across drivers.
                             exitStatus = ExitStatusCode.CERTIFIED_ERROR;
                             foreach (string lang in langList)
@@ -277,7 +279,10 @@ namespace UpdatePlcInfo
                                 pr.DoRemove(lang, prop);
                             }
                             theLog.PutStatus(prop.DllName, StatusCode.NG);
-                            MessageOut(wp, prop, RegistResult.REMOVE);
+                            if (prop.PLCID != 0)
+                            {
+                                MessageOut(wp, prop, RegistResult.REMOVE);
+                            }
                         }
                     }
                 }

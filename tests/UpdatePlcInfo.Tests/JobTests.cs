@@ -74,6 +74,13 @@ namespace UpdatePlcInfo.Tests
 
             Assert.Equal("Broken.dll,NG\nSampleDrv.dll,NG", Run.ReadBesideExe("UpdatePlcInfo.sts").Trim().Replace("\r", ""));
             Assert.Contains(string.Format(ConstValue.ErrorTextCreateDriver, "Broken.dll", 2), Run.ReadBesideExe("UpdatePlcInfo.log"));
+
+            // not quiet: the load error is shown, and no certification text
+            int exit;
+            string shown = Run.MainShowingWindow(out exit, dir, "Broken.dll", "-c", "-nl", "-ns");
+            Assert.Equal(CERTIFIED_ERROR, exit);
+            Assert.Contains(string.Format(ConstValue.ErrorTextCreateDriver, "Broken.dll", 2), shown);
+            Assert.DoesNotContain(ConstValue.RemoveMessage.Split('\n')[0].Trim(), shown);
         }
 
         [Theory]
