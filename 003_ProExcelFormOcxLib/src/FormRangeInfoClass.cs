@@ -977,6 +977,97 @@ namespace ProExcelFormOcxLib
 	public interface IFormRangeInfo
 	{
 		#region メタタイプの宣言
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1000)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			string Get_SettingDescription ();
+	
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1001)]
+			void ShowPropertyPage (int iShowFuncKind);
+	
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1002)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			string Get_SettingConfiguration ();
+	
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1003)]
+			void ReDrawOcx ();
+	
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1004)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			string Get_PvdDescription ();
+	
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1005)]
+			bool PvdDescriptionEnguiry ([MarshalAs(UnmanagedType.BStr), In] string Description);
+	
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1100)]
+			void LoadRunOrderList ([MarshalAs(UnmanagedType.BStr), In] string FileName);
+	
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1101)]
+			void UpDateOCXToRunOrderList ([MarshalAs(UnmanagedType.Interface), In] FormRangeInfo lpOcx);
+	
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1102)]
+			void AddButtonToRunOrderList ([MarshalAs(UnmanagedType.BStr), In] string ButtonName);
+	
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1103)]
+			void DeleteOCXOfRunOrderList ([MarshalAs(UnmanagedType.Interface), In] FormRangeInfo lpOcx);
+	
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1104)]
+			void SaveRunOrderList ([MarshalAs(UnmanagedType.BStr), In] string FileName);
+	
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1105)]
+			void AddOCXToRunOrderList ([MarshalAs(UnmanagedType.Interface), In] FormRangeInfo lpOcx);
+
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1106)]
+			void CommitOCXToRunOrderList ();
+
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1107)]
+			void CommitButtonToRunOrderList ();
+
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1108)]
+			void UpdateUniqueID ([MarshalAs(UnmanagedType.Interface), In] FormRangeInfo lpNewOcx, [In] int PrevID);
+
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1109)]
+			void InitializeOCXForRunOrderList ();
+
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1110)]
+			void DisposeOCXForRunOrderList ();
+
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1111)]
+			void ClearOCXOfRunOrderList ();
+
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1112)]
+			void ClearButtonOfRunOrderList ();
+
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1113)]
+			void UpdateButtonName ([MarshalAs(UnmanagedType.BStr), In] string OldButtonName, [MarshalAs(UnmanagedType.BStr), In] string NewButtonName);
+
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1114)]
+			void GetOCXDisplayNames ([MarshalAs(UnmanagedType.BStr), In] string OCXIds, [MarshalAs(UnmanagedType.BStr)] out string OCXDisplayNames);
+	
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(1200)]
+			void GetStatusOfCtrlC ();
+
 			[DispId(1)]
 			int FuncKind
 			{
@@ -1811,97 +1902,6 @@ namespace ProExcelFormOcxLib
 				[DispId(71)]
 				set;
 			}
-
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1000)]
-			[return: MarshalAs(UnmanagedType.BStr)]
-			string Get_SettingDescription ();
-	
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1001)]
-			void ShowPropertyPage (int iShowFuncKind);
-	
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1002)]
-			[return: MarshalAs(UnmanagedType.BStr)]
-			string Get_SettingConfiguration ();
-	
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1003)]
-			void ReDrawOcx ();
-	
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1004)]
-			[return: MarshalAs(UnmanagedType.BStr)]
-			string Get_PvdDescription ();
-	
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1005)]
-			bool PvdDescriptionEnguiry ([MarshalAs(UnmanagedType.BStr), In] string Description);
-	
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1100)]
-			void LoadRunOrderList ([MarshalAs(UnmanagedType.BStr), In] string FileName);
-	
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1101)]
-			void UpDateOCXToRunOrderList ([MarshalAs(UnmanagedType.Interface), In] FormRangeInfo lpOcx);
-	
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1102)]
-			void AddButtonToRunOrderList ([MarshalAs(UnmanagedType.BStr), In] string ButtonName);
-	
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1103)]
-			void DeleteOCXOfRunOrderList ([MarshalAs(UnmanagedType.Interface), In] FormRangeInfo lpOcx);
-	
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1104)]
-			void SaveRunOrderList ([MarshalAs(UnmanagedType.BStr), In] string FileName);
-	
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1105)]
-			void AddOCXToRunOrderList ([MarshalAs(UnmanagedType.Interface), In] FormRangeInfo lpOcx);
-
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1106)]
-			void CommitOCXToRunOrderList ();
-
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1107)]
-			void CommitButtonToRunOrderList ();
-
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1108)]
-			void UpdateUniqueID ([MarshalAs(UnmanagedType.Interface), In] FormRangeInfo lpNewOcx, [In] int PrevID);
-
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1109)]
-			void InitializeOCXForRunOrderList ();
-
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1110)]
-			void DisposeOCXForRunOrderList ();
-
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1111)]
-			void ClearOCXOfRunOrderList ();
-
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1112)]
-			void ClearButtonOfRunOrderList ();
-
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1113)]
-			void UpdateButtonName ([MarshalAs(UnmanagedType.BStr), In] string OldButtonName, [MarshalAs(UnmanagedType.BStr), In] string NewButtonName);
-
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1114)]
-			void GetOCXDisplayNames ([MarshalAs(UnmanagedType.BStr), In] string OCXIds, [MarshalAs(UnmanagedType.BStr)] out string OCXDisplayNames);
-	
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			[DispId(1200)]
-			void GetStatusOfCtrlC ();
 		#endregion
 	}
 	#endregion
