@@ -94,28 +94,34 @@ namespace VeldaLor
 		/// </summary>
 		private void SelectRegion(string range_key)
 		{
-			dynamic excel = m_excel_application;
-			object selected = excel.InputBox(
+			// InputBox(Prompt, Title, Default, Left, Top, HelpFile, HelpContextID, Type)
+			object range = Excel(m_excel_application, "InputBox", System.Reflection.BindingFlags.InvokeMethod,
 				RemoteBaseStringManager.GetString("VeldaLor.ProxyWithSelectRegionDialog.IndicateCellPrompt"),
 				RemoteBaseStringManager.GetString("VeldaLor.ProxyWithSelectRegionDialog.IndicateCellTitle"),
-				parameter_table.GetString(range_key), Type: 8);
-			if (selected is bool)
+				parameter_table.GetString(range_key), Type.Missing, Type.Missing, Type.Missing, Type.Missing, 8);
+			if (range is bool)
 			{
 				return;
 			}
-			dynamic range = selected;
 			if (IOCXBasic.GetCellSelectedMode(range_key) == CellSelectedMode.SingleCellSelect)
 			{
-				range = range.Cells[1, 1];
+				range = Excel(range, "Item", System.Reflection.BindingFlags.GetProperty, 1, 1);
 			}
-			parameter_table.AddParameter(range_key, range.Worksheet.Name + "!" + range.Address);
+			object sheet = Excel(range, "Worksheet", System.Reflection.BindingFlags.GetProperty);
+			parameter_table.AddParameter(range_key, Excel(sheet, "Name", System.Reflection.BindingFlags.GetProperty) + "!"
+				+ Excel(range, "Address", System.Reflection.BindingFlags.GetProperty));
 		}
 
 		// アドインのマクロを実行する
 		private void RunMacro(string macro_name, object argument)
 		{
-			dynamic excel = m_excel_application;
-			excel.Run(VBACallData.xlaFilename + "!" + macro_name, argument);
+			Excel(m_excel_application, "Run", System.Reflection.BindingFlags.InvokeMethod, VBACallData.xlaFilename + "!" + macro_name, argument);
+		}
+
+		// Excel のメソッド・プロパティを遅延バインディングで呼ぶ
+		private static object Excel(object target, string name, System.Reflection.BindingFlags flags, params object[] args)
+		{
+			return target.GetType().InvokeMember(name, flags, null, target, args);
 		}
 
 		/// <summary>
