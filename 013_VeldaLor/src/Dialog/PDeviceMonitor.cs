@@ -1252,7 +1252,7 @@ namespace VeldaLor.Dialog
 			}
 			else
 			{
-				VeldaLorErrMgr.ErrShowThrow( "SelectedInvalidPatternBtn", VeldaLorErrMgr.VeldaLorNG );
+				VeldaLorErrMgr.ErrShowThrow( "VeldaLor.SelectedInvalidPatternBtn", VeldaLorErrMgr.VeldaLorNG );
 			}
 
 
