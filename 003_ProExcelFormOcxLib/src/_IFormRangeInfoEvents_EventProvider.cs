@@ -40,6 +40,8 @@ namespace ProExcelFormOcxLib
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void remove_GotObjectOKEvent(_IFormRangeInfoEvents_GotObjectOKEventEventHandler EventDelegate)
 		{
+			if (m_aEventSinkHelpers == null)
+				return;
 			int count = m_aEventSinkHelpers.Count;
 			int index = 0;
 			while( index < count )
@@ -99,6 +101,8 @@ namespace ProExcelFormOcxLib
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void remove_GotObjectDeleteEvent(_IFormRangeInfoEvents_GotObjectDeleteEventEventHandler EventDelegate)
 		{
+			if (m_aEventSinkHelpers == null)
+				return;
 			int count = m_aEventSinkHelpers.Count;
 			int index = 0;
 			while( index < count )
@@ -150,6 +154,8 @@ namespace ProExcelFormOcxLib
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void remove_GotUpdateDataMessage(_IFormRangeInfoEvents_GotUpdateDataMessageEventHandler EventDelegate)
 		{
+			if (m_aEventSinkHelpers == null)
+				return;
 			int count = m_aEventSinkHelpers.Count;
 			int index = 0;
 			while( index < count )
@@ -201,6 +207,8 @@ namespace ProExcelFormOcxLib
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void remove_GotObjectHoldEvent(_IFormRangeInfoEvents_GotObjectHoldEventEventHandler EventDelegate)
 		{
+			if (m_aEventSinkHelpers == null)
+				return;
 			int count = m_aEventSinkHelpers.Count;
 			int index = 0;
 			while( index < count )
