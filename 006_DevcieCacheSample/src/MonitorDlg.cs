@@ -1114,16 +1114,22 @@ namespace DevcieCacheSample
             if (!m_fExecutingRead)
             {
                 m_fExecutingRead = true;
-                // Indexes 0 to 4 are read, so m_sDevices must hold at least five entries or
-                // GetValue throws; entries after the fifth are entered into the cache but never
-                // shown.
-                for (Index = 0; Index <= 4; Index++)
+                try
                 {
-                    iBuffLength = ProEasy.ReadDevice16((m_sNodeName), Convert.ToString(this.m_sDevices.GetValue(Index)), ref Buffer, (short)1);
-                    // Only the first word of each reply is kept, one value per device.
-                    wBuff[Index] = Buffer[0];
+                    // Indexes 0 to 4 are read, so m_sDevices must hold at least five entries or
+                    // GetValue throws; entries after the fifth are entered into the cache but never
+                    // shown.
+                    for (Index = 0; Index <= 4; Index++)
+                    {
+                        iBuffLength = ProEasy.ReadDevice16((m_sNodeName), Convert.ToString(this.m_sDevices.GetValue(Index)), ref Buffer, (short)1);
+                        // Only the first word of each reply is kept, one value per device.
+                        wBuff[Index] = Buffer[0];
+                    }
                 }
-                m_fExecutingRead = false;
+                finally
+                {
+                    m_fExecutingRead = false;
+                }
             }
         }
 

@@ -707,20 +707,25 @@ namespace DeviceCacheSample
 			// runs at a time, whichever way started it.
 			m_fExecutingRead = true;
 
-			// read devices
-			wBuff = new short[RecordCount];
-			short[] wBuffWk = null;
-			// m_sDevices must hold at least RecordCount (5) names; a shorter array throws here,
-			// and names past the fifth are never read.
-			for(int i=0; i < RecordCount; i++)
+			try
 			{
-				ProEasy.ReadDevice16(m_sNodeName, m_sDevices[i], ref wBuffWk, (short)1);
-				// A read of one word is requested, so only element 0 of the returned buffer is
-				// used for each device.
-				wBuff[i] = wBuffWk[0];
+				// read devices
+				wBuff = new short[RecordCount];
+				short[] wBuffWk = null;
+				// m_sDevices must hold at least RecordCount (5) names; a shorter array throws here,
+				// and names past the fifth are never read.
+				for(int i=0; i < RecordCount; i++)
+				{
+					ProEasy.ReadDevice16(m_sNodeName, m_sDevices[i], ref wBuffWk, (short)1);
+					// A read of one word is requested, so only element 0 of the returned buffer is
+					// used for each device.
+					wBuff[i] = wBuffWk[0];
+				}
 			}
-		
-			m_fExecutingRead = false;
+			finally
+			{
+				m_fExecutingRead = false;
+			}
 		}
 
 
