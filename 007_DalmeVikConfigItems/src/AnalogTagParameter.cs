@@ -65,26 +65,26 @@ namespace DalmeVik.Config.Items
 
         internal override void SetXmlAttribute(XmlElement element)
         {
-            // Convert.ToString uses the current culture, so a locale with a comma decimal
-            // separator writes "1,5" to the XML.
-            element.SetAttribute("LowEU", Convert.ToString(LowEU));
-            element.SetAttribute("HighEU", Convert.ToString(HighEU));
+            // Convert.ToString is given the invariant culture, so the XML always uses a "."
+            // decimal separator whatever the current locale.
+            element.SetAttribute("LowEU", Convert.ToString(LowEU, System.Globalization.CultureInfo.InvariantCulture));
+            element.SetAttribute("HighEU", Convert.ToString(HighEU, System.Globalization.CultureInfo.InvariantCulture));
             element.SetAttribute("DecimalPoint", DecimalPoint.ToString());
             element.SetAttribute("EngineeringUnit", EngineeringUnit);
             //DeadBand,OpcServerが小数点第1位まで対応しているため、小数点以下2桁目以下は必ず０にして、小数点第1位の値のみを保存する
             System.Globalization.NumberFormatInfo nfi = new System.Globalization.NumberFormatInfo();
             nfi.NumberDecimalDigits = 1; 
             // A NumberFormatInfo created this way is culture-invariant, so DeadBand is written
-            // with a "." separator, thousands grouping and one decimal. Example: 1234.56 becomes
-            // "1,234.6".
-            element.SetAttribute("DeadBand", DeadBand.ToString("N", nfi));
+            // with a "." separator, no thousands grouping and one decimal. Example: 1234.56 becomes
+            // "1234.6".
+            element.SetAttribute("DeadBand", DeadBand.ToString("F", nfi));
 
             // Writing to XML uses the TagConfig enum mapping, while GetSerializationData uses the
             // DefaultValue mapping, because the two schemas have their own enums.
             Schemas.TagConfig.eSignalCondition condition = TagConfigEnumRelation.ToSchmaSignalCondition(SignalCondition);
             element.SetAttribute("SignalCondition", TagConfigEnumInfo.ToString(condition));
-            element.SetAttribute("LowInstrumentRange", Convert.ToString(LowInstrumentRange));
-            element.SetAttribute("HighInstrumentRange", Convert.ToString(HighInstrumentRange));
+            element.SetAttribute("LowInstrumentRange", Convert.ToString(LowInstrumentRange, System.Globalization.CultureInfo.InvariantCulture));
+            element.SetAttribute("HighInstrumentRange", Convert.ToString(HighInstrumentRange, System.Globalization.CultureInfo.InvariantCulture));
             Schemas.TagConfig.eAnalogSimulation simulation = TagConfigEnumRelation.ToSchmaAnalogSimulation(Simulation);
             element.SetAttribute("Simulation", TagConfigEnumInfo.ToString(simulation));
             element.SetAttribute("ScanCycle", ScanCycle.ToString());
