@@ -219,11 +219,15 @@ namespace DalmeVik.Config.Items
     public string ToName(object value, bool throwOnError)
     {
       string name = null;
-      // Only numeric or enum input maps to a name here; a plain name string fails TryParseName and
-      // takes the error path below.
+      // Numeric or enum input maps to a name through TryParseName; a registered name string is
+      // returned as it is.
       if (TryParseName(value, out name))
       {
         return name;
+      }
+      else if (value is string && NameKeys.ContainsKey((string)value))
+      {
+        return (string)value;
       }
       else if (throwOnError)
       {
