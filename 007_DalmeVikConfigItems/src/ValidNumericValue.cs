@@ -221,6 +221,14 @@ namespace DalmeVik.Config.Items
           throw new InvalidRangeGTLEException(this.LocalName, value, min, max);
         }
       }
+      else
+      {
+        // <, <
+        if (!(result > min && result < max))
+        {
+          throw new InvalidRangeException(this.LocalName, value, min, max);
+        }
+      }
 
       // The range check alone does not prove the value fits the target type; InnerVerify tries
       // parsing it as DataType.
