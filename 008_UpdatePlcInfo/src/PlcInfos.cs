@@ -361,21 +361,21 @@ namespace UpdatePlcInfo
 			string     old_dllName   = driver.SelectSingleNode("@dllName").Value;
 			string     old_vendor    = driver.SelectSingleNode("@vendorName").Value;
 			string     old_version   = driver.SelectSingleNode("@version").Value;
-			string     old_runtime   = driver.SelectSingleNode("Property[@name='RunTimeVersion']").ChildNodes.Item(0).Value;
-			string     old_atmKey    = driver.SelectSingleNode("Property[@name='AttestationKey']").ChildNodes.Item(0).Value;
-			string     old_strMode   = driver.SelectSingleNode("Property[@name='StringMode']").ChildNodes.Item(0).Value;
-			string     old_itemSize  = driver.SelectSingleNode("Property[@name='DeviceItemSize']").ChildNodes.Item(0).Value;
-			string     old_info      = driver.SelectSingleNode("Property[@name='DeviceInfo']").ChildNodes.Item(0).Value;
-			string     old_SIO       = driver.SelectSingleNode("Property[@name='PortSIO']").ChildNodes.Item(0).Value;
-			string     old_UDP       = driver.SelectSingleNode("Property[@name='PortUDP']").ChildNodes.Item(0).Value;
-			string     old_TCP       = driver.SelectSingleNode("Property[@name='PortTCP']").ChildNodes.Item(0).Value;
-			string     old_GMU       = driver.SelectSingleNode("Property[@name='PortGMU']").ChildNodes.Item(0).Value;
+			string     old_runtime   = driver.SelectSingleNode("Property[@name='RunTimeVersion']").InnerText;
+			string     old_atmKey    = driver.SelectSingleNode("Property[@name='AttestationKey']").InnerText;
+			string     old_strMode   = driver.SelectSingleNode("Property[@name='StringMode']").InnerText;
+			string     old_itemSize  = driver.SelectSingleNode("Property[@name='DeviceItemSize']").InnerText;
+			string     old_info      = driver.SelectSingleNode("Property[@name='DeviceInfo']").InnerText;
+			string     old_SIO       = driver.SelectSingleNode("Property[@name='PortSIO']").InnerText;
+			string     old_UDP       = driver.SelectSingleNode("Property[@name='PortUDP']").InnerText;
+			string     old_TCP       = driver.SelectSingleNode("Property[@name='PortTCP']").InnerText;
+			string     old_GMU       = driver.SelectSingleNode("Property[@name='PortGMU']").InnerText;
 			XmlNode    usb = driver.SelectSingleNode("Property[@name='PortUSB']");
 			// PortUSB, SoftwarePLC and Platform may be absent in files written before those fields
 			// existed. They default to empty, empty and 1.
-			string     old_USB = usb != null ? usb.ChildNodes.Item(0).Value : string.Empty;	//フィールド追加、旧PlcInfoファイルの為に暫定対応
+			string     old_USB = usb != null ? usb.InnerText : string.Empty;	//フィールド追加、旧PlcInfoファイルの為に暫定対応
 			XmlNode    softPlc = driver.SelectSingleNode("Property[@name='SoftwarePLC']");
-			string     old_SoftPlc = softPlc != null ? softPlc.ChildNodes.Item(0).Value : string.Empty;	//フィールド追加、旧PlcInfoファイルの為に暫定対応
+			string     old_SoftPlc = softPlc != null ? softPlc.InnerText : string.Empty;	//フィールド追加、旧PlcInfoファイルの為に暫定対応
 			XmlNode    platform = driver.SelectSingleNode("Property[@name='Platform']");
       ushort     old_Platform = 1; //フィールド追加、旧PlcInfoファイルの為に暫定対応
 			if ( platform != null )
@@ -625,10 +625,14 @@ namespace UpdatePlcInfo
 		private void UpdatePropertyNode( XmlNode driver, string propName, string propValue )
 		{
 			string search = string.Format("Property[@name='{0}']", propName);
-			// Replaces the text of the first child. The Property element must exist and must have
-			// a text child.
-			XmlNode text = driver.SelectSingleNode(search).ChildNodes.Item(0);
-			text.Value = propValue;
+			// Replaces the text of the Property element, creating the element if it is missing.
+			XmlNode property = driver.SelectSingleNode(search);
+			if ( property == null )
+			{
+				this.NewPropertyNode( (XmlElement)driver, propName, propValue );
+				return;
+			}
+			property.InnerText = propValue;
 			_isChanged = true;
 		}
 		#endregion
