@@ -616,6 +616,10 @@ namespace DeviceCacheSample
 
 			// read devices
 			ExecuteReadDevice(out wBuff);
+			if (wBuff == null)
+			{
+				return;
+			}
 
 			// show
 			txtConstantCycleValue1.Text = wBuff[0].ToString();
@@ -644,12 +648,17 @@ namespace DeviceCacheSample
 			// if the counter had changed
 			if(nCounter != m_nLastUpdate)
 			{
-				// The counter is stored before the read, so each change is read at most once.
+				// The counter is stored only after a read that returned values, so a change met
+				// while another read runs is tried again on the next tick.
 				// m_nLastUpdate starts at 0, so the first nonzero counter value triggers a read.
-				m_nLastUpdate = nCounter;
 
 				// read devices
 				ExecuteReadDevice(out wBuff);
+				if (wBuff == null)
+				{
+					return;
+				}
+				m_nLastUpdate = nCounter;
 
 				// show
 				txtCounterUpdateValue1.Text = wBuff[0].ToString();
@@ -674,6 +683,10 @@ namespace DeviceCacheSample
 
 			// read devices
 			ExecuteReadDevice(out wBuff);
+			if (wBuff == null)
+			{
+				return;
+			}
 
 			// show
 			txtReceiveNotifyValue1.Text = wBuff[0].ToString();
