@@ -198,7 +198,7 @@ namespace VeldaLor.Dialog.Controls
                 {
                     // For example, screen right 1920, popup width 200 and x 1800 give x 1720.
                     x = rect.Right - width;
-                    y = y + rrectangle1.Bottom;
+                    y = y + control.Height;
                 }
 
                 // Same with the bottom of the screen.  We need to move our menu
