@@ -362,10 +362,10 @@ namespace VeldaLor.Dialog.Controls
 						this.eFullCellAction = VeldaLor.OCXDefine.tagCellClsBehaviorEnum.CELLCLSBEHAVIOR_CLSANDOVERWRITE;
 					}
 
-					// This always reports code 0, whatever button is checked after the step above.
+					// This reports code 2 when new sheet stays checked after the step above, otherwise code 0.
 					if( this.SendValueEventHandler != null )
 					{
-						this.SendValueEventHandler(null, new SendValueEventArgs(0));
+						this.SendValueEventHandler(null, new SendValueEventArgs(this.NewSheetBtn.Checked ? 2 : 0));
 					}
 
 					break;
