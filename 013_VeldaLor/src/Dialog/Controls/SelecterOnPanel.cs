@@ -48,7 +48,7 @@ namespace VeldaLor.Dialog.Controls
 			}
 			set
 			{
-				if(this.GetCurrentImageList().Images.Count > this.SelectedObj)
+				if(this.GetCurrentImageList().Images.Count > value)
 					this.SelectedObj = value;
 				else
 					this.SelectedObj = 0;
