@@ -747,6 +747,7 @@ namespace VeldaLor.Dialog.Controls
 						{
 							Marshal.ReleaseComObject(selectedObj);
 							selectedObj = null;
+							objSelectedRange = null;
 						}
 					}
 					if (objSelectedRange != null)
