@@ -1042,7 +1042,7 @@ namespace VeldaLor.Dialog.Controls
 				if (APSTEnv.VisualStudioProperty.IsRuntimeMode() == false) return "";
 				// SelectedValue 0 is the dummy "no node" row. It is reported as an empty name, not
 				// as its display text.
-				if((int)cbNode.SelectedValue == 0) return "";
+				if(cbNode.SelectedValue != null && (int)cbNode.SelectedValue == 0) return "";
 				return cbNode.Text;
 			}
 			set 

@@ -507,7 +507,7 @@ namespace VeldaLor.Dialog.Controls
             {
                 // A selected value of 0 is the dummy row added by AddNodeDummy, meaning "no node",
                 // so it is reported as an empty name.
-                if ((int)cbNode.SelectedValue == 0) return "";
+                if (cbNode.SelectedValue != null && (int)cbNode.SelectedValue == 0) return "";
                 return cbNode.Text;
             }
             set

@@ -48,9 +48,9 @@ namespace VeldaLor.Dialog.Controls
 			get
 			{
 				// SelectedValue is cast straight to int, so the bound table's value column must
-				// hold ints and an item must be selected; the value 0 means "no node" and reads
-				// back as an empty name.
-				if((int)cbNode.SelectedValue == 0)
+				// hold ints; with no selected item the shown text is returned; the value 0 means
+				// "no node" and reads back as an empty name.
+				if(cbNode.SelectedValue != null && (int)cbNode.SelectedValue == 0)
 					return "";
 				else
 					return cbNode.Text;
