@@ -499,11 +499,14 @@ namespace VeldaLor.Dialog.Controls
 							// still written back.
 							breturn = false;
 						}
-						// 最後の起動条件列に追加する
-						dt = ADDLastOCX(dt, dr_current[0].ToString());
+						else
+						{
+							// 最後の起動条件列に追加する
+							dt = ADDLastOCX(dt, dr_current[0].ToString());
 
-						// テーブルを登録する
-						iRunOrder.SetRunOrderTable( dt );
+							// テーブルを登録する
+							iRunOrder.SetRunOrderTable( dt );
+						}
 					}
 						// ボタンを削除する
 					else if( dr_current[0].ToString() == "" )
@@ -543,11 +546,14 @@ namespace VeldaLor.Dialog.Controls
 						{
 							breturn = false;
 						}
-						// 指定の起動条件の行に対して、「起動条件X」の形になるように、値を振り分ける
-						dt = ADDLastOCX(dt, dr_current[0].ToString());
+						else
+						{
+							// 指定の起動条件の行に対して、「起動条件X」の形になるように、値を振り分ける
+							dt = ADDLastOCX(dt, dr_current[0].ToString());
 
-						// テーブルを登録する
-						iRunOrder.SetRunOrderTable( dt );
+							// テーブルを登録する
+							iRunOrder.SetRunOrderTable( dt );
+						}
 					}
 				}
 				// カウンタをincrementする
@@ -569,15 +575,18 @@ namespace VeldaLor.Dialog.Controls
 				{
 					// 指定のボタンテーブルを取得する
 					DataTable dt = DataTableTriggerButton(iRunOrder, dr_current[0].ToString() );
-					// 指定の起動条件行の中の、起動条件Xをnullにする
-					dt = DeleteOCX(dt, dr_current[0].ToString() );
 					// エラー発生
 					if ( dt == null )
 					{
 						breturn = false;
 					}
-					// テーブルを登録する
-					iRunOrder.SetRunOrderTable( dt );
+					else
+					{
+						// 指定の起動条件行の中の、起動条件Xをnullにする
+						dt = DeleteOCX(dt, dr_current[0].ToString() );
+						// テーブルを登録する
+						iRunOrder.SetRunOrderTable( dt );
+					}
 				}
 			}
 			return breturn;
