@@ -1401,6 +1401,7 @@ namespace VeldaLor.Dialog
 		{
 			if(result == DialogResult.OK)
 			{
+				AliasTextBox.Text						= "";
 				//元名ファイル設定
 				if(AliaschkBox.ReplaceRefBook != "")
 				{

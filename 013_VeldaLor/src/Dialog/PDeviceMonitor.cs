@@ -1381,6 +1381,7 @@ namespace VeldaLor.Dialog
 		{
 			if( result == System.Windows.Forms.DialogResult.OK )
 			{
+				AliasTextBox.Text = "";
 				if( AliaschkBox.ReplaceRefBook != "" )
 				{
 					AliasTextBox.Text = AliaschkBox.ReplaceRefBook + "!";
