@@ -1093,9 +1093,8 @@ namespace VeldaLor.Dialog
                 }
                 index++;
             }
-            // The file-number choices follow the value captured before the rebuild, not whatever
-            // the combo shows after the loop.
-            switch (((tagGPLogDataTypeEnum) selectedValue))
+            // The file-number choices follow whatever the combo shows after the loop.
+            switch (((tagGPLogDataTypeEnum) this.GPLogDataTypecmbBox.SelectedValue))
             {
                 case tagGPLogDataTypeEnum.GPLOGDATATYPE_CSVDATA:
                     this.SetFileNumberIndicateWithoutCurrent();
