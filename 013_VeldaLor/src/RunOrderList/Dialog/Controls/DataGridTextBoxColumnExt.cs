@@ -82,8 +82,8 @@ namespace VeldaLor.RunOrderList.Dialog.Controls
 			StringFormat sf = new StringFormat(StringFormat.GenericTypographic);
 			
 			DataTable dt = (DataTable)dg.DataSource;
-			// Counts DataTable rows, so the grid's DataSource must be a DataTable.
-			int rowCount = dt.Rows.Count;
+			// Counts the rows the grid shows, so the grid's DataSource must be a DataTable.
+			int rowCount = ((CurrencyManager)dg.BindingContext[dg.DataSource, dg.DataMember]).Count;
 			float maxWidth = 0;
 			for(int ln = 0; ln < rowCount; ln++)
 			{
