@@ -489,8 +489,9 @@ namespace CALLEVO.AdvanceMenu
                     {
                         // On cancel, focus goes back to the button of the current step.
                         // SelectedButton is null while m_value is still NOTHING, so a cancel
-                        // before any step has been set would throw here.
-                        this.SelectedButton.Focus();
+                        // before any step has been set moves no focus.
+                        if (this.SelectedButton != null)
+                            this.SelectedButton.Focus();
                         return;
                     }
                 }
