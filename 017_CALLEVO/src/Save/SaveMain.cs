@@ -1667,7 +1667,7 @@ namespace CALLEVO.Save
 
 					default:
 						e = new NPJDBException("");
-						break;
+						throw e;
 				}
 			}
 			catch (NPJDBException ex)
