@@ -197,7 +197,7 @@ namespace DalmeVik.Config.Tool
 				// fails.
 				this.grdImportError.Redraw = false; 
 
-				int row = this.grdImportError.Rows.Count - this.grdImportError.Rows.Fixed; 
+				int row = 0; 
 				this.grdImportError.Rows.Count = this.grdImportError.Rows.Fixed + errorInfos.Length;
 
 				foreach(ImportErrorInfo info in errorInfos)
