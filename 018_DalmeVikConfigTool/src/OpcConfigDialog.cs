@@ -91,9 +91,9 @@ namespace DalmeVik.Config.Tool
             if (!Object.Equals(simulation, null))
             {
                 SimulationEnabled = simulation.Enabled;
-                // A stored Interval outside Minimum..Maximum throws here, and the catch in
-                // Initialize then leaves the later fields unloaded.
-                this.udSimInterval.Value = (decimal)simulation.Interval;
+                // A stored Interval outside Minimum..Maximum is clamped into that range, so the
+                // later fields are still loaded.
+                this.udSimInterval.Value = Math.Min(Math.Max((decimal)simulation.Interval, this.udSimInterval.Minimum), this.udSimInterval.Maximum);
                 this.txtSimFile.Text = simulation.FileName;
             }
             else
