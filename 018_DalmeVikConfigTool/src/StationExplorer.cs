@@ -583,12 +583,13 @@ namespace DalmeVik.Config.Tool
 				//右クリックされた場所にあるノードを取得する
 				TreeNode node = this.tvStationExplorer.GetNodeAt(e.X, e.Y);
 
-				// Right-clicks on empty space or on other node types return here, leaving the
-				// selection and menu untouched. Otherwise the clicked node is selected before
-				// SetMenusEnabled, which reads SelectedNode.
+				// Right-clicks on empty space or on other node types detach the menu and return
+				// here, leaving the selection untouched. Otherwise the clicked node is selected
+				// before SetMenusEnabled, which reads SelectedNode.
 				StationExplorerNode itemNode = node as StationExplorerNode;
 				if (itemNode == null)
 				{
+					this.tvStationExplorer.ContextMenuStrip = null;
 					return;
 				}
 				//アクティブにしてポップアップメニューを表示
