@@ -697,6 +697,10 @@ namespace DalmeVik.Config.Tool
 			// Built on Load rather than in the constructor, so the columns and resource texts are
 			// set once the control is loaded.
 			this.Initialize();
+			if (this.TargetNode != null)
+			{
+				this.ShowTagParams();
+			}
 			base.OnLoad(e);
 		}
 		/// <summary>
