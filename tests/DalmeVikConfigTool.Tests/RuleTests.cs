@@ -88,6 +88,22 @@ namespace DalmeVikConfigTool.Tests
         }
 
         [Fact]
+        public void OpcServerSettingsWithAStoredIntervalOutOfRangeKeepTheirOtherFields()
+        {
+            OpcConfig settings = OpcConfig.CurrentConfig;
+            settings.TagConfiguration.FileName = TempFile("plant.xml");
+            settings.Simulation.Interval = 50;
+            settings.OutputLogDisable = true;
+            Answer<OpcConfigDialog>(dialog => Get<Button>(dialog, "btnOK").PerformClick());
+
+            Click("miOpcServerSettings");
+
+            Assert.Equal(TempFile("plant.xml"), settings.TagConfiguration.FileName);
+            Assert.Equal(100, settings.Simulation.Interval);
+            Assert.True(settings.OutputLogDisable);
+        }
+
+        [Fact]
         public void TagDialogRefusesABadNameAnUnknownAddressAndAClashWithItsMessage()
         {
             AddTag(AGP1, DataType.SignedWord, "Pressure", "LS100");
