@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Globalization;
+using System.Threading;
 using DalmeVik.Config;
 using DalmeVik.Config.IO;
 using DalmeVik.Config.Items;
@@ -161,6 +163,31 @@ namespace DalmeVikConfigItems.Tests
             Assert.Equal(tag.TagParameter.GetParamNames().Select(tag.TagParameter.GetValue),
                 loaded.TagParameter.GetParamNames().Select(loaded.TagParameter.GetValue));
             Assert.Null(loaded.Verify());
+        }
+
+        [Fact]
+        public void AnalogRangesKeepTheirFractionThroughSaveAndLoadWhereTheDecimalSeparatorIsAComma()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                TagConfig config = new TagConfig();
+                Tag tag = AddTag(MachineOf(config, "AGP1"), DataType.Double, "Tag", "LS010", 1);
+                tag.TagParameter.SetValue("LowEU", "-20,5");
+                tag.TagParameter.SetValue("LowInstrumentRange", "0,5");
+                string file = TempFile("comma.xml");
+                config.Save(file);
+
+                Tag loaded = MachineOf(TagConfig.Load(file), "AGP1").Items.OfType<Tag>().Single();
+
+                Assert.Equal(-20.5, Convert.ToDouble(loaded.TagParameter.GetValue("LowEU")));
+                Assert.Equal(0.5, Convert.ToDouble(loaded.TagParameter.GetValue("LowInstrumentRange")));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
