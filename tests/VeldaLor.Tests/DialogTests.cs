@@ -151,6 +151,24 @@ namespace VeldaLor.Tests
 		}
 
 		[Fact]
+		public void GPLogDataTypeThatTheAGPListLacksFallsToCsvWithoutTheCurrentFileNumber()
+		{
+			using (new Studio())
+			{
+				ParameterTable response = Stub.Dialog("3", new[] { "UniqueID=15", Area, "GPLogDataType=GPLOGDATATYPE_ALARMACTIVE" }, form =>
+				{
+					var agp = Stub.Get<RadioButton>(form, "rdoBtnAGPType");
+					agp.Checked = true;
+					Click(agp);
+					Ui.Click(form, "button_OK");
+				});
+				Assert.Equal(DIALOG_RTN.RTN_OK, response.Rtn());
+				Assert.Equal(tagGPLogDataTypeEnum.GPLOGDATATYPE_CSVDATA, response.GPLogDataType);
+				Assert.NotEqual(tagFileNumberAppointEnum.FILENUMBERAPPOINT_SRAM, response.FileNumberAppoint);
+			}
+		}
+
+		[Fact]
 		public void SpecialFunctionAnswersOkWithTheChosenKind()
 		{
 			using (new Studio())
