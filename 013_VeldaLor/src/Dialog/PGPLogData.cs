@@ -754,7 +754,7 @@ namespace VeldaLor.Dialog
             // Drop any fraction toward zero: 3.7 becomes 3 and -2.5 becomes -2. Assigning Value
             // here raises ValueChanged again, but that pass finds a whole number and leaves it as
             // it is.
-            down.Value = (down.Value >= 0M) ? ((decimal) Decimal.ToInt32(Math.Floor(down.Value))) : ((decimal) Decimal.ToInt32(Math.Ceiling(down.Value)));
+            down.Value = (down.Value >= 0M) ? Decimal.ToInt32(Math.Floor(down.Value)) : Decimal.ToInt32(Math.Ceiling(down.Value));
         }
 
         public override int LoadDataFromParameterTable(VeldaLor.Util.ParameterTable paramTbl)
@@ -1048,7 +1048,6 @@ namespace VeldaLor.Dialog
             string str = base.paramter_table.GetString(ICBProxyStub.DialogCurrentPageIndex);
             if (str != "")
             {
-                int index = int.Parse(str);
                 this.tabControl1.SelectedIndex = int.Parse(str);
             }
             return VeldaLor.Util.VeldaLorErrMgr.VeldaLorOK;
@@ -1150,7 +1149,7 @@ namespace VeldaLor.Dialog
                     paramTbl.SamplingNumber = (byte) this.indicateSampleNumCtrl.FileNumber;
                 }
             }
-            paramTbl.CellClsBehavior = (tagCellClsBehaviorEnum) this.cellFullAction1.eFullCellAction;
+            paramTbl.CellClsBehavior = this.cellFullAction1.eFullCellAction;
             paramTbl.CellClear = this.CellClearChkBox.Checked;
             // Fix the run order before reading the ID from the trigger control.
             this.triggerSetupCtrl1.SetRunOrderList();
@@ -1257,7 +1256,7 @@ namespace VeldaLor.Dialog
             NumericUpDown down = sender as NumericUpDown;
             // Same truncation toward zero as the ValueChanged handler, applied again when focus
             // leaves the control.
-            down.Value = (down.Value >= 0M) ? ((decimal) Decimal.ToInt32(Math.Floor(down.Value))) : ((decimal) Decimal.ToInt32(Math.Ceiling(down.Value)));
+            down.Value = (down.Value >= 0M) ? Decimal.ToInt32(Math.Floor(down.Value)) : Decimal.ToInt32(Math.Ceiling(down.Value));
         }
     }
 }

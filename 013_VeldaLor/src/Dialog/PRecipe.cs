@@ -1053,7 +1053,7 @@ namespace VeldaLor.Dialog
             this.HorizontalBtn.Checked = paramTbl.PaveDirection == tagPaveDirectionEnum.PAVEDIRECTION_HORIZONTAL ? true : false;
 
             //レイアウトの長さ
-            this.RecordNumUpDown.Value = (decimal)paramTbl.PaveLength;
+            this.RecordNumUpDown.Value = paramTbl.PaveLength;
 
             // AddDeviceAddress must be loaded before RecalcRecodeNum further down, because the
             // record count subtracts one cell when it is set.

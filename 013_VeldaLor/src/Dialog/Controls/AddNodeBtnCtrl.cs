@@ -183,7 +183,6 @@ namespace VeldaLor.Dialog.Controls
             {
                 Screen screen = Screen.FromControl(control);
                 Rectangle rect = screen.Bounds;
-                Rectangle rrectangle1 = RectangleToScreen(control.Bounds);
                 // Top-right corner of the button, so the popup opens beside it.
                 Point p = new Point(control.Width, 0);
                 Point p1 = control.PointToScreen(p);
