@@ -125,7 +125,7 @@ namespace VeldaLor.Dialog.Controls
                     }
                     MakeMachineList(m_NodeID);
                     // Once a node name is given, the machine combo is no longer free-text.
-                    // Clearing the node name at line 119 turns free text back on.
+                    // Clearing the node name (the else branch below) turns free text back on.
                     cbMachine.InputEnabled = false;
                 }
                 else
@@ -757,7 +757,7 @@ namespace VeldaLor.Dialog.Controls
                     && m_dtTmpMachine.Columns.Count > 0
                     )
                 {
-                    // This flag must stay set until line 737. cbMachine_SelectedValueChanged and
+                    // This flag must stay set until the list is rebound. cbMachine_SelectedValueChanged and
                     // cbMachine_Validated ignore events while the machine table is cleared and
                     // refilled.
                     upDatingMachineTable = true;
@@ -767,8 +767,8 @@ namespace VeldaLor.Dialog.Controls
                     }
                     else
                     {
-                        // The combo is detached before the table is refilled and rebound at line
-                        // 735 once it is complete.
+                        // The combo is detached before the table is refilled and rebound below
+                        // once it is complete.
                         BindingMachineList(null);
                         T_ConnectPLC.MakeMachineRecordForSymbolSheet(m_dtTmpMachine, NodeID);
                         // If the remembered machine ID is missing from the new list, the first
