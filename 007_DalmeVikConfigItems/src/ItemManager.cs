@@ -630,12 +630,14 @@ namespace DalmeVik.Config.Items {
 
             if(oldName == newName)
                 return;
-            // The name is checked even for items with no parent, but for those it is never stored.
+            // The name is checked even for items with no parent; those store it with no clash check.
             ValidName.Verify(newName);
 
             ItemManager parentItem = ParentItem;
-            if(parentItem == null)
+            if(parentItem == null) {
+                _Name = newName;
                 return;
+            }
 
             // Only normal siblings are checked for a clash.
             if(parentItem.ContainsNormalItem(newName))
@@ -929,6 +931,7 @@ namespace DalmeVik.Config.Items {
             else {
                 ArrayList arrList = new ArrayList();
                 arrList.AddRange(NormalItems);
+                arrList.AddRange(ErrorItems);
                 foreach (ItemManager child in arrList)
                     if(child != null)
                         errArray.AddRange(child.VerifyAllItems());

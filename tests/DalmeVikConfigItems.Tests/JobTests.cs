@@ -165,6 +165,13 @@ namespace DalmeVikConfigItems.Tests
             }, errors.Select(e => e.Source.Name + ": " + e.Message).OrderBy(m => m, StringComparer.Ordinal));
             Assert.Equal(errors.Length, config.GetErrors().Length);
             Assert.Equal(ItemVerificationResult.Error, errors.Single(e => e.Source.Name == "PLC7").Source.VerificationResult);
+
+            Tag range = (Tag)errors.Single(e => e.Source.Name == "Range").Source;
+            range.TagParameter.SetValue("LowEU", "0");
+            TagConfigurationError[] again = config.Verify();
+            Assert.Null(range.Error);
+            Assert.Equal(errors.Length - 1, again.Length);
+            Assert.Equal(again.Length, config.GetErrors().Length);
         }
 
         [Fact]

@@ -69,6 +69,9 @@ namespace DalmeVikConfigItems.Tests
             Assert.Equal("Level", level.Name);
             Assert.Throws<NameExistException>(() => machine.Add(new Tag(machine, "Speed", DataType.Bit)));
             Assert.Same(speed, machine.GetNormalItem("Speed"));
+            Tag loose = new Tag(null, "Flow", DataType.Bit);
+            loose.Name = "Flow2";
+            Assert.Equal("Flow2", loose.Name);
         }
 
         [Fact]
