@@ -1993,7 +1993,7 @@ namespace CALLEVO.Save
       foreach(int id in alist)
       {
         rows = TableManager.MIBENIXTables.Symbol.Select(
-          SymbolColumn.SymbolID + " = " + (int)id + " AND " +
+          SymbolColumn.SymbolSheetID + " = " + (int)id + " AND " +
           SymbolColumn.DataType + " <> " + (byte)DataTypes.SPACER + " AND " +
           SymbolColumn.DataType + " <> " + (byte)DataTypes.DESPACER ,
           SymbolColumn.Line + " DESC");
