@@ -296,7 +296,7 @@ namespace VeldaLor.Dialog.Controls
 				switch( option )
 				{
 					case RangeBaseOption.LeftTop:	// 開始座標の移動
-					case RangeBaseOption.RightTop:		// 全て移動
+					case RangeBaseOption.RightBottom:		// 終端座標の移動
 						// Under the up direction this option grows the range by moving the end row
 						// down. When that would pass RowMax, the start row is moved up by Size
 						// instead.
@@ -310,7 +310,7 @@ namespace VeldaLor.Dialog.Controls
 						}
 						break;
 
-					case RangeBaseOption.RightBottom:		// 終端座標の移動
+					case RangeBaseOption.RightTop:		// 全て移動
 					case RangeBaseOption.LeftBottom:		// 範囲の移動
 						// The end row only moves while the range spans more than one row and the
 						// new end stays positive. A single-row selection is left unchanged.

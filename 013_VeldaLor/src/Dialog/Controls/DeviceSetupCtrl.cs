@@ -1139,9 +1139,9 @@ namespace VeldaLor.Dialog.Controls
 			set 
 			{
 				if (APSTEnv.VisualStudioProperty.IsRuntimeMode() == false) return;
-				// The stored value is the requested one before clamping. A later revert restores
-				// this exact number, which may lie outside Minimum..Maximum.
-				this.decimalOldDeviceNum = value;
+				// The stored value is the requested one clamped to Minimum..Maximum, as the box
+				// shows it, so a later revert puts back a number the box accepts.
+				this.decimalOldDeviceNum = Math.Max(DeviceNumberUpDown.Minimum, Math.Min(DeviceNumberUpDown.Maximum, value));
 				// Lowering the flag stops DeviceNumberUpDown_ValueChanged from reverting the
 				// assignment below, even when the box is read-only.
 				this.m_bNumUpdown = false;
