@@ -225,7 +225,8 @@ namespace UpdatePlcInfo
                     // Start of update processing
                     foreach (string dllName in di.Drivers)
                     {
-                        // prop stays null only when DoCertification finds no driver accessor.
+                        // DoCertification always sets prop, to the DLL name alone when the driver
+                        // could not be loaded.
                         Property prop = null;
                         string sn = string.Empty;
 
@@ -364,6 +365,8 @@ namespace UpdatePlcInfo
             }
             else
             {
+                prop = new Property();
+                prop.DllName = dllName;
                 Console.WriteLine(Resources.ConstValue.ErrorTextProtocolDriver);
                 logger.Put(Resources.ConstValue.ErrorTextProtocolDriver);
             }
